@@ -1,0 +1,12 @@
+using ShineEngine;
+
+/// <summary>
+/// 游戏服角色请求
+/// </summary>
+public class GGameRequest:GameRequest
+{
+	public GGameRequest()
+	{
+
+	}
+}

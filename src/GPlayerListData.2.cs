@@ -1,0 +1,10 @@
+using ShineEngine;
+
+/// <summary>
+/// 玩家列表数据
+/// </summary>
+[Hotfix]
+public class GPlayerListData:BaseData
+{
+
+}

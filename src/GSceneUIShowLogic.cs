@@ -1,0 +1,31 @@
+/*
+ * UI show logic that GScene creates for the game scene and keeps as its gUIShow field. It adds
+ * nothing to the base SceneUIShowLogic.
+ */
+using UnityEngine;
+using ShineEngine;
+using static ShineEngine.MathUtils;
+using static ShineEngine.ObjectUtils;
+using static ShineEngine.NumberUtils;
+using static ShineEngine.StringUtils;
+using static ShineEngine.ArrayUtils;
+using static ShineEngine.ToolFunc;
+using static ShineEngine.URLUtils;
+using static ShineEngine.WorldGirdUtils;
+using static ShineEngine.EnvironmentUtils;
+using static ShineEngine.DateControl;
+using static ShineEngine.FileUtils;
+using static ShineEngine.EditorUtils;
+using static ShineEngine.OneFrameControl;
+
+/// <summary>
+/// 场景ui显示逻辑
+/// </summary>
+[Hotfix]
+public class GSceneUIShowLogic:SceneUIShowLogic
+{
+	public GSceneUIShowLogic()
+	{
+
+	}
+}

@@ -1,0 +1,35 @@
+using ShineEngine;
+
+/// <summary>
+/// (createRequestClass)
+/// </summary>
+public class SelectPortraitRequest:GGameRequest
+{
+	/// <summary>
+	/// 消息ID
+	/// </summary>
+	public const int dataID=7712;
+
+	/// <summary>
+	/// 头像ID
+	/// </summary>
+	protected int _id;
+	
+	public SelectPortraitRequest(int id)
+	{
+_dataID = dataID;
+_id = id;
+	}
+	
+	protected override void copyData()
+	{
+		base.copyData();
+		
+	}
+	
+	protected override void toWriteBytesSimple(BytesWriteStream stream)
+	{
+		base.toWriteBytesSimple(stream);
+		stream.writeInt(_id);
+	}
+}

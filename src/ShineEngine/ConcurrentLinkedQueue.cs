@@ -1,0 +1,9 @@
+/*
+ * Declares ConcurrentLinkedQueue as a class with no fields or methods.
+ */
+namespace ShineEngine
+{
+	public class ConcurrentLinkedQueue
+	{
+	}
+}
