@@ -2,7 +2,6 @@
 
 using ShineEngine;
 using UnityEngine;
-using C5;
 
 /// <summary>
 /// 配置读取数据

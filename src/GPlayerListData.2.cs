@@ -4,7 +4,7 @@ using ShineEngine;
 /// 玩家列表数据
 /// </summary>
 [Hotfix]
-public class GPlayerListData:BaseData
+public partial class GPlayerListData
 {
 
 }

@@ -4,7 +4,7 @@ using ShineEngine;
 /// 先占client用法,本身数据就是Player数据到的. 
 /// 
 /// </summary>
-public class GPlayerListData:PlayerListData
+public partial class GPlayerListData:PlayerListData
 {
 	public const int dataID=11009;
 	/** 乱斗数据 */

@@ -1,0 +1,9 @@
+/*
+ * Helper class that files import with using static; they call none of its members yet.
+ */
+namespace ShineEngine
+{
+	public static class EnvironmentUtils
+	{
+	}
+}
