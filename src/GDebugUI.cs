@@ -50,14 +50,14 @@ public class GDebugUI : GameUIBase
     {
         base.onEnter();
         _model.cmdInput.inputField.ActivateInputField();
-        GameC.keyboard.addEventListener(KeyboardType.KeyDown, onKeyDown);
+        GameC.keyboard.addEventListener(KeyboardEventType.KeyDownW, onKeyDown);
         refreshPrintShow();
     }
 
     protected override void onExit()
     {
         base.onExit();
-        GameC.keyboard.removeEventListener(KeyboardType.KeyDown, onKeyDown);
+        GameC.keyboard.removeEventListener(KeyboardEventType.KeyDownW, onKeyDown);
     }
 
     protected override void onResize()

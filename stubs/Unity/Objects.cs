@@ -267,6 +267,12 @@ namespace UnityEngine
 			return component;
 		}
 
+		/** The objects in the scene that have no parent, for the player. */
+		public static List<GameObject> getRoots()
+		{
+			return all.FindAll(go=>!go.asset && go.transformRef.parent is null);
+		}
+
 		/** The first active object of that name. */
 		public static GameObject Find(string name)
 		{

@@ -1,0 +1,12 @@
+/*
+ * What a keyboard listener gets: the key that went down or came up.
+ */
+using UnityEngine;
+
+/// <summary>
+/// 键盘事件
+/// </summary>
+public class KeyboardEvent
+{
+	public KeyCode keyCode;
+}
