@@ -23,7 +23,7 @@ public class GAlertUI : GameUIBase
 
 	public GPlayer gme = GGameC.player;
 
-	public GAlertUI():base(UIPanelType.Alert)
+	public GAlertUI():base(GUIInstanceType.Alert)
 	{
 
 	}

@@ -11,7 +11,7 @@ public class GChangeNameUI:GameUIBase
 	/** 玩家数据 */
 	public GPlayer gme=GGameC.player;
 	
-	public GChangeNameUI():base(UIType.ChangeName)
+	public GChangeNameUI():base(GUIInstanceType.ChangeName)
 	{
 		
 	}

@@ -11,7 +11,7 @@ public class GContactUsUI:GameUIBase
 	/** 玩家数据 */
 	public GPlayer gme=GGameC.player;
 	
-	public GContactUsUI():base(UIType.ContactUs)
+	public GContactUsUI():base(GUIInstanceType.ContactUs)
 	{
 		
 	}

@@ -23,7 +23,7 @@ public class GDamageNumUI : GameUIBase
 
     private int _tweenIndex = -1;
 
-    public GDamageNumUI() : base(UIType.DamageNum)
+    public GDamageNumUI() : base(GUIInstanceType.DamageNum)
     {
         _flyProgress = _timeFlyTotal * 1f / _timeTotal;
     }

@@ -16,7 +16,7 @@ public class GDebugUI : GameUIBase
 
     private const int _printCacheNum = 100;
     private const int _MAX_CMD_CACHE = 10;
-    public GDebugUI() : base(UIType.Popup)
+    public GDebugUI() : base(GUIInstanceType.Debug)
     {
         gme = GGameC.player;
         _printQueue = new SQueue<string>();

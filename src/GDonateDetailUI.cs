@@ -22,7 +22,7 @@ public class GDonateDetailUI : GameUIBase
 		"zhizuoren1", "zhizuoren2","zhizuoren3"
 	};
 	
-	public GDonateDetailUI():base(UIPanelType.UI_Donate_Detail)
+	public GDonateDetailUI():base(GUIInstanceType.DonateDetail)
 	{
 
 	}

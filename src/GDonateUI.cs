@@ -11,7 +11,7 @@ public class GDonateUI : GameUIBase
         "cehua1", "meishu1", "chengxu1", "zhizuoren1"
     };
 
-	public GDonateUI():base(UIPanelType.UI_Donate)
+	public GDonateUI():base(GUIInstanceType.Donate)
 	{
 
 	}

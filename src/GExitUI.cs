@@ -15,7 +15,7 @@ public class GExitUI:GameUIBase
 	private string _message;
 	private Action _sureCallback;
 	
-	public GExitUI():base(UIType.Exit)
+	public GExitUI():base(GUIInstanceType.Exit)
 	{
 		
 	}

@@ -11,7 +11,7 @@ public class GFightChatLogic : GGameUILogicBase
     private TouchScreenKeyboard _keyboard;
     private GScene _scene;
     private SList<string> _chatTextList = new SList<string>();
-    public GFightChatLogic() : base()
+    public GFightChatLogic() : base(GUILogicType.FightChat)
     {
     }
 

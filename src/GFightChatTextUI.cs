@@ -17,7 +17,7 @@ public class GFightChatTextUI : GameUIBase
     private Vector3 _moveStartPosition;
     private int _col = -1;
 
-    public GFightChatTextUI() : base(UIType.FightChatText)
+    public GFightChatTextUI() : base(GUIInstanceType.FightChatText)
     {
         
     }

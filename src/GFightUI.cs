@@ -31,7 +31,7 @@ public class GFightUI:GameUIBase
 	private int _rebirthCountDownTimeIndex=-1;
 	private int _rebirthCountDownTime=GGlobal.meleeReviveTime*1000;
 
-	public GFightUI():base(UIType.Normal)
+	public GFightUI():base(GUIInstanceType.Fight)
 	{
 
 	}

@@ -15,7 +15,7 @@ public class GHeadIconUI : GameUIBase
 
 	private int _current_checked=-1;
 	
-	public GHeadIconUI() : base(UIType.HeadIcon)
+	public GHeadIconUI() : base(GUIInstanceType.HeadIcon)
 	{
 	}
 	

@@ -17,7 +17,7 @@ public class GKillCombosTipUI : GameUIBase
 
 	private int _tipStepTimeoutIndex=-1;
 
-	public GKillCombosTipUI():base(GUIType.KillCombosTip)
+	public GKillCombosTipUI():base(GUIInstanceType.KillCombosTip)
 	{
 	}
 

@@ -26,7 +26,7 @@ public class GKillMessageTipUI : GameUIBase
 
 	private int _tipStepTimeoutIndex=-1;
 
-	public GKillMessageTipUI():base(GUIType.KillMessageTip)
+	public GKillMessageTipUI():base(GUIInstanceType.KillMessageTip)
 	{
 	}
 

@@ -24,7 +24,7 @@ public class GKillTitleTipUI : GameUIBase
 
 	private int _tipStepTimeoutIndex=-1;
 
-	public GKillTitleTipUI():base(GUIType.KillTitleTip)
+	public GKillTitleTipUI():base(GUIInstanceType.KillTitleTip)
 	{
 	}
 

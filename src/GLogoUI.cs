@@ -25,7 +25,7 @@ public class GLogoUI : GameUIBase
 
     public GPlayer gme = GGameC.player;
 
-    public GLogoUI() : base(UIType.Logo)
+    public GLogoUI() : base(GUIInstanceType.Logo)
     {
 
     }

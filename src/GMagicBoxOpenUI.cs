@@ -14,7 +14,7 @@ public class GMagicBoxOpenUI : GameUIBase
 
     private int[] _data;
 
-    public GMagicBoxOpenUI():base(UIType.MagicBoxOpen)
+    public GMagicBoxOpenUI():base(GUIInstanceType.MagicBoxOpen)
     {
 
     }

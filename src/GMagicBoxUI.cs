@@ -10,7 +10,7 @@ public class GMagicBoxUI : GameUIBase
 
     private UIModel_magicBoxUI _model;
 
-    public GMagicBoxUI():base(UIType.MagicBox)
+    public GMagicBoxUI():base(GUIInstanceType.MagicBox)
     {
 
     }

@@ -16,7 +16,7 @@ public class GMainCharacterListLogic : GGameUILogicBase
     /// <summary> 当前选中角色id </summary>
     private int _curentSelectCharacterId;
 
-    public GMainCharacterListLogic() : base((int) UILogicType.MainCharacterList)
+    public GMainCharacterListLogic() : base((int) GUILogicType.MainCharacterList)
     {
     }
 

@@ -9,7 +9,7 @@ public class GMainQuickGameLogic : GGameUILogicBase
     private int _costTime = 0;
     private int _costTimeIntervalIndex = -1;
 
-    public GMainQuickGameLogic() : base((int) UILogicType.MainQuickGame)
+    public GMainQuickGameLogic() : base((int) GUILogicType.MainQuickGame)
     {
     }
 

@@ -25,7 +25,7 @@ public class GMainUI : GameUIBase
     private GMainQuickGameLogic _mainQuickGameLogic = new GMainQuickGameLogic();
     public GPlayer gme=GGameC.player;
 
-    public GMainUI() : base((int) UIType.Main)
+    public GMainUI() : base((int) GUIInstanceType.Main)
     {
     }
 

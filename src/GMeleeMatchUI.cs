@@ -8,7 +8,7 @@ public class GMeleeMatchUI : GameUIBase
 
     private UIModel_meleeMatchUI _model;
 
-    public GMeleeMatchUI():base(UIType.MeleeMatch)
+    public GMeleeMatchUI():base(GUIInstanceType.MeleeMatch)
     {
 
     }

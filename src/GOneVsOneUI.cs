@@ -27,7 +27,7 @@ public class GOneVsOneUI:GameUIBase
 
 	private static int _lastSelect=-1;
 
-	public GOneVsOneUI():base(UIType.OneVsOne)
+	public GOneVsOneUI():base(GUIInstanceType.OneVsOne)
 	{
 
 	}

@@ -11,7 +11,7 @@ public class GOptionUI:GameUIBase
 	/** 玩家数据 */
 	public GPlayer gme=GGameC.player;
 
-	public GOptionUI():base(UIType.Option)
+	public GOptionUI():base(GUIInstanceType.Option)
 	{
 		
 	}

@@ -5,7 +5,7 @@ public class GPlayerInfoUI:GameUIBase
 {
 	private UIModel_playerInfoUI _model;
 
-	public GPlayerInfoUI():base(UIPanelType.PlayerInfo)
+	public GPlayerInfoUI():base(GUIInstanceType.PlayerInfo)
 	{
 
 	}

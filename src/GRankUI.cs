@@ -14,7 +14,7 @@ public class GRankUI:GameUIBase
 	/** 排行类型 1.上一赛季 2.当前赛季 */
 	private int _rankType=2;
 	
-	public GRankUI():base(UIType.Rank)
+	public GRankUI():base(GUIInstanceType.Rank)
 	{
 		
 	}

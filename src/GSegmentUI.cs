@@ -5,7 +5,7 @@ public class GSegmentUI:GameUIBase
 {
 	private UIModel_segmentUI _model;
 
-	public GSegmentUI():base(UIPanelType.UI_Segment)
+	public GSegmentUI():base(GUIInstanceType.Segment)
 	{
 
 	}

@@ -20,7 +20,7 @@ public class GShopUI:GameUIBase
 
 	public GPlayer gme = GGameC.player;
 
-	public GShopUI():base(UIPanelType.ShopUI)
+	public GShopUI():base(GUIInstanceType.Shop)
 	{
 
 	}

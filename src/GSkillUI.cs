@@ -27,7 +27,7 @@ public class GSkillUI : GameUIBase
 
     private Vector2 _characterPositionInPrefab; 
 
-    public GSkillUI() : base(UIType.Skill)
+    public GSkillUI() : base(GUIInstanceType.Skill)
     {
        
     }

@@ -9,7 +9,7 @@ public class GTipUI:GameUIBase
 
 	private int _tipTween = -1;
 
-	public GTipUI():base(UIPanelType.TIP)
+	public GTipUI():base(GUIInstanceType.Tip)
 	{
 
 	}

@@ -6,7 +6,7 @@ public class GTopBarUI:GameUIBase
 	private UIModel_topBarUI _model;
 	public GPlayer gme = GGameC.player;
 
-	public GTopBarUI():base(UIPanelType.UI_TopBar)
+	public GTopBarUI():base(GUIInstanceType.TopBar)
 	{
 
 	}

@@ -17,7 +17,7 @@ public class GUnitHeadUI:GameUIBase
 
 	private SList<UIImageFrameContainer> _zidanList;
 
-	public GUnitHeadUI():base(GUIType.UnitHead)
+	public GUnitHeadUI():base(GUIInstanceType.UnitHead)
 	{
 
 	}
