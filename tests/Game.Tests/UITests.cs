@@ -90,4 +90,26 @@ public class UITests
 		first.hide();
 		Assert.Same(first,control.getMultiUI(GUIInstanceType.Tip));
 	}
+
+	[Fact]
+	public void tweenEndsOnItsEndValueThenRunsOverOnce()
+	{
+		FloatTweenFactory factory=new FloatTweenFactory();
+		float value=-1f;
+		int overs=0;
+
+		factory.create(0f,10f,100,v=>value=v,()=>overs++);
+		factory.tick(40);
+		Assert.Equal(4f,value);
+
+		factory.tick(100);
+		factory.tick(100);
+		Assert.Equal(10f,value);
+		Assert.Equal(1,overs);
+
+		int killed=factory.create(0f,10f,100,v=>value=v);
+		factory.kill(killed);
+		factory.tick(50);
+		Assert.Equal(10f,value);
+	}
 }
