@@ -1,7 +1,7 @@
 /*
- * Sets the framework up on the root object: reads the local settings when they are in use, and
- * puts on the root the behaviour that drives the timers each frame and calls onExit when the root
- * goes away.
+ * Sets the framework up on the root object: reads the local settings when they are in use, starts
+ * the tweens, and puts on the root the behaviour that drives the timers each frame and calls onExit
+ * when the root goes away.
  */
 using System;
 using UnityEngine;
@@ -19,6 +19,7 @@ namespace ShineEngine
 			if(ShineSetting.useLocalSetting)
 				ShineSetting.readLocalSetting();
 
+			Tween.init();
 			root.AddComponent<ShineBehaviour>().onExit=onExit;
 		}
 
