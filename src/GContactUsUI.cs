@@ -52,10 +52,14 @@ public class GContactUsUI:GameUIBase
 
 	void onSendClicked ()
 	{
+		int type=0;
+
 		for(int i=0;i<6;++i)
 		{
 			string comName="opt_";
 			UIToggle com=_model.options.getChild<UIToggle>(comName + (i+1));
+			if(com.isOn)
+				type=i+1;
 			com.isOn = false;
 		}
 
@@ -64,6 +68,7 @@ public class GContactUsUI:GameUIBase
 		string m=_model.iptMessage.getString();
 		_model.iptMessage.setString(string.Empty);
 
+		new SendSuggestRequest(type,m).send();
 	}
 
 	

@@ -60,8 +60,8 @@ public class GOptionUI:GameUIBase
 		_model.operateGroup.leftHand.onValueChanged.AddListener(onHandChanged);
 		_model.languageGroup.chinese.onValueChanged.AddListener(onLanguageChanged);
 
-		_model.sldMusic.value=GameC.save.getInt(SaveType.MusicVolume);
-		_model.sldSound.value=GameC.save.getInt(SaveType.SoundVolume);
+		_model.sldMusic.value=GameC.save.getInt(SaveType.MusicVolume)/1000f;
+		_model.sldSound.value=GameC.save.getInt(SaveType.SoundVolume)/1000f;
 
 		//0 右手  1 左手
 		_model.operateGroup.leftHand.isOn=GameC.save.getInt(SaveType.OperationMode)==1;

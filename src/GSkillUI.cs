@@ -582,8 +582,7 @@ public class GSkillUI : GameUIBase
 
     protected override void onExit()
     {
-        _tempCostSp = 0;
-        _tempUpgradeLevel = 0;
+        onClickOther();
         closeAllGride();
         
         base.onExit();
