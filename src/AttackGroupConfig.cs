@@ -1,0 +1,7 @@
+/*
+ * Config row of an attack group id.
+ */
+public class AttackGroupConfig:IntTableConfig<AttackGroupConfig>
+{
+	public int id;
+}

@@ -1,0 +1,7 @@
+/*
+ * The size of the AvatarPartType range; GConfig.makeConstSize sets it from GAvatarPartType.
+ */
+public class AvatarPartType
+{
+	public static int size;
+}

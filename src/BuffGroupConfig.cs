@@ -1,0 +1,7 @@
+/*
+ * Config row of a buff group id.
+ */
+public class BuffGroupConfig:IntTableConfig<BuffGroupConfig>
+{
+	public int id;
+}

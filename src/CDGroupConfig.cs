@@ -1,0 +1,7 @@
+/*
+ * Config row of a cooldown group id.
+ */
+public class CDGroupConfig:IntTableConfig<CDGroupConfig>
+{
+	public int id;
+}

@@ -1,0 +1,8 @@
+/*
+ * Config row of a scene type and how it is instanced.
+ */
+public class SceneTypeConfig:TableConfig<SceneTypeConfig[]>
+{
+	public int id;
+	public int instanceType;
+}

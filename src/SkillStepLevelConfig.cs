@@ -1,0 +1,12 @@
+/*
+ * Config row of a skill step at one level: the actions on its frames.
+ */
+using ShineEngine;
+
+public class SkillStepLevelConfig:TableConfig<LongObjectMap<SkillStepLevelConfig>>
+{
+	public int id;
+	public int step;
+	public int level;
+	public int[][] frameActions;
+}

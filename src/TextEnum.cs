@@ -1,0 +1,7 @@
+/*
+ * The size of the TextEnum range; GConfig.makeConstSize sets it from GTextEnum.
+ */
+public class TextEnum
+{
+	public static int size;
+}

@@ -1,0 +1,8 @@
+/*
+ * Config row of a special move type and whether it applies while a unit cannot move.
+ */
+public class UnitSpecialMoveTypeConfig:TableConfig<UnitSpecialMoveTypeConfig[]>
+{
+	public int id;
+	public bool underCantMove;
+}
