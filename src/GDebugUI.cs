@@ -16,7 +16,7 @@ public class GDebugUI : GameUIBase
 
     private const int _printCacheNum = 100;
     private const int _MAX_CMD_CACHE = 10;
-    public GDebugUI() : base(UIType.Popup)
+    public GDebugUI() : base(GUIInstanceType.Debug)
     {
         gme = GGameC.player;
         _printQueue = new SQueue<string>();
@@ -50,14 +50,14 @@ public class GDebugUI : GameUIBase
     {
         base.onEnter();
         _model.cmdInput.inputField.ActivateInputField();
-        GameC.keyboard.addEventListener(KeyboardType.KeyDown, onKeyDown);
+        GameC.keyboard.addEventListener(KeyboardEventType.KeyDownW, onKeyDown);
         refreshPrintShow();
     }
 
     protected override void onExit()
     {
         base.onExit();
-        GameC.keyboard.removeEventListener(KeyboardType.KeyDown, onKeyDown);
+        GameC.keyboard.removeEventListener(KeyboardEventType.KeyDownW, onKeyDown);
     }
 
     protected override void onResize()
