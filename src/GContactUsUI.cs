@@ -30,20 +30,20 @@ public class GContactUsUI:GameUIBase
 	{
 		base.init();
 
-		_model.options.opt_1.setTextString(TextConfig.getValue(GContactUsLanguageConst.improveGameExperience));
-		_model.options.opt_2.setTextString(TextConfig.getValue(GContactUsLanguageConst.accidentReport));
-		_model.options.opt_3.setTextString(TextConfig.getValue(GContactUsLanguageConst.propertyMissingOrMakeUp));
-		_model.options.opt_4.setTextString(TextConfig.getValue(GContactUsLanguageConst.otherConsult));
-		_model.options.opt_5.setTextString(TextConfig.getValue(GContactUsLanguageConst.newOperatorLogin));
-		_model.options.opt_6.setTextString(TextConfig.getValue(GContactUsLanguageConst.suggestionsOnGameDesign));
+		_model.options.opt_1.setTextString(TextConfig.getValue(GTextEnum.ContactTooCongested));
+		_model.options.opt_2.setTextString(TextConfig.getValue(GTextEnum.ContactBuyFail));
+		_model.options.opt_3.setTextString(TextConfig.getValue(GTextEnum.ContactTooDeceptive));
+		_model.options.opt_4.setTextString(TextConfig.getValue(GTextEnum.ContactAlwaysCrash));
+		_model.options.opt_5.setTextString(TextConfig.getValue(GTextEnum.ContactUpdateSlow));
+		_model.options.opt_6.setTextString(TextConfig.getValue(GTextEnum.ContactUpgradesSlow));
 
-		_model.lblOther.setString(TextConfig.getValue(GContactUsLanguageConst.tellUsMore));
+		_model.lblOther.setString(TextConfig.getValue(GTextEnum.ContactOther));
 
-		_model.lblQQ.setString(TextConfig.getValue(GContactUsLanguageConst.contactUsViaQQ));
+		_model.lblQQ.setString(TextConfig.getValue(GTextEnum.ContactQQ));
 
-		_model.btnSend.setTextString(TextConfig.getValue(GContactUsLanguageConst.sendButtonText));
+		_model.btnSend.setTextString(TextConfig.getValue(GTextEnum.ContactSend));
 
-		_model.iptMessage.inputField.placeholder.GetComponent<Text>().text=TextConfig.getValue(GContactUsLanguageConst.inputYourSuggestions);
+		_model.iptMessage.inputField.placeholder.GetComponent<Text>().text=TextConfig.getValue(GTextEnum.ContactInput);
 
 		_model.btnClose.click=()=>{hide();};
 		

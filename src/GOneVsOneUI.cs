@@ -123,10 +123,10 @@ public class GOneVsOneUI:GameUIBase
 
 	private void setRightInfomationUnkonwn()
 	{
-		_model.rightObj.txtName.setString(TextConfig.getValue(GOneVsOneLanguageConst.unknownPasserby));
-		_model.rightObj.txtUseCount.setString(TextConfig.getValue(GOneVsOneLanguageConst.unknownPasserby));
-		_model.rightObj.txtWinCount.setString(TextConfig.getValue(GOneVsOneLanguageConst.unknownPasserby));
-		_model.rightObj.txtWinPercent.setString(TextConfig.getValue(GOneVsOneLanguageConst.unknownPasserby));
+		_model.rightObj.txtName.setString(TextConfig.getValue(GTextEnum.Unknown));
+		_model.rightObj.txtUseCount.setString(TextConfig.getValue(GTextEnum.Unknown));
+		_model.rightObj.txtWinCount.setString(TextConfig.getValue(GTextEnum.Unknown));
+		_model.rightObj.txtWinPercent.setString(TextConfig.getValue(GTextEnum.Unknown));
 	}
 
 
@@ -234,7 +234,7 @@ public class GOneVsOneUI:GameUIBase
 		
 		if(cnt < 0)
 		{
-			GGameUI.getTip().showWithString(TextConfig.getValue(GOneVsOneLanguageConst.soloSkillPointLack));
+			GGameUI.getTip().showWithString(TextConfig.getValue(GTextEnum.SkillPointNotEnough));
 			return;
 		}
 		
@@ -274,7 +274,7 @@ public class GOneVsOneUI:GameUIBase
 	{
 		base.onEnter ();
 
-		GGameUI.topBar.showTopBar(TextConfig.getValue(GOneVsOneLanguageConst.titleName),this,GGameUI.main,true,true,false,false);
+		GGameUI.topBar.showTopBar(TextConfig.getValue(GTextEnum.OneVsOne),this,GGameUI.main,true,true,false,false);
 
 		int characterID=GGameC.player.gcharacter.getGPartData().selectID;
 

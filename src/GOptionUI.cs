@@ -30,29 +30,29 @@ public class GOptionUI:GameUIBase
 	{
 		base.init();
 
-		_model.lblEffect.setString(TextConfig.getValue(GOptionLanguageConst.soundEffect));
-		_model.lblMusic.setString(TextConfig.getValue(GOptionLanguageConst.music));
+		_model.lblEffect.setString(TextConfig.getValue(GTextEnum.OptionSound));
+		_model.lblMusic.setString(TextConfig.getValue(GTextEnum.OptionMusic));
 
-		_model.lblOperate.setString(TextConfig.getValue(GOptionLanguageConst.operationMode));
-		_model.operateGroup.leftHand.setTextString(TextConfig.getValue(GOptionLanguageConst.leftHand));
-		_model.operateGroup.rightHand.setTextString(TextConfig.getValue(GOptionLanguageConst.rightHand));
+		_model.lblOperate.setString(TextConfig.getValue(GTextEnum.OptionOperate));
+		_model.operateGroup.leftHand.setTextString(TextConfig.getValue(GTextEnum.OptionLeftHand));
+		_model.operateGroup.rightHand.setTextString(TextConfig.getValue(GTextEnum.OptionRightHand));
 
-		_model.lblLanguage.setString(TextConfig.getValue(GOptionLanguageConst.language));
-		_model.languageGroup.chinese.setTextString(TextConfig.getValue(GOptionLanguageConst.simplifiedChinese));
-		_model.languageGroup.english.setTextString(TextConfig.getValue(GOptionLanguageConst.english));
+		_model.lblLanguage.setString(TextConfig.getValue(GTextEnum.OptionLanguage));
+		_model.languageGroup.chinese.setTextString(TextConfig.getValue(GTextEnum.OptionChinese));
+		_model.languageGroup.english.setTextString(TextConfig.getValue(GTextEnum.OptionEnglish));
 
-		_model.btnCustom.setTextString(TextConfig.getValue(GOptionLanguageConst.contactUs));
-		_model.btnExitGame.setTextString(TextConfig.getValue(GOptionLanguageConst.exitGame));
-		_model.btnChangeAccount.setTextString(TextConfig.getValue(GOptionLanguageConst.changeAccount));
+		_model.btnCustom.setTextString(TextConfig.getValue(GTextEnum.OptionContactUs));
+		_model.btnExitGame.setTextString(TextConfig.getValue(GTextEnum.OptionExit));
+		_model.btnChangeAccount.setTextString(TextConfig.getValue(GTextEnum.OptionChangeAccount));
 
 
 		_model.btnClose.click=()=>{hide();};
 
 		_model.btnCustom.click=()=>{hide();GGameUI.contactUs.show();};
 
-		_model.btnChangeAccount.click=()=>{GGameUI.exit.showExitAlert(TextConfig.getValue(GOptionLanguageConst.changeAccountAlert),onChangeAccountClick);};
+		_model.btnChangeAccount.click=()=>{GGameUI.exit.showExitAlert(TextConfig.getValue(GTextEnum.ChangeAccount),onChangeAccountClick);};
 
-		_model.btnExitGame.click=()=>{GGameUI.exit.showExitAlert(TextConfig.getValue(GOptionLanguageConst.exitGameAlert),onExitClick);};
+		_model.btnExitGame.click=()=>{GGameUI.exit.showExitAlert(TextConfig.getValue(GTextEnum.ExitGame),onExitClick);};
 
 		_model.sldSound.onValueChanged.AddListener(onSoundChanged);
 		_model.sldMusic.onValueChanged.AddListener(onMusicChanged);

@@ -215,7 +215,7 @@ public class GRankUI:GameUIBase
 		
 		GRoleShowData playerShowData=(GRoleShowData)data.showData;
 		
-		u.scoreNum.setString(TextConfig.getValue(GRankUISystem.SCORE_STRING)+data.value);
+		u.scoreNum.setString(TextConfig.getValue(GTextEnum.ScoreNum)+data.value);
 		
 		u.nameTxt.setString(playerShowData.name);
 		Sprite headIconSprite = LoadControl.getUnityObjectByType<Sprite>(GPortraitConfig.getG(playerShowData.portrait).iconT);
