@@ -1,6 +1,5 @@
 /*
- * A pool of reusable objects: getOne hands back a returned object when there is one and makes a new
- * one with the maker otherwise; back returns an object for reuse.
+ * A pool of reusable objects: getOne takes a returned one or makes a new one, back returns one.
  */
 using System;
 using System.Collections.Generic;
@@ -9,25 +8,23 @@ namespace ShineEngine
 {
 	public class ObjectPool<T>
 	{
-		private Func<T> _maker;
+		private Stack<T> _free=new Stack<T>();
 
-		private Stack<T> _stack=new Stack<T>();
+		private Func<T> _maker;
 
 		public ObjectPool(Func<T> maker)
 		{
 			_maker=maker;
 		}
 
-		/** 取一个 */
 		public T getOne()
 		{
-			return _stack.Count>0 ? _stack.Pop() : _maker();
+			return _free.Count>0 ? _free.Pop() : _maker();
 		}
 
-		/** 归还 */
 		public void back(T obj)
 		{
-			_stack.Push(obj);
+			_free.Push(obj);
 		}
 	}
 }

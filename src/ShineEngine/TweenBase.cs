@@ -1,6 +1,8 @@
 /*
- * One running tween: each frame it moves its time on by the delay, hands the eased value between
- * start and end to func, and at the end hands over end, leaves its factory and calls overFunc.
+ * One running tween: each frame it adds the frame's milliseconds to the time passed and calls its
+ * function with the eased value at that share of its time. When its time is up it has been called
+ * with the end value; it is then killed through its factory (back to the pool) and its over
+ * function runs.
  */
 using System;
 
@@ -10,71 +12,69 @@ namespace ShineEngine
 	{
 		private TweenFactoryBase<T> _factory;
 
-		private int _index=-1;
+		private int _key;
 
 		private T _start;
 
 		private T _end;
 
-		/** 总时间(ms) */
 		private int _delay;
 
-		/** 已过时间(ms) */
-		private int _time;
+		private int _passed;
 
 		private Action<T> _func;
 
 		private Action _overFunc;
 
-		private Func<T,T,float,T> _easeFunc;
+		private Func<T,T,float,T> _ease;
+
+		private bool _enabled;
 
 		public void setFactory(TweenFactoryBase<T> factory)
 		{
 			_factory=factory;
 		}
 
-		public void init(int index,T start,T end,int delay,Action<T> func,Action overFunc,Func<T,T,float,T> easeFunc)
+		public void init(int key,T start,T end,int delay,Action<T> func,Action overFunc,Func<T,T,float,T> ease)
 		{
-			_index=index;
+			_key=key;
 			_start=start;
 			_end=end;
 			_delay=delay;
-			_time=0;
+			_passed=0;
 			_func=func;
 			_overFunc=overFunc;
-			_easeFunc=easeFunc;
+			_ease=ease;
+			_enabled=true;
 		}
 
-		/** 是否在用 */
 		public bool isEnbaled()
 		{
-			return _index!=-1;
+			return _enabled;
 		}
 
 		public void onFrame(int delay)
 		{
-			_time+=delay;
+			_passed+=delay;
+			float progress=_delay<=0 || _passed>=_delay ? 1f : (float)_passed/_delay;
 
-			if(_time<_delay)
-			{
-				_func(_easeFunc(_start,_end,(float)_time/_delay));
+			_func(_ease(_start,_end,progress));
+
+			if(progress<1f || !_enabled)
 				return;
-			}
 
-			Action overFunc=_overFunc;
-			_func(_end);
-			_factory.kill(_index);
+			Action over=_overFunc;
+			_factory.kill(_key);
 
-			if(overFunc!=null)
-				overFunc();
+			if(over!=null)
+				over();
 		}
 
 		public void dispose()
 		{
-			_index=-1;
+			_enabled=false;
 			_func=null;
 			_overFunc=null;
-			_easeFunc=null;
 		}
 	}
 }

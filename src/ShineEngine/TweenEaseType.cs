@@ -1,14 +1,14 @@
 /*
- * The ease codes the tween factories know.
+ * The ease codes of tweens.
  */
 namespace ShineEngine
 {
 	public class TweenEaseType
 	{
-		/** 无缓动 */
+		/** 无 */
 		public const int None=0;
 
-		/** 线性(加速) */
+		/** 二次 */
 		public const int Liner=1;
 	}
 }
