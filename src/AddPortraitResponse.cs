@@ -30,6 +30,6 @@ public class AddPortraitResponse:GGameResponse
 	protected override void execute()
 	{
 		gme.grole.getGPartData().portraits.add(_id);
-		me.dispatchSimpleEvent(GPlayerEventType.GetPortraitSuccess);
+		me.dispatchSimpleEvent(GGameEventType.AddPortrait);
 	}
 }

@@ -38,7 +38,7 @@ public class CharacterKeyControlLogic:CharacterControlLogic
 		GameC.keyboard.addEventListener(KeyboardEventType.KeyDownW,onKeyDown,1);
 		GameC.keyboard.addEventListener(KeyboardEventType.KeyUpW,onKeyUp,1);
 
-		GGameC.player.addEventListener(GGameEventType.UI_CTRL_UNIT_EVENT,onUICommand,1);
+		GGameC.player.addEventListener(GGameEventType.FightCommand,onUICommand,1);
 	}
 	
 	public override void dispose()
@@ -48,7 +48,7 @@ public class CharacterKeyControlLogic:CharacterControlLogic
 		GameC.keyboard.removeEventListener(KeyboardEventType.KeyDownW,onKeyDown);
 		GameC.keyboard.removeEventListener(KeyboardEventType.KeyUpW,onKeyUp);
 		
-		GameC.player.removeEventListener(GGameEventType.UI_CTRL_UNIT_EVENT,onUICommand);
+		GameC.player.removeEventListener(GGameEventType.FightCommand,onUICommand);
 	}
 
 	//--listen--//

@@ -8,7 +8,7 @@ public class GCenterResponseMaker:DataMaker
 {
 	public GCenterResponseMaker()
 	{
-		offSet=CenterResponseType.Min;
-		list=new Func<BaseData>[CenterResponseType.Max - offSet];
+		offSet=GCenterResponseType.off;
+		list=new Func<BaseData>[GCenterResponseType.count - offSet];
 	}
 }

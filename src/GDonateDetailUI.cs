@@ -66,8 +66,8 @@ public class GDonateDetailUI : GameUIBase
 			GGameUI.donateDetail.hide();
 		};
 
-		me.addEventListener(GameEventType.ReceiveLotteryRequest, onReceiveLotteryResponse, 1);
-		registPlayerEventListener(GameEventType.RefreshTalent, refreshLotteryStuff);
+		me.addEventListener(GGameEventType.ReLottery, onReceiveLotteryResponse, 1);
+		registPlayerEventListener(GGameEventType.RefreshLotteryStuff, refreshLotteryStuff);
 	}
 
 	private void onReceiveLotteryResponse(SEvent evt)

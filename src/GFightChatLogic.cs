@@ -21,7 +21,7 @@ public class GFightChatLogic : GGameUILogicBase
         _parent = (GFightUI) getParent();
         _parent.model.chatButton.click = onClickChat;
 
-        me.addEventListener(BaseEventType.ChatRespond, onReceiveChatRespond);
+        me.addEventListener(GGameEventType.FightChatResponse, onReceiveChatRespond);
     }
 
     /** 键盘帧*/

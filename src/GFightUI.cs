@@ -66,9 +66,9 @@ public class GFightUI:GameUIBase
 		_model.clickBg.getDrag().onTouchDragEnd=onTouchEnd;
 		_model.clickBg.getDrag().onTouchDragStart=onTouch;
 
-		registPlayerEventListener(GamePlayerEvent.RefreshRank,onRefreshRank);
+		registPlayerEventListener(GGameEventType.RefreshMeleeKillCount,onRefreshRank);
 		registPlayerEventListener(GamePlayerEvent.BattleStateChange,onBattleStateChange);
-		me.addEventListener(GamePlayerEvent.UnitBeKilled,onUnitBeKilled,1);
+		me.addEventListener(GGameEventType.UnitBeKilled,onUnitBeKilled,1);
 	}
 
 	protected override void dispose()

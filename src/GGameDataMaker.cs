@@ -8,12 +8,12 @@ public class GGameDataMaker:DataMaker
 {
 	public GGameDataMaker()
 	{
-		offSet=GameRequestType.GGameMin;
-		list=new Func<BaseData>[GameRequestType.GGameMax - offSet];
+		offSet=GGameDataType.off;
+		list=new Func<BaseData>[GGameDataType.count - offSet];
 
-		list[GameRequestType.GCharacterSave - offSet]=()=>{return new GCharacterSaveData();};
-		list[GameRequestType.GCharacterUse - offSet]=()=>{return new GCharacterUseData();};
-		list[GameRequestType.MeleeCount - offSet]=()=>{return new MeleeCountData();};
-		list[GameRequestType.MeleeSceneEnter - offSet]=()=>{return new MeleeSceneEnterData();};
+		list[GGameDataType.GCharacterSave - offSet]=()=>{return new GCharacterSaveData();};
+		list[GGameDataType.GCharacterUse - offSet]=()=>{return new GCharacterUseData();};
+		list[GGameDataType.MeleeCount - offSet]=()=>{return new MeleeCountData();};
+		list[GGameDataType.MeleeSceneEnter - offSet]=()=>{return new MeleeSceneEnterData();};
 	}
 }

@@ -50,7 +50,7 @@ public class GHeadIconUI : GameUIBase
 		_model.btnSure.click=onClickSure;
 		_model.grayBg.getPointer().onClick=()=>{GGameUI.headIcon.hide();GGameUI.playerInfo.show();};
 
-		registPlayerEventListener(GameEventType.AddPortraint,addPortrait);
+		registPlayerEventListener(GGameEventType.AddPortrait,addPortrait);
 	}
 
 	private void addPortrait()

@@ -37,9 +37,9 @@ public class GMagicBoxUI : GameUIBase
         }
 
         //receive open box 
-        me.addEventListener(GPlayerEvent.ReceiveOpenBoxRespond,onReceiveOpenBoxRespond,1);
+        me.addEventListener(GGameEventType.ReOpenBox,onReceiveOpenBoxRespond,1);
 
-        this.registPlayerEventListener(GPlayerEvent.LOTTERY_CHANGE, refreshMagicBoxNum);
+        this.registPlayerEventListener(GGameEventType.RefreshBoxNum, refreshMagicBoxNum);
     }
 
     protected override void dispose()

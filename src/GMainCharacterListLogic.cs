@@ -26,8 +26,8 @@ public class GMainCharacterListLogic : GGameUILogicBase
         _model = ((GMainUI) getParent()).model.characterList;
 
         //监听
-        registPlayerEventListener(GPlayerEvent.CHARACTER_SELECT, onChangeCharacter);
-        registPlayerEventListener(GPlayerEvent.CHARACTER_BOOK_ADD, onCharacterListChange);
+        registPlayerEventListener(GGameEventType.SelectCharacter, onChangeCharacter);
+        registPlayerEventListener(GGameEventType.AddNewCharacter, onCharacterListChange);
     }
 
     protected override void onEnter()

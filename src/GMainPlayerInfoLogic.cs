@@ -19,10 +19,10 @@ public class GMainPlayerInfoLogic : GGameUILogicBase
         _model.btnDonate.click = onClickDonate;
 
         //refresh icon
-        this.registPlayerEventListener(GPlayerEvent.PORTRAIT_SELECT, reflushHeadIcon);
-        this.registPlayerEventListener(GPlayerEvent.NAME_CHANGE, refreshName);
-        this.registPlayerEventListener(GPlayerEvent.LEVEL_CHANGE, refreshExpAndLevel);
-        this.registPlayerEventListener(GPlayerEvent.EXP_CHANGE, refreshExpAndLevel);
+        this.registPlayerEventListener(GGameEventType.SelectPortrait, reflushHeadIcon);
+        this.registPlayerEventListener(GameEventType.RoleChangeName, refreshName);
+        this.registPlayerEventListener(GameEventType.RoleLevelUp, refreshExpAndLevel);
+        this.registPlayerEventListener(GameEventType.RefreshExp, refreshExpAndLevel);
 
         _model.btnDonate.setActive(false);
     }

@@ -21,9 +21,9 @@ public class GMainQuickGameLogic : GGameUILogicBase
         _model.start.click = onClickQuickStart;
         _model.xunzhaoContent.btnCancle.click = onClickCancle;
 
-        registPlayerEventListener(GPlayerEvent.GRADE_SCORE_RANK_CHANGE, refreshRank);
-        registPlayerEventListener(GPlayerEvent.LOG_KICKED_CHARACTER, refreshScore);
-        registPlayerEventListener(GPlayerEvent.GRADE_SCORE_CHANGED, refreshScore);
+        registPlayerEventListener(GGameEventType.RefreshMeleeShowLevel, refreshRank);
+        registPlayerEventListener(GGameEventType.RefreshMeleeRace, refreshScore);
+        registPlayerEventListener(GGameEventType.RefreshMeleeScore, refreshScore);
         registPlayerEventListener(GPlayerEvent.MATCH_CANCLE_BACK, onCancleMatch);
         registPlayerEventListener(GPlayerEvent.MATCH_OVER_CALLBACK, onMatchOverCallback);
         registPlayerEventListener(GPlayerEvent.MATCH_START_CALLBACK, onStartMatchCallback);

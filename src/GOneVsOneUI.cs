@@ -54,7 +54,7 @@ public class GOneVsOneUI:GameUIBase
 		_leftPaintInPrefab=_model.leftObj.paint.gameObject.transform.localPosition;
 		_rightPaintInPrefab=_model.rightObj.paint.gameObject.transform.localPosition;
 
-		me.addEventListener(GameEventType.MatchSuccess,onMatchSuccess);
+		me.addEventListener(GGameEventType.MatchSuccess,onMatchSuccess);
 
 		_imgDarkFrameContainer=_model.rightObj.imgDark.imageFrameContainer;
 
@@ -146,7 +146,7 @@ public class GOneVsOneUI:GameUIBase
 
 	private void onMatchSuccess(SEvent evt)
 	{
-		if(evt.type!=GameEventType.MatchSuccess)
+		if(evt.type!=GGameEventType.MatchSuccess)
 			return;
 
 		MatchSuccessData data=(MatchSuccessData)evt.data;

@@ -33,15 +33,15 @@ public class GPlayerInfoUI:GameUIBase
 		_model.leftGroup.headIconGroup.box.getPointer().onClick = onClickHeadIcon;
 		_model.leftGroup.nameEditGrop.btnEdit.click = onClickChangeName;
 
-		registPlayerEventListener(GameEventType.ChangeHeadIcon, reflushHeadIcon);
+		registPlayerEventListener(GGameEventType.SelectPortrait, reflushHeadIcon);
 		registPlayerEventListener(GameEventType.RoleChangeName, refreshName);
 
-		registPlayerEventListener(GameEventType.ReceiveHistory, refreshHistory);
-		registPlayerEventListener(GameEventType.ReceiveGame, refreshHistory);
-		registPlayerEventListener(GameEventType.ReceiveWarLog, refreshHistory);
-		registPlayerEventListener(GameEventType.ReceiveHighestScore, refreshHistory);
+		registPlayerEventListener(GGameEventType.RefreshMeleeRecord, refreshHistory);
+		registPlayerEventListener(GGameEventType.RefreshMeleeRecord, refreshHistory);
+		registPlayerEventListener(GGameEventType.RefreshMeleeRecord, refreshHistory);
+		registPlayerEventListener(GGameEventType.RefreshMeleeHighestScore, refreshHistory);
 
-		registPlayerEventListener(GameEventType.RefreshScore, refreshScore);
+		registPlayerEventListener(GGameEventType.RefreshMeleeScore, refreshScore);
 	}
 
 	protected override void dispose()

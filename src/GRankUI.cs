@@ -74,8 +74,8 @@ public class GRankUI:GameUIBase
 		_changeLastTimeIndex=TimeDriver.instance.setInterval(calculateDeadline,1000);
 		
 		registPlayerEventListener(GameEventType.RankRefresh,onRefreshRank);
-		registPlayerEventListener(GameEventType.NextSeasonDeadlineChange,onNextSeasonDeadlineChange);
-		registPlayerEventListener(GameEventType.MyMeleeRankChange,onMyRankChange);
+		registPlayerEventListener(GGameEventType.NextSeason,onNextSeasonDeadlineChange);
+		registPlayerEventListener(GGameEventType.RefreshLastSeasonRank,onMyRankChange);
 	}
 	
 	protected override void dispose()

@@ -181,12 +181,12 @@ public class GSceneMeleePlayLogic:BattleScenePlayLogic,IGSceneMeleePlayLogic
 		Array.Sort(_countArr,_comparer);
 		
 		//血条数据刷新
-		GGameC.player.dispatchSimpleEvent(GGameEventType.MeleeKillChanged);
+		GGameC.player.dispatchSimpleEvent(GGameEventType.RefreshMeleeKillCount);
 
 		long[] eData=new long[2];
 		eData[0]=killerID;
 		eData[1]=deadID;
-		GGameC.player.dispatchSimpleEvent(GGameEventType.MeleeKill,eData);
+		GGameC.player.dispatchSimpleEvent(GGameEventType.UnitBeKilled,eData);
 	}
 	
 	public MeleeCountData[] getCountArr()
@@ -272,7 +272,7 @@ public class GSceneMeleePlayLogic:BattleScenePlayLogic,IGSceneMeleePlayLogic
 		}
 		
 		GGameUI.fightOver.show();
-		GameC.player.dispatchSimpleEvent(GGameEventType.ShowFightResult);
+		GameC.player.dispatchSimpleEvent(GGameEventType.MeleeResult);
 	}
 
 	/** 排序器 */

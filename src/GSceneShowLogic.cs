@@ -40,6 +40,6 @@ public class GSceneShowLogic:SceneShowLogic2D
 
 	public override void onUnitChat(Unit unit,ChatData data)
 	{
-		GameC.player.dispatchSimpleEvent(GGameEventType.PlayerChat,data);
+		GameC.player.dispatchSimpleEvent(GGameEventType.FightChatResponse,data);
 	}
 }

@@ -72,9 +72,9 @@ public class GSkillUI : GameUIBase
 
         _characterPositionInPrefab = _model.heroContent.characterAnimation.gameObject.transform.localPosition;
 
-        registPlayerEventListener(GameEventType.GRoleSkill, reflushShowSkillInfo);
+        registPlayerEventListener(GGameEventType.RefreshTalent, reflushShowSkillInfo);
 
-        me.addEventListener(BaseEventType.BuyCharacter, onBuyCharacterFinish); //购买完成后
+        me.addEventListener(GGameEventType.AddNewCharacter, onBuyCharacterFinish); //购买完成后
         
         _model.btnTrain.setActive(false);
     }

@@ -182,14 +182,14 @@ public class GUnitFightLogic:UnitFightLogic
 			_currentSkillLevelConfig.level
 		};
 
-		GGameC.player.dispatchSimpleEvent(GameEventType.OnUseSkill,arr);
+		GGameC.player.dispatchSimpleEvent(GGameEventType.UseSkill,arr);
 	}
 
 	public override void onDead(Unit attacker)
 	{
 		base.onDead(attacker);
 
-		GGameC.player.dispatchSimpleEvent(GameEventType.OnEntityDead,_unit.getInstanceID());
+		GGameC.player.dispatchSimpleEvent(GGameEventType.UnitDead,_unit.getInstanceID());
 	}
 
 	/// <summary>
@@ -328,7 +328,7 @@ public class GUnitFightLogic:UnitFightLogic
 
 		if(_unit.isHero)
 		{
-			GGameC.player.dispatchSimpleEvent(GameEventType.OnStartGroupCD,groupID);
+			GGameC.player.dispatchSimpleEvent(GGameEventType.SpecialCDGroupStart,groupID);
 		}
 	}
 
@@ -346,7 +346,7 @@ public class GUnitFightLogic:UnitFightLogic
 
 		if(_unit.isHero)
 		{
-			GGameC.player.dispatchSimpleEvent(GameEventType.OnEndGroupCD,groupID);
+			GGameC.player.dispatchSimpleEvent(GGameEventType.SpecialCDGroupEnd,groupID);
 		}
 	}
 

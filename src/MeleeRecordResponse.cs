@@ -45,6 +45,6 @@ public class MeleeRecordResponse:GGameResponse
 		data.battleCount = _battleCount;
 		data.killCount = _killCount;
 		data.deadCount = _deadCount;
-		me.dispatchSimpleEvent(GPlayerEventType.MeleeRecordSucceed);
+		me.dispatchSimpleEvent(GGameEventType.RefreshMeleeRecord);
 	}
 }

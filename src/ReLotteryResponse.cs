@@ -41,6 +41,6 @@ public class ReLotteryResponse:GGameResponse
 	
 	protected override void execute()
 	{
-		me.dispatchSimpleEvent(GPlayerEventType.LotteryOpenHandle,new int[] { _stuffID, _targetID, _sp });
+		me.dispatchSimpleEvent(GGameEventType.ReLottery,new int[] { _stuffID, _targetID, _sp });
 	}
 }

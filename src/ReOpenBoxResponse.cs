@@ -35,6 +35,6 @@ public class ReOpenBoxResponse:GGameResponse
 	
 	protected override void execute()
 	{
-		me.dispatchSimpleEvent(GPlayerEventType.LotteryOpenBoxHandle,new int[] { _portrait, _spValue });
+		me.dispatchSimpleEvent(GGameEventType.ReOpenBox,new int[] { _portrait, _spValue });
 	}
 }

@@ -30,6 +30,6 @@ public class ReSelectPortraitResponse:GGameResponse
 	protected override void execute()
 	{
 		gme.grole.getGPartData().selectPortrait = _id;
-		me.dispatchSimpleEvent(GPlayerEventType.SelectPortraitSuccess);
+		me.dispatchSimpleEvent(GGameEventType.SelectPortrait);
 	}
 }

@@ -30,6 +30,6 @@ public class RefreshBoxDailyUseNumResponse:GGameResponse
 	protected override void execute()
 	{
 		gme.lottery.getGPartData().dailyLastNum = _num;
-		me.dispatchSimpleEvent(GPlayerEventType.LotteryDailyNumChanged);
+		me.dispatchSimpleEvent(GGameEventType.RefreshBoxDailyUseNum);
 	}
 }

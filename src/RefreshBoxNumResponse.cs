@@ -30,6 +30,6 @@ public class RefreshBoxNumResponse:GGameResponse
 	protected override void execute()
 	{
 		gme.lottery.getGPartData().boxNum = _num;
-		me.dispatchSimpleEvent(GPlayerEventType.LotteryBoxNumChanged);
+		me.dispatchSimpleEvent(GGameEventType.RefreshBoxNum);
 	}
 }

@@ -36,6 +36,6 @@ public class RefreshLotteryStuffResponse:GGameResponse
 	protected override void execute()
 	{
 		gme.lottery.getGPartData().stuffs[_id] = _num;
-		me.dispatchSimpleEvent(GPlayerEventType.LotteryStuffChanged);
+		me.dispatchSimpleEvent(GGameEventType.RefreshLotteryStuff);
 	}
 }

@@ -30,6 +30,6 @@ public class RefreshMeleeProtectNumResponse:GGameResponse
 	protected override void execute()
 	{
 		gme.melee.getGPartData().protectCount=_num;
-		gme.dispatchSimpleEvent(GPlayerEventType.MeleeProtectNumChange);
+		gme.dispatchSimpleEvent(GGameEventType.RefreshMeleeProtectCount);
 	}
 }

@@ -44,6 +44,6 @@ public class RefreshMeleeRaceResponse:GGameResponse
 	{
 		gme.melee.getGPartData().raceIndex=_raceIndex;
 		gme.melee.getGPartData().raceResults=_raceResults;
-		gme.dispatchSimpleEvent(GPlayerEventType.MeleeListChange);
+		gme.dispatchSimpleEvent(GGameEventType.RefreshMeleeRace);
 	}
 }

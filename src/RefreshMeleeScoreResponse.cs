@@ -31,11 +31,11 @@ public class RefreshMeleeScoreResponse:GGameResponse
 	{
 		MeleePartData data=gme.melee.getGPartData();
 		data.score=_score;
-		gme.dispatchSimpleEvent(GPlayerEventType.MeleeScoreChange);
+		gme.dispatchSimpleEvent(GGameEventType.RefreshMeleeScore);
 		if (_score > data.highestScore)
 		{
 			data.highestScore = _score;
-			gme.dispatchSimpleEvent(GPlayerEventType.MeleeHighestScoreChange);
+			gme.dispatchSimpleEvent(GGameEventType.RefreshMeleeHighestScore);
 		}
 	}
 }

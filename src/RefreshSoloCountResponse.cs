@@ -63,6 +63,6 @@ public class RefreshSoloCountResponse:GGameResponse
 		{
 			data.heroBattleCount.put(characterID,num);
 		});
-		gme.dispatchSimpleEvent(GPlayerEventType.SoloDataRefresh);
+		gme.dispatchSimpleEvent(GGameEventType.RefreshSoloCount);
 	}
 }

@@ -30,6 +30,6 @@ public class RefreshTotalSpResponse:GGameResponse
 	protected override void execute()
 	{
 		gme.melee.getGPartData().totalSp = _value;
-		me.dispatchSimpleEvent(GPlayerEventType.MeleeTargetSpChanged);
+		me.dispatchSimpleEvent(GGameEventType.RefreshTotalSp);
 	}
 }

@@ -30,6 +30,6 @@ public class SendLastSeasonMeleeRankResponse:GGameResponse
 	protected override void execute()
 	{
 		gme.melee.getGPartData().lastSeasonRank=_lastSeasonRank;
-		gme.dispatchSimpleEvent(GPlayerEventType.RefreshMeleeLastRank);
+		gme.dispatchSimpleEvent(GGameEventType.RefreshLastSeasonRank);
 	}
 }
