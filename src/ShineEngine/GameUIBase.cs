@@ -1,11 +1,10 @@
 /*
  * A screen. Its id is its key in the UI config. The first show builds it at once: the logics are
- * registered, createModel gives the model, the view of the same name (the model class's name after
- * "UIModel_", as the config's resourceName) is copied under the UI root and bound to the model,
- * then init runs, the screen's and then each logic's. Each show puts the screen on top, active,
- * and runs onEnter (screen, then logics) with isShow already true; a show while shown does
- * nothing. hide runs preHide, clears isShow, runs onExit (logics, then screen) and hides the
- * object. dispose and onResize are hooks for a screen that is destroyed or resized; nothing does
+ * registered, createModel gives the model, the view that the UI config's resourceName names is
+ * copied under the UI root and bound to the model, then init runs, the screen's and then each
+ * logic's. Each show puts the screen on top, active, and runs onEnter (screen, then logics) with
+ * isShow already true; a show while shown does nothing. hide runs preHide, clears isShow, runs
+ * onExit (logics, then screen) and hides the object. dispose and onResize are hooks for a screen that is destroyed or resized; nothing does
  * either yet.
  */
 using UnityEngine;
@@ -109,8 +108,7 @@ namespace ShineEngine
 			registLogics();
 
 			_model=createModel();
-			string typeName=_model.GetType().Name;
-			_model.name=typeName.Substring(typeName.IndexOf('_')+1);
+			_model.name=UIConfig.get(_id).resourceName;
 
 			GameObject obj=Object.Instantiate(LoadControl.getView(_model.name));
 			obj.name=_model.name;

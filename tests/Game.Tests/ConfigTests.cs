@@ -5,25 +5,10 @@ using Xunit;
 /** 配置: 发布的config.bytes经GConfigControl加载, 角色的技能与攻击链可解析; 版本不符被拒 */
 public class ConfigTests
 {
-	/** the game's read data, as GBaseFactoryControl gives them once the app sets it */
-	private class ConfigFactory:BaseFactoryControl
-	{
-		public override ConfigReadData createConfigReadData()
-		{
-			return new GConfigReadData();
-		}
-
-		public override GlobalReadData createGlobalReadData()
-		{
-			return new GGlobalReadData();
-		}
-	}
-
 	[Fact]
 	public void shippedConfigLoadsAndEachHeroResolvesItsSkillsAndAttacks()
 	{
-		BaseFactoryControl.instance=new ConfigFactory();
-		new GConfigControl().load();
+		TestGame.loadConfig();
 
 		Assert.Equal("剑圣",GCharacterConfig.getG(1).name);
 		Assert.Equal(3,GCharacterConfig.getConfigList().Length);

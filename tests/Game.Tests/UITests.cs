@@ -8,6 +8,11 @@ using Xunit;
 /** 界面: 每个视图都能绑定其模型,界面的显示隐藏与多实例池 */
 public class UITests
 {
+	public UITests()
+	{
+		TestGame.loadConfig();
+	}
+
 	private class TipScreen:GameUIBase
 	{
 		public int enters;
