@@ -1,8 +1,8 @@
 /*
  * Stand-in for the Unity engine, written for this project: the engine-wide services. Time and
- * Screen are set by the player; Input holds a key state the player drives; PlayerPrefs keeps its
- * values in a text file; Resources hands out blank placeholder assets; the touch keyboard is typed
- * into by the player.
+ * Screen are set by the player; Application.Quit tells the player to end; Input holds a key state
+ * the player drives; PlayerPrefs keeps its values in a text file; Resources hands out blank
+ * placeholder assets; the touch keyboard is typed into by the player.
  */
 using System;
 using System.Collections.Generic;
@@ -36,6 +36,15 @@ namespace UnityEngine
 			{
 				return "00000000000000000000000000000000";
 			}
+		}
+
+		/** 退出时(Quit) */
+		public static event Action quitting;
+
+		/** 退出(the player ends after this frame) */
+		public static void Quit()
+		{
+			quitting?.Invoke();
 		}
 	}
 

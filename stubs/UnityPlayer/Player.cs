@@ -10,7 +10,7 @@
  *   toggle PATH          flips the toggle
  *   slide PATH VALUE     the slider's value
  *   wait MS              frames go on for MS milliseconds before the next command
- *   quit                 destroys the root and ends (so does the end of the input)
+ *   quit                 destroys the root and ends (so do the end of the input and Application.Quit)
  * A path starts at the first active object named by its first part.
  */
 using System;
@@ -31,6 +31,8 @@ public static class UnityPlayer
 
 	private static double _waitUntil=0;
 
+	private static bool _quit=false;
+
 	public static void Main(string[] args)
 	{
 		Thread reader=new Thread(()=>
@@ -44,6 +46,8 @@ public static class UnityPlayer
 		});
 		reader.IsBackground=true;
 		reader.Start();
+
+		Application.quitting+=()=>_quit=true;
 
 		GameObject root=new GameObject("main");
 		root.AddComponent<global::Main>();
@@ -61,7 +65,7 @@ public static class UnityPlayer
 
 			MonoBehaviour.startAll();
 
-			if(!runCommands(now))
+			if(!runCommands(now) || _quit)
 				break;
 
 			MonoBehaviour.sendAll("FixedUpdate");
