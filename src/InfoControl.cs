@@ -7,6 +7,18 @@
 /// </summary>
 public class InfoControl
 {
+	/** 提示信息码(文字取信息码配置) */
+	public void showInfoCode(int code)
+	{
+		doInfoCode(code,InfoCodeConfig.get(code).text);
+	}
+
+	/** 提示信息字符串 */
+	public void showInfoString(int type,string str)
+	{
+		doInfoString(type,str);
+	}
+
 	/** 提示信息码 */
 	protected virtual void doInfoCode(int code,string str)
 	{

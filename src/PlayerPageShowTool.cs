@@ -1,6 +1,8 @@
 /*
- * Shows a list that the server holds a page at a time: the entries received so far, and the page
- * the client looks at (-1 when it looks at none).
+ * Shows a list that the server holds a page at a time. setCurrentPage asks for the page the client
+ * looks at (-1, looking at none, asks for nothing); each page that arrives goes into the list at
+ * its place (entry i of page p at p*eachPageShowNum+i, places not yet received null), and then
+ * RankRefresh is dispatched with the function id.
  */
 using ShineEngine;
 
@@ -11,9 +13,6 @@ public class PlayerPageShowTool:PlayerFuncTool
 {
 	/** 每页数目 */
 	private int _eachPageShowNum;
-
-	/** 当前页 */
-	private int _currentPage=-1;
 
 	private SList<RankData> _list=new SList<RankData>();
 
@@ -31,6 +30,21 @@ public class PlayerPageShowTool:PlayerFuncTool
 	/** 设置当前页(-1为不看了) */
 	public void setCurrentPage(int page)
 	{
-		_currentPage=page;
+		if(page>=0)
+			new FuncGetPageShowRequest(funcID,page).send();
+	}
+
+	/** 收到一页 */
+	public void onReceivePage(int page,SList<RankData> list)
+	{
+		int from=page*_eachPageShowNum;
+
+		while(_list.size()<from+list.size())
+			_list.add(null);
+
+		for(int i=0;i<list.size();++i)
+			_list[from+i]=list.get(i);
+
+		me.dispatchSimpleEvent(GameEventType.RankRefresh,new int[]{funcID});
 	}
 }

@@ -8,6 +8,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
@@ -112,6 +113,27 @@ public class StandInServer
 				login(session,stream.readUTF());
 				break;
 			}
+			case ApplyChangeRoleNameRequest.dataID:
+			{
+				session.data.grole.name=stream.readUTF();
+				session.send(RoleChangeNameResponse.dataID,s=>s.writeUTF(session.data.grole.name));
+				break;
+			}
+			case ClientGMRequest.dataID:
+			{
+				string cmd=stream.readUTF();
+				session.send(SendInfoStringFromCenterResponse.dataID,s=>
+				{
+					s.writeInt(0);
+					s.writeUTF(cmd=="help" ? "GM commands: help" : "unknown GM command: "+cmd);
+				});
+				break;
+			}
+			case FuncGetPageShowRequest.dataID:
+			{
+				sendPage(session,stream.readInt(),stream.readInt());
+				break;
+			}
 			default:
 			{
 				Console.WriteLine("stand-in game server: no answer to request "+dataID);
@@ -120,10 +142,32 @@ public class StandInServer
 		}
 	}
 
+	/** 排行的一页:功能1为本赛季(按积分),2为上赛季(按上赛季排名) */
+	private void sendPage(StandInSession session,int funcID,int page)
+	{
+		IEnumerable<GPlayerListData> list=funcID==1
+			? _players.Values.OrderByDescending(v=>v.melee.score).ThenBy(v=>v.grole.playerID)
+			: _players.Values.Where(v=>v.melee.lastSeasonRank>0).OrderBy(v=>v.melee.lastSeasonRank);
+
+		int each=GGlobal.meleeRankEachPageShowNum;
+		GPlayerListData[] ranked=list.ToArray();
+		GPlayerListData[] shown=ranked.Skip(page*each).Take(each).ToArray();
+
+		session.send(FuncReGetPageShowResponse.dataID,s=>
+		{
+			s.writeInt(funcID);
+			s.writeInt(page);
+			s.writeLen(shown.Length);
+
+			foreach(GPlayerListData v in shown)
+				s.writeDataSimpleNotNull(StandInPlayerData.makeRankData(v,Array.IndexOf(ranked,v)+1));
+		});
+	}
+
 	private void login(StandInSession session,string uid)
 	{
 		if(!_players.TryGetValue(uid,out GPlayerListData data))
-			_players[uid]=data=StandInNewPlayer.create(_players.Count+1);
+			_players[uid]=data=StandInPlayerData.create(_players.Count+1);
 
 		session.data=data;
 

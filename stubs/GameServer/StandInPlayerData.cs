@@ -1,13 +1,14 @@
 /*
- * A new player as the config data starts one: a random name of name group 1, role level 1 with the
- * default vocation and the skill points one level gives, the characters that cost nothing with the
- * first of them selected, the first portrait, and the lowest melee level and title with no score,
- * no race and the full protect count.
+ * The stand-in's player data. A new player is as the config data starts one: a random name of name
+ * group 1, role level 1 with the default vocation and the skill points one level gives, the
+ * characters that cost nothing with the first of them selected, the first portrait, and the lowest
+ * melee level and title with no score, no race and the full protect count. A player's rank entry
+ * shows it as its role show data.
  */
 using System;
 using ShineEngine;
 
-public static class StandInNewPlayer
+public static class StandInPlayerData
 {
 	public static GPlayerListData create(long playerID)
 	{
@@ -65,5 +66,25 @@ public static class StandInNewPlayer
 		data.solo.heroBattleCount=new IntIntMap();
 
 		return data;
+	}
+
+	/** 一个玩家在排行里的数据 */
+	public static PlayerRankData makeRankData(GPlayerListData data,int rank)
+	{
+		GRoleShowData show=new GRoleShowData();
+		show.name=data.grole.name;
+		show.sex=data.grole.sex;
+		show.vocation=data.grole.vocation;
+		show.level=data.grole.level;
+		show.createAreaID=data.grole.createAreaID;
+		show.portrait=data.grole.selectPortrait;
+		show.meleeLevel=data.melee.level;
+		show.meleeTitle=data.melee.title;
+
+		PlayerRankData re=new PlayerRankData();
+		re.rank=rank;
+		re.value=data.melee.score;
+		re.showData=show;
+		return re;
 	}
 }
