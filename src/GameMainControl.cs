@@ -108,10 +108,11 @@ public class GameMainControl
 	{
 	}
 
-	/** 回到登录(断开,清掉玩家,重新输入用户) */
+	/** 回到登录(断开,收起界面,清掉玩家,重新输入用户) */
 	public void backToLogin()
 	{
 		GameC.server.getSocket().close();
+		GameC.ui.hideAll();
 
 		if(_stepTool.getCurrent()==-1)
 			GameC.player.dispose();

@@ -2,7 +2,8 @@
  * The screens of the game. init calls initUI, where the game makes and registers its screens:
  * one-instance screens with registUI, screens shown several at once (tips, heads...) with a maker
  * per id through registMultiUI. getMultiUI hands out an instance of the id that is not shown,
- * making one when all are; a hidden instance is handed out again.
+ * making one when all are; a hidden instance is handed out again. hideAll hides the one-instance
+ * screens that show.
  */
 using System;
 
@@ -55,6 +56,16 @@ namespace ShineEngine
 			pool.add(made);
 
 			return made;
+		}
+
+		/** 隐藏所有单实例界面(回到登录时) */
+		public void hideAll()
+		{
+			foreach(GameUIBase ui in _uis)
+			{
+				if(ui.isShow)
+					ui.hide();
+			}
 		}
 
 		/** 进入场景时的界面 */
