@@ -28,4 +28,9 @@ public class AttackLevelConfig:TableConfig<LongObjectMap<AttackLevelConfig>>
 		base.generateAfterReadConfig();
 		hitRect=SRect.createByConfig(scopeArgs);
 	}
+
+	public static AttackLevelConfig get(int id,int level)
+	{
+		return _dic.get((long)id<<16|level);
+	}
 }

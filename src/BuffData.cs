@@ -1,6 +1,6 @@
 /*
  * A buff on a unit: instanceID tells it from the unit's other buffs, lastTime is the time left in
- * ms (0 for a buff without end) and lastNum its stacks.
+ * ms (0 for a buff without end) and lastNum its stacks. Its configs are set by the buff logic.
  */
 using ShineEngine;
 
@@ -26,6 +26,12 @@ public class BuffData:BaseData
 	
 	/** 层数 */
 	public int lastNum;
+	
+	/** 配置(不序列化,buff逻辑设置) */
+	public BuffConfig config;
+	
+	/** 等级配置 */
+	public BuffLevelConfig levelConfig;
 	
 	public BuffData()
 	{
@@ -63,5 +69,7 @@ public class BuffData:BaseData
 		level=mData.level;
 		lastTime=mData.lastTime;
 		lastNum=mData.lastNum;
+		config=mData.config;
+		levelConfig=mData.levelConfig;
 	}
 }

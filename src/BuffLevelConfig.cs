@@ -12,4 +12,9 @@ public class BuffLevelConfig:TableConfig<LongObjectMap<BuffLevelConfig>>
 	public int lastNum;
 	public int[][] overActions;
 	public int[][] plusMaxActions;
+
+	public static BuffLevelConfig get(int id,int level)
+	{
+		return _dic.get((long)id<<16|level);
+	}
 }

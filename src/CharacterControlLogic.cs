@@ -246,15 +246,15 @@ public class CharacterControlLogic:UnitLogicBase
 		// moves right, and releasing D moves left again.
 		if(_rightDown)
 		{
-			_posLogic.moveIntent=MoveIntentType.Right;
+			_posLogic.moveIntent=UnitMoveIntentType.Right;
 		}
 		else if(_leftDown)
 		{
-			_posLogic.moveIntent=MoveIntentType.Left;
+			_posLogic.moveIntent=UnitMoveIntentType.Left;
 		}
 		else
 		{
-			_posLogic.moveIntent=MoveIntentType.Stop;
+			_posLogic.moveIntent=UnitMoveIntentType.None;
 		}
 	}
 }

@@ -114,7 +114,7 @@ public class CharacterKeyControlLogic:CharacterControlLogic
 	{
 		// Commands are dropped unless the play logic is in the Playing state. The cast requires
 		// the scene to have a battle play logic.
-		if(((BattleScenePlayLogic)_scene.play).getState()!=BattleSceneState.Playing)
+		if(((BattleScenePlayLogic)_scene.play).getState()!=BattleSceneState.Running)
 			return;
 		
 		//frameSync

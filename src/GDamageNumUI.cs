@@ -63,7 +63,7 @@ public class GDamageNumUI : GameUIBase
         base.onEnter();
 
         Color color = Color.white;
-        if (_type == EffectType.Cured)
+        if (_type == SkillDamageType.HpAdd)
         {
             if (GGlobal.curedFontColor.Length == 3)
             {

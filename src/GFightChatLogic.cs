@@ -39,7 +39,7 @@ public class GFightChatLogic : GGameUILogicBase
             string text = _keyboard.text;
             if (!string.IsNullOrEmpty(text))
             {
-                if (_scene.getType() == SceneType.Boss)
+                if (_scene.getType() == GSceneType.MeleeSingle)
                 {
                     addBarrage(text);
                 }

@@ -67,7 +67,7 @@ public class GFightUI:GameUIBase
 		_model.clickBg.getDrag().onTouchDragStart=onTouch;
 
 		registPlayerEventListener(GGameEventType.RefreshMeleeKillCount,onRefreshRank);
-		registPlayerEventListener(GamePlayerEvent.BattleStateChange,onBattleStateChange);
+		registPlayerEventListener(BattleScenePlayLogic.BattleStateChangeEvent,onBattleStateChange);
 		me.addEventListener(GGameEventType.UnitBeKilled,onUnitBeKilled,1);
 	}
 
@@ -85,7 +85,7 @@ public class GFightUI:GameUIBase
 		_model.rankView.heightArroundFirst.setActive(false);
 		_model.rankView.objRankFirst.setActive(false);
 		_model.timeObj.setActive(false);
-		if(_scene.getType()==SceneMode.Melee || _scene.getType()==SceneMode.ScreenWriter || _scene.getType()==SceneMode.ScreenWriter_Drum)
+		if(_scene.getType()==GSceneType.Melee || _scene.getType()==GSceneType.MeleeClient || _scene.getType()==GSceneType.MeleeSingle)
 		{
 			_model.rankView.gameObject.SetActive(true);
 			int num=((IGSceneMeleePlayLogic)GGameC.scene.getScene().play).getCountArr().Length;
@@ -106,7 +106,7 @@ public class GFightUI:GameUIBase
 		{
 			_model.rankView.gameObject.SetActive(false);
 		}
-		if(_scene.getBattleScenePlayLogic().getState()==BattleState.Running)
+		if(_scene.getBattleScenePlayLogic().getState()==BattleSceneState.Running)
 		{
 			if(_leftTimeIndex!=-1)
 			{
@@ -185,7 +185,7 @@ public class GFightUI:GameUIBase
 
 	private void onRefreshRank()
 	{
-		if(_scene.getType()==SceneMode.Melee || _scene.getType()==SceneMode.ScreenWriter || _scene.getType()==SceneMode.ScreenWriter_Drum)
+		if(_scene.getType()==GSceneType.Melee || _scene.getType()==GSceneType.MeleeClient || _scene.getType()==GSceneType.MeleeSingle)
 		{
 			refreshRank();
 		}
@@ -193,7 +193,7 @@ public class GFightUI:GameUIBase
 
 	private void onBattleStateChange()
 	{
-		if(_scene.getBattleScenePlayLogic().getState()!=BattleState.Running)
+		if(_scene.getBattleScenePlayLogic().getState()!=BattleSceneState.Running)
 		{
 			return;
 		}

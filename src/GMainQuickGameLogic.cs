@@ -24,9 +24,9 @@ public class GMainQuickGameLogic : GGameUILogicBase
         registPlayerEventListener(GGameEventType.RefreshMeleeShowLevel, refreshRank);
         registPlayerEventListener(GGameEventType.RefreshMeleeRace, refreshScore);
         registPlayerEventListener(GGameEventType.RefreshMeleeScore, refreshScore);
-        registPlayerEventListener(GPlayerEvent.MATCH_CANCLE_BACK, onCancleMatch);
-        registPlayerEventListener(GPlayerEvent.MATCH_OVER_CALLBACK, onMatchOverCallback);
-        registPlayerEventListener(GPlayerEvent.MATCH_START_CALLBACK, onStartMatchCallback);
+        registPlayerEventListener(SceneControl.MatchCancelEvent, onCancleMatch);
+        registPlayerEventListener(SceneControl.MatchOverEvent, onMatchOverCallback);
+        registPlayerEventListener(SceneControl.MatchStartEvent, onStartMatchCallback);
     }
 
     protected override void onEnter()

@@ -29,7 +29,7 @@ public class GMeleeMatchUI : GameUIBase
         _model.cancelBt.click=onClickCancel;
 
         //registered
-        registPlayerEventListener(GPlayerEvent.MATCH_CANCLE_BACK, onCancleMatch);
+        registPlayerEventListener(SceneControl.MatchCancelEvent, onCancleMatch);
     }
 
     protected override void dispose()

@@ -1,6 +1,7 @@
 /*
  * Builds the game's scene by supplying its own logic objects for entry, position, fight, show,
- * load, UI, camera and play, with the play logic chosen by scene type. Once the base has
+ * load, UI, camera and play, with the play logic chosen by scene type, and its own units, bullets
+ * and character identities. Once the base has
  * registered its logics, the show and UI logics are kept under their game types and a damage logic
  * is added. Server commands for characters come in here. The unit's position and direction are
  * snapped to the server's values before the command goes to the unit's control. The bomb helpers
@@ -91,27 +92,42 @@ public class GScene:Scene
 	
 	protected override ScenePlayLogic createPlayLogic()
 	{
-		// SoloLevel, Melee and CrossMelee share the melee play logic. Any type not listed gets
-		// null, so there is no play logic.
+		// The melee scenes (server-run, client-run and the single player's with robots) share the
+		// melee play logic. Any type not listed gets null, so there is no play logic.
 		switch(_type)
 		{
-			case SceneType.SoloLevel:
-			case SceneType.Melee:
-			case SceneType.CrossMelee:
+			case GSceneType.MeleeSingle:
+			case GSceneType.Melee:
+			case GSceneType.MeleeClient:
 			{
 				return new GSceneMeleePlayLogic();
 			}
-			case SceneType.ContrastSolo:
+			case GSceneType.Solo:
 			{
 				return new GSceneSoloPlayLogic();
 			}
-			case SceneType.Train:
+			case GSceneType.Train:
 			{
 				return new GSceneTrainPlayLogic();
 			}
 		}
 		
 		return null;
+	}
+	
+	protected override Unit createUnit()
+	{
+		return new GUnit();
+	}
+	
+	protected override Bullet createBullet()
+	{
+		return new GBullet();
+	}
+	
+	public override CharacterIdentityData createCharacterIdentityData()
+	{
+		return new GCharacterIdentityData();
 	}
 	
 	/** 获取角色逻辑 */

@@ -2,7 +2,7 @@
  * Handles matchmaking results per function id. For id 3 a success is wrapped in MatchSuccessData
  * and dispatched as player event 1026. For id 1 the match is accepted automatically after a 1000
  * delay. A timeout for id 1 enters a random scene from GGlobal.meleeClientScenes, but only while
- * BaseSetting.useClientSceneForMeleeTimeOut is set.
+ * BaseSetting.useClientSceneForMeleeTimeOut is set. Its scenes are the game's GScene.
  */
 using ShineEngine;
 using UnityEngine;
@@ -14,6 +14,11 @@ public class GSceneControl:SceneControl
 	public GSceneControl()
 	{
 
+	}
+
+	protected override Scene createScene()
+	{
+		return new GScene();
 	}
 
 	/// <summary>

@@ -33,7 +33,7 @@ public class GSceneInOutLogic:SignedSceneInOutLogic
 		base.beforePreEnter();
 
 		// Only Melee scenes are filled here. CrossMelee and other types are left to the base.
-		if(_scene.getType()==SceneType.Melee)
+		if(_scene.getType()==GSceneType.Melee)
 		{
 			CharacterUseLogic[] logics=new CharacterUseLogic[GGlobal.meleePlayerNum];
 			logics[0]=GGameC.player.character.getCurrentCharacterUseLogic();

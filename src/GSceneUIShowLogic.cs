@@ -1,6 +1,6 @@
 /*
- * UI show logic that GScene creates for the game scene and keeps as its gUIShow field. It adds
- * nothing to the base SceneUIShowLogic.
+ * UI show logic that GScene creates for the game scene and keeps as its gUIShow field. When the
+ * scene goes, the fight screen and the fight-over screen go with it.
  */
 using UnityEngine;
 using ShineEngine;
@@ -27,5 +27,13 @@ public class GSceneUIShowLogic:SceneUIShowLogic
 	public GSceneUIShowLogic()
 	{
 
+	}
+
+	public override void dispose()
+	{
+		base.dispose();
+
+		GGameUI.fight.hide();
+		GGameUI.fightOver.hide();
 	}
 }

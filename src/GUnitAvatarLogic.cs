@@ -24,14 +24,14 @@ public class GUnitAvatarLogic:UnitAvatarLogic
 		{
 			switch(key)
 			{
-				case AvatarPartType.Skin:
+				case GAvatarPartType.Body:
 				{
 					GAvatarPartConfig config=GAvatarPartConfig.getG(key,getShowPart(key));
 
 					((GUnitShowLogic)_unit.show).setSkin(config.mark);
 				}
 					break;
-				case AvatarPartType.Color:
+				case GAvatarPartType.BodyColor:
 				{
 					GAvatarPartConfig config=GAvatarPartConfig.getG(key,getShowPart(key));
 
@@ -42,7 +42,7 @@ public class GUnitAvatarLogic:UnitAvatarLogic
 					((GUnitShowLogic)_unit.show).setColor(color);
 				}
 					break;
-				case AvatarPartType.Scale:
+				case GAvatarPartType.Scale:
 				{
 					GAvatarPartConfig config=GAvatarPartConfig.getG(key,getShowPart(key));
 

@@ -59,7 +59,7 @@ public class GUnitFightLogic:UnitFightLogic
 		//方向
 		if(GGameUtils.isLeft(_unit.pos.getDir()))
 		{
-			_selfRect.x=-_selfRect.x;
+			_selfRect.x=-_selfRect.x-_selfRect.width;
 		}
 
 		PosData pos=_unit.pos.getPos();
@@ -78,7 +78,7 @@ public class GUnitFightLogic:UnitFightLogic
 		//方向
 		if(GGameUtils.isLeft(_unit.pos.getDir()))
 		{
-			_attackRect.x=-_attackRect.x;
+			_attackRect.x=-_attackRect.x-_attackRect.width;
 		}
 
 		PosData pos=_unit.pos.getPos();
@@ -214,7 +214,7 @@ public class GUnitFightLogic:UnitFightLogic
 		switch(args[off])
 		{
 			//移到施法目标背后
-			case GGlobal.supplementSimpleBackOnCure:
+			case GSkillActionType.SpecialMove1:
 			{
 				Unit target=_unit.getScene().getFightUnit(getCurrentTarget().targetInstanceID);
 				if(target!=null)
@@ -236,11 +236,11 @@ public class GUnitFightLogic:UnitFightLogic
 					_unit.pos.setPos(tarPos);
 					_unit.pos.setDir(dir);
 
-					((GUnit)_unit).control.onCommand(UnitControlLogic.Stop,null,null);
+					((GUnit)_unit).control.onCommand(UnitControlType.stop,null,null);
 				}
 			}
 			break;
-			case GGlobal.supplementSimpleBackOnCunbu:
+			case GSkillActionType.SpecialMove2:
 			{
 				if(_cundiPos!=null)
 				{
@@ -248,12 +248,12 @@ public class GUnitFightLogic:UnitFightLogic
 					tarPos.copyPos(_cundiPos);
 					_unit.pos.setPos(tarPos);
 
-					((GUnit)_unit).control.onCommand(UnitControlLogic.Stop,null,null);
+					((GUnit)_unit).control.onCommand(UnitControlType.stop,null,null);
 					_cundiPos=null;
 				}
 			}
 			break;
-			case GGlobal.supplementSimpleMove:
+			case GSkillActionType.SpecialMove3:
 			{
 				PosData tarPos=_unit.pos.getPos();
 				float dis=getSkillUseDistance(_currentSkillLevelConfig);
@@ -269,7 +269,7 @@ public class GUnitFightLogic:UnitFightLogic
 				_unit.pos.setPos(tarPos);
 			}
 			break;
-			case GGlobal.supplementMove:
+			case GSkillActionType.SpecialMove4:
 			{
 				PosData tarPos=new PosData();
 				tarPos.copyPos(_unit.pos.getPos());
@@ -286,7 +286,7 @@ public class GUnitFightLogic:UnitFightLogic
 				((GUnitPosLogic)_unit.pos).tweenMoveTo(tarPos,args[off+1]);
 			}
 			break;
-			case GGlobal.supplementRetrait:
+			case GSkillActionType.SpecialMove5:
 			{
 				PosData tarPos=new PosData();
 				tarPos.copyPos(_unit.pos.getPos());

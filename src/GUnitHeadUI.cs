@@ -156,7 +156,7 @@ public class GUnitHeadUI:GameUIBase
 	{
 		base.onEnter();
 		_model.rootObject.title.setString(this._unit.identity.getUnitName());
-		if(_unit.type == GameObjectType.Character)
+		if(_unit.type == UnitType.Character)
 		{
 			LoadControl.loadOne(GMeleeScoreLevelConfig.getG(((GRoleShowData)this._unit.getUnitData().getCharacterIdentity().roleShowData).getShowLevel()).sIconT, onLoadIcon, -1);
 		}
@@ -210,7 +210,7 @@ public class GUnitHeadUI:GameUIBase
 
 	private void specialEnter()
 	{
-		if(_unit.getUnitData().identity.type==GameObjectType.Character && _unit.getUnitData().getCharacterIdentity().id==GGlobal.heibanglaodaID)
+		if(_unit.getUnitData().identity.type==UnitType.Character && _unit.getUnitData().getCharacterIdentity().id==GGlobal.heibanglaodaID)
 		{
 			_model.rootObject.heibangzidan.setActive(true);
 			setZiDanNum(_unit.fight.getAttributeLogic().getAttribute(AttributeType.HeiBangZiDan));

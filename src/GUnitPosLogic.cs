@@ -25,7 +25,7 @@ public class GUnitPosLogic:UnitPosLogic
 		_gUnit=(GUnit)_unit;
 		_showLogic=(GUnitShowLogic)_gUnit.show;
 
-		_moveIntent=MoveSwitchType.Stop;
+		_moveIntent=UnitMoveIntentType.None;
 		_moveTweenIndex=-1;
 
 		_checkLayer=LayerMask.GetMask("Ground");
@@ -73,7 +73,7 @@ public class GUnitPosLogic:UnitPosLogic
 				return;
 			}
 
-			_gUnit.control.sendCommand(UnitControlLogic.Jump);
+			_gUnit.control.sendCommand(UnitControlType.jump);
 		}
 
 		actStartJump();
@@ -155,7 +155,7 @@ public class GUnitPosLogic:UnitPosLogic
 		actFrame();
 
 		//死亡不移动
-		if(_moveIntent!=MoveSwitchType.Stop && _unit.fight.isAlive())
+		if(_moveIntent!=UnitMoveIntentType.None && _unit.fight.isAlive())
 		{
 			setGDirection(_moveIntent);
 
@@ -188,18 +188,18 @@ public class GUnitPosLogic:UnitPosLogic
 				}
 				else
 				{
-					if(_moveIntent!=MoveSwitchType.Stop)
+					if(_moveIntent!=UnitMoveIntentType.None)
 					{
 						if(isAllFreeNow())
 						{
-							_showLogic.playMotion(UnitActionType.Move,true);
+							_showLogic.playMotion(MotionType.Walk,true);
 						}
 					}
 					else
 					{
 						if(isAllFreeNow())
 						{
-							_showLogic.playMotion(UnitActionType.Stand,true);
+							_showLogic.playMotion(MotionType.Idle,true);
 						}
 					}
 				}
@@ -213,13 +213,13 @@ public class GUnitPosLogic:UnitPosLogic
 					{
 						_groundState=UnitGroundState.Ground;
 
-						_gUnit.control.sendCommand(UnitControlLogic.Stop);
+						_gUnit.control.sendCommand(UnitControlType.stop);
 					}
 					else
 					{
 						if(isAllFreeNow())
 						{
-							_showLogic.playMotion(UnitActionType.Fall,true);
+							_showLogic.playMotion(MotionType.Fall,true);
 						}
 					}
 				}
@@ -235,7 +235,7 @@ public class GUnitPosLogic:UnitPosLogic
 					{
 						if(isAllFreeNow())
 						{
-							_showLogic.playMotion(UnitActionType.Jump,true);
+							_showLogic.playMotion(MotionType.Jump,true);
 						}
 					}
 				}
@@ -258,7 +258,7 @@ public class GUnitPosLogic:UnitPosLogic
 	protected override void onStopMove()
 	{
 		base.onStopMove();
-		moveIntent=MoveSwitchType.Stop;
+		moveIntent=UnitMoveIntentType.None;
 	}
 
 	protected override void toExecuteSpecialMove()
@@ -267,17 +267,17 @@ public class GUnitPosLogic:UnitPosLogic
 
 		switch(_specialMoveConfig.type)
 		{
-			case SpecialMoveType.HitBack:
+			case GUnitSpecialMoveType.HitBack:
 			{
 				hitBack(_specialMoveConfig.args);
 			}
 			break;
-			case SpecialMoveType.Drag:
+			case GUnitSpecialMoveType.PullDrag:
 			{
 				pullDrag(_specialMoveConfig.args);
 			}
 			break;
-			case SpecialMoveType.HitBackEx:
+			case GUnitSpecialMoveType.HitBackEx:
 			{
 				hitBackEx(_specialMoveConfig.args);
 			}
@@ -322,7 +322,7 @@ public class GUnitPosLogic:UnitPosLogic
 	{
 		if(_moveTweenIndex!=-1)
 		{
-			Tween.normal.kill(_moveTweenIndex);
+			Tween.vector3.kill(_moveTweenIndex);
 			_moveTweenIndex=-1;
 		}
 	}

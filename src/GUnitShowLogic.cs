@@ -67,7 +67,7 @@ public class GUnitShowLogic:UnitShowLogic2DBase
 
 		UnitIdentityData data=_unit.getUnitData().identity;
 
-		if(data.type==UnitType.Spell && data.id==GGlobal.bombPuppetID)
+		if(data.type==UnitType.Puppet && data.id==GGlobal.bombPuppetID)
 		{
 			Transform newT=effect.transform;
 			newT.position=_transform.position;
@@ -82,7 +82,7 @@ public class GUnitShowLogic:UnitShowLogic2DBase
 	{
         if (!_skeleton.inited())
             return;
-        _skeleton.playAction(MotionConfig.get(_actionID).useName,speed,startTime,isLoop);
+        _skeleton.playAction(MotionConfig.get(id).useName,speed,startTime,isLoop);
 	}
 
 	/** 设置方向(test) */

@@ -21,6 +21,7 @@ public class GameServer:BaseServer
         // Added after base.init, one maker for each message range.
         addResponseMaker(new GameResponseMaker());
         addResponseMaker(new CenterResponseMaker());
+        addResponseMaker(new SceneResponseMaker());
     }
 
     public override void dispose()

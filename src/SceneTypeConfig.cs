@@ -5,4 +5,9 @@ public class SceneTypeConfig:TableConfig<SceneTypeConfig[]>
 {
 	public int id;
 	public int instanceType;
+
+	public static SceneTypeConfig get(int id)
+	{
+		return _dic[id];
+	}
 }

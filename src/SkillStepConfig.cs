@@ -13,4 +13,9 @@ public class SkillStepConfig:TableConfig<LongObjectMap<SkillStepConfig>>
 	public int time;
 	public int motionID;
 	public bool isStayAir;
+
+	public static SkillStepConfig get(int id,int step)
+	{
+		return _dic.get((long)id<<8|step);
+	}
 }

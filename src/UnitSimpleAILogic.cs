@@ -59,8 +59,8 @@ public class UnitSimpleAILogic: UnitLogicBase
 
 		switch(this._scene.getType())
 		{
-			case SceneType.Collapse:
-			case SceneType.Strong:
+			case GSceneType.Melee:
+			case GSceneType.MeleeSingle:
 				{
                     if(!_unit.isHero){
 						setAble(true);
@@ -80,7 +80,7 @@ public class UnitSimpleAILogic: UnitLogicBase
 
 		if(_isAble)
 		{
-			_simpleAIStatus=UnitSimpleAIStatusType.Idle;
+			_simpleAIStatus=GUnitSimpleAIStatusType.Idle;
 		}
 		else
 		{
@@ -97,7 +97,7 @@ public class UnitSimpleAILogic: UnitLogicBase
 
 		switch(_simpleAIStatus)
 		{
-			case UnitSimpleAIStatusType.Idle:
+			case GUnitSimpleAIStatusType.Idle:
 			{
 				if(_statusTime.isOver())
 				{
@@ -105,26 +105,26 @@ public class UnitSimpleAILogic: UnitLogicBase
 				}
 			}
 				break;
-			case UnitSimpleAIStatusType.MoveLeft:
+			case GUnitSimpleAIStatusType.Left:
 			{
 				if(_statusTime.isOver())
 				{
-					_gUnit.control.onCommand(UnitControlLogic.StopMoveLeft,null,null);
+					_gUnit.control.onCommand(UnitControlType.moveLeftStop,null,null);
 					startIdle();
 
 				}
 			}
 				break;
-			case UnitSimpleAIStatusType.MoveRight:
+			case GUnitSimpleAIStatusType.Right:
 			{
 				if(_statusTime.isOver())
 				{
-					_gUnit.control.onCommand(UnitControlLogic.StopMoveRight,null,null);
+					_gUnit.control.onCommand(UnitControlType.moveRightStop,null,null);
 					startIdle();
 				}
 			}
 				break;
-			case UnitSimpleAIStatusType.Jump:
+			case GUnitSimpleAIStatusType.Jump:
 			{
 				if(!_gUnit.pos.isBlow())
 				{
@@ -132,7 +132,7 @@ public class UnitSimpleAILogic: UnitLogicBase
 				}
 			}
 				break;
-			case UnitSimpleAIStatusType.UseSkill:
+			case GUnitSimpleAIStatusType.Skill:
 			{
                 if (!_gUnit.fight.isSkilling())
                 {
@@ -152,7 +152,7 @@ public class UnitSimpleAILogic: UnitLogicBase
 
 	private void startIdle()
 	{
-		_simpleAIStatus=UnitSimpleAIStatusType.Idle;
+		_simpleAIStatus=GUnitSimpleAIStatusType.Idle;
 	}
 
 	private void doRandomAction()
@@ -174,27 +174,27 @@ public class UnitSimpleAILogic: UnitLogicBase
 		this._statusTime.reStart();
 		switch (id)
 		{
-			case UnitSimpleAIStatusType.Idle:
+			case GUnitSimpleAIStatusType.Idle:
 			{
 				startIdle();
 			}
 				break;
-			case UnitSimpleAIStatusType.MoveLeft:
+			case GUnitSimpleAIStatusType.Left:
 			{
 				startMoveLeft();
 			}
 				break;
-			case UnitSimpleAIStatusType.MoveRight:
+			case GUnitSimpleAIStatusType.Right:
 			{
 				startMoveRight();
 			}
 				break;
-			case UnitSimpleAIStatusType.Jump:
+			case GUnitSimpleAIStatusType.Jump:
 			{
 				startJump();
 			}
 				break;
-			case UnitSimpleAIStatusType.UseSkill:
+			case GUnitSimpleAIStatusType.Skill:
 			{
                 this._skillNum = (int)(MathUtils.random() * (_ATTACK_NUM_MAX - _ATTACK_NUM_MIN+1))+1;
 				startUseSkill(getCanUseSkillId());
@@ -206,28 +206,28 @@ public class UnitSimpleAILogic: UnitLogicBase
 	//移动
 	private void startMoveLeft()
 	{
-		this._simpleAIStatus=UnitSimpleAIStatusType.MoveLeft;
-		_gUnit.control.onCommand(UnitControlLogic.MoveLeft,null,null);
+		this._simpleAIStatus=GUnitSimpleAIStatusType.Left;
+		_gUnit.control.onCommand(UnitControlType.moveLeft,null,null);
 	}
 
 	//移动
 	private void startMoveRight()
 	{
-		this._simpleAIStatus=UnitSimpleAIStatusType.MoveRight;
-		_gUnit.control.onCommand(UnitControlLogic.MoveRight, null, null);
+		this._simpleAIStatus=GUnitSimpleAIStatusType.Right;
+		_gUnit.control.onCommand(UnitControlType.moveRight, null, null);
 	}
 
 	//跳
 	private void startJump()
 	{
-		_simpleAIStatus = UnitSimpleAIStatusType.Jump;
-		((GUnit)_unit).control.onCommand(UnitControlLogic.Jump,null,null);
+		_simpleAIStatus = GUnitSimpleAIStatusType.Jump;
+		((GUnit)_unit).control.onCommand(UnitControlType.jump,null,null);
 	}
 
 	//用技能
 	private void startUseSkill(int id)
 	{
-		_simpleAIStatus=UnitSimpleAIStatusType.UseSkill;
+		_simpleAIStatus=GUnitSimpleAIStatusType.Skill;
 		_skillNum--;
         _gUnitFight.gClientUseSkill(id);
 	}

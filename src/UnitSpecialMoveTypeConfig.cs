@@ -5,4 +5,9 @@ public class UnitSpecialMoveTypeConfig:TableConfig<UnitSpecialMoveTypeConfig[]>
 {
 	public int id;
 	public bool underCantMove;
+
+	public static UnitSpecialMoveTypeConfig get(int id)
+	{
+		return _dic[id];
+	}
 }

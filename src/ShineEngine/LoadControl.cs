@@ -3,7 +3,8 @@
  * and the screens that ask for one name share one id. Files live under the res folder, found from
  * the working folder or the program's folder upward. Art is a blank placeholder of the asked type,
  * ready at once. A UI view is read from res/ui/<name>.txt (see res/ui/README.md) into a hidden
- * template that screens copy.
+ * template that screens copy; an object of the scene (a map, a unit's model) is built afresh from
+ * res/prefab/<name>.txt, in the same form without rect transforms.
  */
 using System;
 using System.Collections.Generic;
@@ -120,8 +121,19 @@ namespace ShineEngine
 			return view;
 		}
 
-		/** 读视图文件;into非空时第一行作用于它(引入元素) */
-		private static GameObject readView(string file,GameObject into)
+		/** 资源的一个实例(res/prefab下有其预制文件时按文件构建,否则为空白占位) */
+		public static GameObject getAsset(int id)
+		{
+			string name=getResourceNameByID(id);
+
+			if(File.Exists(getResPath("prefab/"+name+".txt")))
+				return readView("prefab/"+name+".txt",null,false);
+
+			return UnityEngine.Object.Instantiate(Resources.Load<GameObject>(name));
+		}
+
+		/** 读视图文件;into非空时第一行作用于它(引入元素);非界面的(预制)没有RectTransform */
+		private static GameObject readView(string file,GameObject into,bool isUI=true)
 		{
 			List<GameObject> path=new List<GameObject>();
 
@@ -135,7 +147,8 @@ namespace ShineEngine
 				int depth=line.Length-line.TrimStart('\t').Length;
 				string[] parts=trimmed.Split(' ',StringSplitOptions.RemoveEmptyEntries);
 				GameObject go=depth==0 && into!=null ? into : new GameObject(parts[0]);
-				go.AddComponent<RectTransform>();
+				if(isUI)
+					go.AddComponent<RectTransform>();
 
 				if(depth>0)
 					go.transform.SetParent(path[depth-1].transform,false);
@@ -171,6 +184,14 @@ namespace ShineEngine
 			{
 				go.AddComponent(getComponentType(token));
 			}
+			else if(token.StartsWith("layer="))
+			{
+				go.layer=LayerMask.NameToLayer(token.Substring(eq+1));
+			}
+			else if(token.StartsWith("tag="))
+			{
+				go.tag=token.Substring(eq+1);
+			}
 			else
 			{
 				string key=token.Substring(0,eq);
@@ -179,12 +200,27 @@ namespace ShineEngine
 				if(key=="pos")
 					go.transform.localPosition=new Vector3(v[0],v[1],0f);
 				else if(key=="size")
-					((RectTransform)go.transform).sizeDelta=new Vector2(v[0],v[1]);
+					setSize(go,new Vector2(v[0],v[1]));
+				else if(key=="offset")
+					go.GetComponent<BoxCollider2D>().offset=new Vector2(v[0],v[1]);
 				else if(key=="frames")
 					go.GetComponent<ImageFrameContainer>().sprites=makeFrames(go.name,(int)v[0]);
 				else
 					Ctrl.throwError("unknown view setting",token);
 			}
+		}
+
+		/** 尺寸:界面的矩形,预制的图片和碰撞框 */
+		private static void setSize(GameObject go,Vector2 size)
+		{
+			if(go.transform is RectTransform rect)
+				rect.sizeDelta=size;
+
+			if(go.GetComponent<SpriteRenderer>() is SpriteRenderer sprite)
+				sprite.size=size;
+
+			if(go.GetComponent<BoxCollider2D>() is BoxCollider2D box)
+				box.size=size;
 		}
 
 		private static Sprite[] makeFrames(string name,int num)
