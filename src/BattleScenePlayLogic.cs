@@ -1,7 +1,8 @@
 /*
  * A battle: from its start it goes through enter, pre, running, over and result, each state lasting
- * the time its battle config gives (the result state stays once its time is up). Each change of
- * state is told to the player (event 9); the battle's over and result steps are onOver and onResult.
+ * the time its battle config gives (the result state stays once its time is up), the time past a
+ * state's end going on into the next. Each change of state is told to the player; the battle's over
+ * and result steps are onOver and onResult.
  */
 using ShineEngine;
 
@@ -10,9 +11,6 @@ using ShineEngine;
 /// </summary>
 public class BattleScenePlayLogic:ScenePlayLogic
 {
-	/** 战斗状态改变事件 */
-	public const int BattleStateChangeEvent=9;
-	
 	/** 战斗配置 */
 	protected BattleConfig _battleConfig;
 	
@@ -115,7 +113,7 @@ public class BattleScenePlayLogic:ScenePlayLogic
 		_state=state;
 		_timeTick=getStateTime(state);
 		
-		GameC.player.dispatchSimpleEvent(BattleStateChangeEvent);
+		GameC.player.dispatchSimpleEvent(GameEventType.BattleStateChange);
 		
 		switch(state)
 		{

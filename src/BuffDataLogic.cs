@@ -1,8 +1,9 @@
 /*
  * A unit's buffs by instance id. Adding a buff applies its level's actions (a status, an attribute
  * add, or an attribute change every second); adding one the unit has renews its time and stacks it
- * up to plusMax. A buff with a time is removed when the time runs out, and buffs that say so when the
- * unit dies; removing one takes its actions back.
+ * up to plusMax. A buff with a time is removed when the time runs out, buffs that say so when the
+ * unit dies, and buffs that are not kept (keepType 0) when it leaves its scene; removing one takes
+ * its actions back.
  */
 using ShineEngine;
 
@@ -169,6 +170,21 @@ public class BuffDataLogic
 			if(args[0]==BuffActionType.IntervalAttribute)
 				_parent.onIntervalAttribute(args[1],args[2]);
 		}
+	}
+	
+	/** 离开场景时移除不保留的buff(keepType为0的) */
+	public void removeNotKept()
+	{
+		SList<BuffData> list=new SList<BuffData>();
+		
+		foreach(BuffData v in _buffs)
+		{
+			if(v.config.keepType==0)
+				list.add(v);
+		}
+		
+		foreach(BuffData v in list)
+			removeBuff(v.instanceID);
 	}
 	
 	/** 死亡时移除标记的buff */

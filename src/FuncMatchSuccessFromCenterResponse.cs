@@ -41,7 +41,7 @@ public class FuncMatchSuccessFromCenterResponse:GameResponse
 	
 	protected override void execute()
 	{
-		me.dispatchSimpleEvent(SceneControl.MatchOverEvent,_funcID);
+		me.dispatchSimpleEvent(GameEventType.MatchOver,_funcID);
 		GameC.scene.onMatchSuccess(_funcID,_index,_list);
 	}
 }

@@ -67,7 +67,7 @@ public class GFightUI:GameUIBase
 		_model.clickBg.getDrag().onTouchDragStart=onTouch;
 
 		registPlayerEventListener(GGameEventType.RefreshMeleeKillCount,onRefreshRank);
-		registPlayerEventListener(BattleScenePlayLogic.BattleStateChangeEvent,onBattleStateChange);
+		registPlayerEventListener(GameEventType.BattleStateChange,onBattleStateChange);
 		me.addEventListener(GGameEventType.UnitBeKilled,onUnitBeKilled,1);
 	}
 

@@ -24,9 +24,9 @@ public class GMainQuickGameLogic : GGameUILogicBase
         registPlayerEventListener(GGameEventType.RefreshMeleeShowLevel, refreshRank);
         registPlayerEventListener(GGameEventType.RefreshMeleeRace, refreshScore);
         registPlayerEventListener(GGameEventType.RefreshMeleeScore, refreshScore);
-        registPlayerEventListener(SceneControl.MatchCancelEvent, onCancleMatch);
-        registPlayerEventListener(SceneControl.MatchOverEvent, onMatchOverCallback);
-        registPlayerEventListener(SceneControl.MatchStartEvent, onStartMatchCallback);
+        registPlayerEventListener(GameEventType.MatchCancel, onCancleMatch);
+        registPlayerEventListener(GameEventType.MatchOver, onMatchOverCallback);
+        registPlayerEventListener(GameEventType.MatchStart, onStartMatchCallback);
     }
 
     protected override void onEnter()

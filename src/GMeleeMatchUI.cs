@@ -29,7 +29,7 @@ public class GMeleeMatchUI : GameUIBase
         _model.cancelBt.click=onClickCancel;
 
         //registered
-        registPlayerEventListener(SceneControl.MatchCancelEvent, onCancleMatch);
+        registPlayerEventListener(GameEventType.MatchCancel, onCancleMatch);
     }
 
     protected override void dispose()

@@ -1,8 +1,8 @@
 /*
  * The fight state of a unit that lives on outside scenes (a character of the player): its skills,
  * attributes, cooldowns and buffs over its UnitFightData. In a scene it is bound to the unit that
- * fights with it, which hears of attribute, status and cooldown group changes; bound to the player
- * it owns, it tells the player of attribute (10), cooldown (11) and buff (12) changes.
+ * fights with it, which hears of attribute and cooldown group changes; bound to the player it
+ * belongs to, it tells the player of attribute, cooldown and buff changes.
  */
 using ShineEngine;
 
@@ -125,19 +125,19 @@ public class MUnitFightDataLogic
 			_unit.fight.onAttributeChange(changeSet);
 		
 		if(_player!=null)
-			_player.dispatchSimpleEvent(10,changeSet);
+			_player.dispatchSimpleEvent(GameEventType.RefreshAttribute,changeSet);
 	}
 	
 	public void onCDChange()
 	{
 		if(_player!=null)
-			_player.dispatchSimpleEvent(11);
+			_player.dispatchSimpleEvent(GameEventType.RefreshCD);
 	}
 	
 	public void onBuffChange()
 	{
 		if(_player!=null)
-			_player.dispatchSimpleEvent(12);
+			_player.dispatchSimpleEvent(GameEventType.RefreshBuff);
 	}
 	
 	public void onStartGroupCD(int groupID)

@@ -1,6 +1,8 @@
 /*
- * Enters and leaves scenes: it makes the scene for a scene id, ticks it each frame and disposes it
- * on leaving. The match hooks are the game's to fill.
+ * Enters and leaves scenes: it makes the scene for a scene id, enters it, ticks it each frame and
+ * disposes it on leaving. The player hears of entering, of leaving and of the matching: searching
+ * started, cancelled, or over with a match found. What a found match
+ * or a match timeout leads to is the game's.
  */
 using ShineEngine;
 
@@ -28,6 +30,18 @@ public class SceneControl
 	{
 	}
 	
+	/** 开始匹配 */
+	public void onStartMatch(int funcID)
+	{
+		GameC.player.dispatchSimpleEvent(GameEventType.MatchStart,funcID);
+	}
+	
+	/** 取消匹配 */
+	public void onCancelMatch(int funcID)
+	{
+		GameC.player.dispatchSimpleEvent(GameEventType.MatchCancel,funcID);
+	}
+	
 	/** 当前场景(不在场景中为空) */
 	public Scene getScene()
 	{
@@ -47,7 +61,11 @@ public class SceneControl
 			leaveScene();
 		
 		_scene=createScene();
+		_scene.initSceneID(sceneID);
 		_frameIndex=TimeDriver.instance.setFrame(onFrame);
+		_scene.enter();
+		
+		GameC.player.dispatchSimpleEvent(GameEventType.EnterScene,sceneID);
 	}
 	
 	/** 申请离开当前场景 */
@@ -66,6 +84,8 @@ public class SceneControl
 		_frameIndex=-1;
 		_scene.dispose();
 		_scene=null;
+		
+		GameC.player.dispatchSimpleEvent(GameEventType.LeaveSceneOver);
 	}
 	
 	protected virtual Scene createScene()

@@ -32,6 +32,12 @@ public class UnitData:BaseData
 		_dataID=dataID;
 	}
 	
+	/** 角色身份(角色单位的) */
+	public CharacterIdentityData getCharacterIdentity()
+	{
+		return (CharacterIdentityData)identity;
+	}
+	
 	public override string getDataClassName()
 	{
 		return "UnitData";

@@ -67,6 +67,7 @@ public class UnitFightLogic:UnitLogicBase
 	public override void dispose()
 	{
 		stopSkill();
+		_buffDataLogic.removeNotKept();
 		_dataLogic.setUnit(null);
 		
 		base.dispose();

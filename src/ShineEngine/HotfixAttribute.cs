@@ -8,5 +8,7 @@ namespace ShineEngine
 	[AttributeUsage(AttributeTargets.Class)]
 	public class HotfixAttribute:Attribute
 	{
+		/** 子类也可替换 */
+		public bool needChildren;
 	}
 }

@@ -29,6 +29,18 @@ namespace ShineEngine
 			return (float)_random.NextDouble();
 		}
 
+		/** 随机[0,1) */
+		public static float randomFloat()
+		{
+			return random();
+		}
+
+		/** 随机真假 */
+		public static bool randomBoolean()
+		{
+			return _random.Next(2)==0;
+		}
+
 		/** float是否相等 */
 		public static bool floatEquals(float a,float b)
 		{
