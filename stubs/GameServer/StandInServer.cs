@@ -2,8 +2,9 @@
  * Stand-in for the game server, written for this project. It keeps players in memory by uid and
  * answers each request with the responses the client reads, written with the client's own streams
  * and data classes in the framing of BaseSocket (a 4-byte length, then the dataID and the simple
- * form). A login sends the uid's player, made new on its first login. Each connection is served on
- * its own thread; requests are handled one at a time.
+ * form). A login sends the uid's player, made new on its first login; the matching, the melee's
+ * chat and its results are StandInMatch's. Each connection is served on its own thread; requests
+ * are handled one at a time.
  */
 using System;
 using System.Collections.Generic;
@@ -23,6 +24,9 @@ public class StandInServer
 
 	private object _lock=new object();
 
+	/** 匹配和近战 */
+	private StandInMatch _match;
+
 	/** 开服:注册数据,读配置(一个进程一次) */
 	public static void setup()
 	{
@@ -34,6 +38,7 @@ public class StandInServer
 	/** 在port上开始监听(0为随便一个空闲端口) */
 	public StandInServer(int port)
 	{
+		_match=new StandInMatch(_lock);
 		_listener=new TcpListener(IPAddress.Loopback,port);
 		_listener.Start();
 
@@ -132,6 +137,31 @@ public class StandInServer
 			case FuncGetPageShowRequest.dataID:
 			{
 				sendPage(session,stream.readInt(),stream.readInt());
+				break;
+			}
+			case FuncApplyMatchRequest.dataID:
+			{
+				_match.apply(session,stream.readInt());
+				break;
+			}
+			case FuncApplyCancelMatchRequest.dataID:
+			{
+				_match.cancelApply(session,stream.readInt());
+				break;
+			}
+			case FuncAcceptMatchRequest.dataID:
+			{
+				_match.accept(session,stream.readInt(),stream.readInt());
+				break;
+			}
+			case CUnitChatRequest.dataID:
+			{
+				_match.chat(session,stream);
+				break;
+			}
+			case MeleeClientResultRequest.dataID:
+			{
+				_match.result(session,stream.readInt(),stream.readInt(),stream.readInt());
 				break;
 			}
 			default:

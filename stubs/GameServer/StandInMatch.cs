@@ -1,0 +1,152 @@
+/*
+ * The stand-in's matching and melee. An apply starts the searching and, MatchTime later, finds a
+ * match of the player alone (the client fills the other seats with robots); a cancel stops it. An
+ * accept sends the player into a melee scene that the client runs. A chat line said in the scene
+ * comes back to it. A result adds the score of the rank to the player's melee score, with the melee
+ * level that score reaches, the counts of the battle and its exp, and sends what changed.
+ */
+using System;
+using System.Collections.Generic;
+using System.Threading;
+using ShineEngine;
+
+public class StandInMatch
+{
+	/** 搜索到匹配成功的时间(ms) */
+	public static int MatchTime=3000;
+
+	private object _lock;
+
+	/** 搜索中的(到时发匹配成功) */
+	private Dictionary<StandInSession,Timer> _searching=new Dictionary<StandInSession,Timer>();
+
+	private int _index=0;
+
+	private Random _random=new Random();
+
+	public StandInMatch(object lockObj)
+	{
+		_lock=lockObj;
+	}
+
+	/** 申请匹配 */
+	public void apply(StandInSession session,int funcID)
+	{
+		cancel(session);
+		session.send(FuncStartMatchResponse.dataID,s=>s.writeInt(funcID));
+
+		int index=++_index;
+		_searching[session]=new Timer(v=>
+		{
+			lock(_lock)
+			{
+				if(!_searching.Remove(session))
+					return;
+
+				session.send(FuncMatchSuccessFromCenterResponse.dataID,s=>
+				{
+					s.writeInt(funcID);
+					s.writeInt(index);
+					s.writeLen(1);
+					makeMatchData(session.data).writeBytesSimple(s);
+				});
+			}
+		},null,MatchTime,Timeout.Infinite);
+	}
+
+	/** 取消匹配 */
+	public void cancelApply(StandInSession session,int funcID)
+	{
+		cancel(session);
+		session.send(FuncCancelMatchResponse.dataID,s=>s.writeInt(funcID));
+	}
+
+	private void cancel(StandInSession session)
+	{
+		if(_searching.Remove(session,out Timer timer))
+			timer.Dispose();
+	}
+
+	/** 接受匹配:进入客户端驱动的近战场景 */
+	public void accept(StandInSession session,int funcID,int index)
+	{
+		session.send(FuncSendAcceptMatchFromCenterResponse.dataID,s=>
+		{
+			s.writeInt(funcID);
+			s.writeLong(session.data.grole.playerID);
+		});
+
+		int[] scenes=GGlobal.meleeClientScenes;
+		int sceneID=scenes[_random.Next(scenes.Length)];
+		session.send(EnterSceneResponse.dataID,s=>s.writeInt(sceneID));
+	}
+
+	/** 场景聊天:发回场景 */
+	public void chat(StandInSession session,BytesReadStream stream)
+	{
+		int instanceID=stream.readInt();
+		ChatData chat=new ChatData();
+		chat.readBytesSimple(stream);
+
+		session.send(UnitChatResponse.dataID,s=>
+		{
+			s.writeInt(instanceID);
+			chat.writeBytesSimple(s);
+		});
+	}
+
+	/** 近战结果 */
+	public void result(StandInSession session,int rank,int killNum,int deadNum)
+	{
+		MeleePartData melee=session.data.melee;
+		GMeleeScoreConfig score=GMeleeScoreConfig.getG(rank);
+		melee.score=Math.Max(melee.score+(score!=null ? score.score : 0),0);
+		melee.killCount+=killNum;
+		melee.deadCount+=deadNum;
+		melee.battleCount++;
+		session.send(GGameResponseType.RefreshMeleeScore,s=>s.writeInt(melee.score));
+
+		int level=GGlobal.meleeMinLevel;
+
+		foreach(GMeleeScoreLevelConfig v in GMeleeScoreLevelConfig.getGDic())
+		{
+			if(v.needScore<=melee.score && v.id>level && v.id<=GGlobal.meleeMaxLevel)
+				level=v.id;
+		}
+
+		if(level!=melee.level)
+		{
+			melee.level=level;
+			session.send(GGameResponseType.RefreshMeleeLevel,s=>s.writeInt(level));
+		}
+
+		GRolePartData role=session.data.grole;
+		role.exp+=GGlobal.meleeOverAddExp;
+
+		while(RoleLevelConfig.get(role.level+1)!=null && role.exp>=RoleLevelConfig.get(role.level).expMax)
+		{
+			role.exp-=RoleLevelConfig.get(role.level).expMax;
+			role.level++;
+			session.send(RoleLevelUpResponse.dataID,s=>s.writeInt(role.level));
+		}
+
+		session.send(RefreshExpResponse.dataID,s=>s.writeLong(role.exp));
+	}
+
+	/** 玩家的匹配数据:当前角色 */
+	private static PlayerMatchData makeMatchData(GPlayerListData data)
+	{
+		GCharacterIdentityData identity=new GCharacterIdentityData();
+		identity.id=data.gcharacter.selectID;
+		identity.level=data.gcharacter.characters.get(identity.id).level;
+		identity.playerID=data.grole.playerID;
+		identity.controlPlayerID=data.grole.playerID;
+		identity.roleShowData=StandInPlayerData.makeRankData(data,0).showData;
+
+		PlayerMatchData re=new PlayerMatchData();
+		re.playerID=identity.playerID;
+		re.infoData=new UnitInfoData();
+		re.infoData.identity=identity;
+		return re;
+	}
+}

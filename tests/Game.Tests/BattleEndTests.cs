@@ -1,0 +1,67 @@
+using ShineEngine;
+using UnityEngine;
+using Xunit;
+
+/** 结束: 按时间走完状态,结束后不能行动,结算界面和结果请求,返回主界面 */
+public class BattleEndTests
+{
+	[Fact]
+	public void theMatchEndsByItsTimingsShowsTheResultAndReturnsToTheMainScreen()
+	{
+		TestFight.start(1);
+		TestServer server=TestServer.start();
+		GGameUI.main.show();
+		GGameC.ui.isInSearch=true;
+		GScene scene=TestFight.enterMelee();
+		BattleScenePlayLogic play=scene.getBattleScenePlayLogic();
+		BattleConfig battle=play.getBattleConfig();
+		Assert.Null(TestFight.find("mainUI"));
+
+		Assert.Equal(BattleSceneState.Enter,play.getState());
+		TestFight.run(battle.enterStateTime);
+		Assert.Equal(BattleSceneState.Pre,play.getState());
+		Assert.Equal(battle.preStateTime,play.getTimeTick());
+		TestFight.run(battle.preStateTime);
+		Assert.Equal(BattleSceneState.Running,play.getState());
+		Assert.Equal(battle.runningStateTime,play.getTimeTick());
+		Assert.Equal("02:59",TestFight.text("fightUI/timeObj/txtLeftTime"));
+
+		foreach(Unit v in scene.getCharacterDic())
+			((GUnit)v).gSimpleAI.setAble(false);
+
+		Unit robot=TestFight.robotAt(scene,scene.hero.pos.getPos().x+1f);
+		robot.fight.getAttributeLogic().addAttribute(AttributeType.Hp,1-robot.fight.getAttributeLogic().getHp());
+		TestFight.key(KeyCode.G);
+		TestFight.run(300);
+
+		TestFight.run(play.getTimeTick());
+		Assert.Equal(BattleSceneState.Over,play.getState());
+
+		foreach(Unit v in scene.getCharacterDic())
+			Assert.True(v.fight.getBuffLogic().hasStatus(StatusType.CantMove));
+
+		float x=scene.hero.pos.getPos().x;
+		Input.setKey(KeyCode.D,true);
+		TestFight.run(300);
+		Input.setKey(KeyCode.D,false);
+		Assert.Equal(x,scene.hero.pos.getPos().x);
+
+		TestFight.run(battle.overStateTime-300);
+		Assert.Equal(BattleSceneState.Result,play.getState());
+		Assert.Equal("1",TestFight.text("fightOverUI/gridKill/num"));
+		Assert.Equal("0",TestFight.text("fightOverUI/gridDead/num"));
+		Assert.Equal("1",TestFight.text("fightOverUI/rankNum"));
+		Assert.False(GGameC.ui.isInSearch);
+
+		BytesReadStream result=server.receive(MeleeClientResultRequest.dataID);
+		Assert.Equal(1,result.readInt());
+		Assert.Equal(1,result.readInt());
+		Assert.Equal(0,result.readInt());
+
+		TestFight.click("fightOverUI/retButton");
+		Assert.Null(GameC.scene.getScene());
+		Assert.NotNull(TestFight.find("mainUI"));
+		Assert.Null(TestFight.find("fightUI"));
+		Assert.Null(TestFight.find("fightOverUI"));
+	}
+}

@@ -1,0 +1,219 @@
+using System;
+using ShineEngine;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+
+/** 战斗测试共用: 一个本地数据的玩家,游戏的界面、键盘、服务器(未连)与场景控制,按帧推进 */
+public static class TestFight
+{
+	public const long PlayerID=1001L;
+
+	private static bool _made;
+
+	/** 准备(一次),玩家选角色characterID,不在场景中 */
+	public static GPlayer start(int characterID)
+	{
+		TestGame.loadConfig();
+
+		if(!_made)
+		{
+			_made=true;
+			BaseSetting.init();
+			new GGameDataRegister().regist();
+			Tween.init();
+			GameC.baseFactory=new GBaseFactoryControl();
+			GameC.factory=new GameFactoryControl();
+			GameC.audio=new AudioControl();
+			GameC.save=new SaveControl();
+			makePlayer();
+			GGameC.ui=new GGameUIControl();
+			GameC.ui=GGameC.ui;
+			GGameC.ui.init();
+			GameC.keyboard=new GKeyboardControl();
+			GameC.server=new GGameServer();
+			GameC.server.init();
+			GGameC.scene=new GSceneControl();
+			GameC.scene=GGameC.scene;
+		}
+
+		GameC.scene.leaveScene();
+		GGameC.player.gcharacter.onSelectCharacter(characterID);
+		return GGameC.player;
+	}
+
+	private static void makePlayer()
+	{
+		GPlayer player=new GPlayer();
+		GGameC.player=player;
+		GameC.player=player;
+
+		GPlayerListData data=(GPlayerListData)player.createListData();
+		data.system=new SystemPartData();
+		data.system.initDefault();
+		data.func=new FuncPartData();
+		data.func.initDefault();
+		data.grole=new GRolePartData();
+		data.grole.initDefault();
+		data.grole.playerID=PlayerID;
+		data.grole.name="hero";
+		data.grole.level=1;
+		data.grole.selectPortrait=1;
+		data.grole.currencies=new long[CurrencyType.size];
+		data.gscene=new GScenePartData();
+		data.gscene.initDefault();
+		data.gcharacter=new GCharacterPartData();
+		data.gcharacter.initDefault();
+		data.gcharacter.characters=new IntObjectMap<GCharacterUseData>();
+		data.social=new SocialPartData();
+		data.social.initDefault();
+		data.melee=new MeleePartData();
+		data.melee.initDefault();
+		data.melee.level=1;
+		data.melee.title=-1;
+		data.melee.highestTitle=-1;
+		data.melee.raceIndex=-1;
+		data.lottery=new LotteryPartData();
+		data.lottery.initDefault();
+		data.solo=new SoloPartData();
+		data.solo.initDefault();
+
+		foreach(GCharacterConfig config in GCharacterConfig.getConfigList())
+		{
+			GCharacterUseData c=new GCharacterUseData();
+			c.initDefault();
+			c.id=config.id;
+			c.level=1;
+			data.gcharacter.characters.put(c.id,c);
+		}
+
+		data.gcharacter.selectID=1;
+
+		player.construct();
+		player.readListData(data);
+		player.afterReadData();
+		player.init();
+	}
+
+	/** 进入近战场景 */
+	public static GScene enterMelee()
+	{
+		GameC.scene.enterScene(GGlobal.meleeClientScenes[0]);
+		return (GScene)GameC.scene.getScene();
+	}
+
+	/** 推进一帧 */
+	public static void step(int ms)
+	{
+		Time.deltaTime=ms/1000f;
+		MonoBehaviour.startAll();
+		MonoBehaviour.sendAll("FixedUpdate");
+		Physics2D.Simulate(Time.deltaTime);
+		MonoBehaviour.sendAll("Update");
+		TimeDriver.instance.tick(ms);
+		Input.clearFrame();
+	}
+
+	/** 推进ms毫秒(每帧至多33ms) */
+	public static void run(int ms)
+	{
+		for(;ms>0;ms-=33)
+			step(ms<33 ? ms : 33);
+	}
+
+	/** 按路径找激活的对象(同播放器:第一段为对象名,其后为子物体) */
+	public static GameObject find(string path)
+	{
+		string[] names=path.Split('/');
+		GameObject obj=GameObject.Find(names[0]);
+
+		for(int i=1;obj!=null && i<names.Length;i++)
+		{
+			Transform t=obj.transform.Find(names[i]);
+			obj=t!=null && t.gameObject.activeInHierarchy ? t.gameObject : null;
+		}
+
+		return obj;
+	}
+
+	/** 点击 */
+	public static void click(string path)
+	{
+		foreach(IPointerClickHandler h in find(path).GetComponents<IPointerClickHandler>())
+			h.OnPointerClick(new PointerEventData());
+	}
+
+	/** 文字 */
+	public static string text(string path)
+	{
+		return find(path).GetComponent<Text>().text;
+	}
+
+	/** 本玩家的匹配数据(服务器所发) */
+	public static PlayerMatchData makeMatchData()
+	{
+		GCharacterIdentityData identity=new GCharacterIdentityData();
+		identity.id=GGameC.player.gcharacter.getGPartData().selectID;
+		identity.level=1;
+		identity.playerID=PlayerID;
+		identity.roleShowData=GGameC.player.role.createRoleShowData();
+
+		PlayerMatchData re=new PlayerMatchData();
+		re.playerID=PlayerID;
+		re.infoData=new UnitInfoData();
+		re.infoData.identity=identity;
+		return re;
+	}
+
+	/** 进入近战,机器人的AI关掉,推进到战斗进行中 */
+	public static GScene enterRunning(int characterID)
+	{
+		start(characterID);
+		GScene scene=enterMelee();
+
+		foreach(Unit v in scene.getCharacterDic())
+			((GUnit)v).gSimpleAI.setAble(false);
+
+		BattleConfig battle=scene.getBattleScenePlayLogic().getBattleConfig();
+		run(battle.enterStateTime+battle.preStateTime+33);
+		return scene;
+	}
+
+	/** 一个机器人,放到x处,面向左,不会暴击 */
+	public static Unit robotAt(GScene scene,float x)
+	{
+		Unit re=null;
+
+		foreach(Unit v in scene.getCharacterDic())
+		{
+			if(!v.isHero && (re==null || v.getUnitData().identity.playerID>re.getUnitData().identity.playerID))
+				re=v;
+		}
+
+		PosData pos=new PosData();
+		pos.x=x;
+		re.pos.setPos(pos);
+
+		DirData dir=new DirData();
+		dir.direction=MathUtils.Pi;
+		re.pos.setDir(dir);
+		noCrit(re);
+		return re;
+	}
+
+	/** 不会暴击 */
+	public static void noCrit(Unit unit)
+	{
+		AttributeDataLogic attributes=unit.fight.getAttributeLogic();
+		attributes.addAddValue(AttributeType.Crit,-attributes.getAttribute(AttributeType.Crit));
+	}
+
+	/** 按下再松开一个键 */
+	public static void key(KeyCode code)
+	{
+		Input.setKey(code,true);
+		step(33);
+		Input.setKey(code,false);
+		step(33);
+	}
+}
