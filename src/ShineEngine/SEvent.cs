@@ -10,5 +10,18 @@ namespace ShineEngine
 
 		/** 数据 */
 		public object data;
+
+		/** 数据(子类读) */
+		protected object _data
+		{
+			get {return data;}
+		}
+
+		/** 设置类型和数据(重用事件对象时) */
+		public void init(int type,object data)
+		{
+			this.type=type;
+			this.data=data;
+		}
 	}
 }
