@@ -228,7 +228,7 @@ public class GOneVsOneUI:GameUIBase
 	
 	private void onClickStart()
 	{
-		long roleSoloSkillPoint = gme.role.getPartData().currencies[MoneyType.MeleeScore];
+		long roleSoloSkillPoint = gme.role.getPartData().currencies[GCurrencyType.SkillPoint];
 		
 		long cnt = roleSoloSkillPoint - GGlobal.soloSkillPoint;
 		

@@ -107,7 +107,7 @@ public class GSkillUI : GameUIBase
         
         var cost = GTalentLevelConfig.getG(talentConfig.id, curLevel);
 
-        var spNum = gme.role.getPartData().currencies[(int) CurrencyType.Sp];
+        var spNum = gme.role.getPartData().currencies[GCurrencyType.SkillPoint];
         if (spNum - (_tempCostSp + cost.cost) < 0)
         {
             GGameUI.getTip().showWithString(TextConfig.getValue(1068));
@@ -152,7 +152,7 @@ public class GSkillUI : GameUIBase
             _currentOpenGrid.selectUp.delBt.setActive(false);
         }
 
-        var spNum = gme.role.getPartData().currencies[(int)CurrencyType.Sp];
+        var spNum = gme.role.getPartData().currencies[GCurrencyType.SkillPoint];
         _model.skillContent.spNum.setString("" + (spNum - _tempCostSp));
         GGameUI.topBar.setSpString("" + (spNum - _tempCostSp));
         _currentOpenGrid.numTxt.setString("" + (curLevel - 1) + "/" + talentConfig.levelMax);
@@ -161,7 +161,7 @@ public class GSkillUI : GameUIBase
     private void onClickBuy()
     {
         var config = GCharacterConfig.getG(_characterId);
-        var money = gme.role.getPartData().currencies[(int)CurrencyType.Sp];
+        var money = gme.role.getPartData().currencies[GCurrencyType.SkillPoint];
         if (config.price > money)
         {
             GGameUI.getTip().showWithString(TextConfig.getValue(1068));
@@ -286,7 +286,7 @@ public class GSkillUI : GameUIBase
 
     private void reflushShowSkillInfo()
     {
-        var spNum = gme.role.getPartData().currencies[(int) CurrencyType.Sp];
+        var spNum = gme.role.getPartData().currencies[GCurrencyType.SkillPoint];
         _model.skillContent.spNum.setString("" + spNum);
         
         int index = 0;

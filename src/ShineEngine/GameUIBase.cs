@@ -7,11 +7,12 @@
  * onExit (logics, then screen) and hides the object. dispose and onResize are hooks for a screen that is destroyed or resized; nothing does
  * either yet.
  */
+using System;
 using UnityEngine;
 
 namespace ShineEngine
 {
-	public partial class GameUIBase
+	public class GameUIBase
 	{
 		private int _id;
 
@@ -26,6 +27,24 @@ namespace ShineEngine
 		public GameUIBase(int id)
 		{
 			_id=id;
+		}
+
+		/** 玩家 */
+		public Player me
+		{
+			get {return GameC.player;}
+		}
+
+		/** 监听玩家事件 */
+		protected void registPlayerEventListener(int type,Action<SEvent> func)
+		{
+			me.addEventListener(type,func);
+		}
+
+		/** 监听玩家事件(不要事件) */
+		protected void registPlayerEventListener(int type,Action func)
+		{
+			me.addEventListener(type,e=>func());
 		}
 
 		internal int id
@@ -110,7 +129,7 @@ namespace ShineEngine
 			_model=createModel();
 			_model.name=UIConfig.get(_id).resourceName;
 
-			GameObject obj=Object.Instantiate(LoadControl.getView(_model.name));
+			GameObject obj=UnityEngine.Object.Instantiate(LoadControl.getView(_model.name));
 			obj.name=_model.name;
 			obj.transform.SetParent(UIControl.getUIRoot().transform,false);
 			obj.SetActive(true);

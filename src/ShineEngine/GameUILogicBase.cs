@@ -2,9 +2,11 @@
  * A part of a screen's work, added by the screen in registLogics. Its init, onEnter and onExit
  * run with the screen's (see GameUIBase), after the screen has its model.
  */
+using System;
+
 namespace ShineEngine
 {
-	public partial class GameUILogicBase
+	public class GameUILogicBase
 	{
 		private int _id;
 
@@ -13,6 +15,24 @@ namespace ShineEngine
 		public GameUILogicBase(int id)
 		{
 			_id=id;
+		}
+
+		/** 玩家 */
+		public Player me
+		{
+			get {return GameC.player;}
+		}
+
+		/** 监听玩家事件 */
+		protected void registPlayerEventListener(int type,Action<SEvent> func)
+		{
+			me.addEventListener(type,func);
+		}
+
+		/** 监听玩家事件(不要事件) */
+		protected void registPlayerEventListener(int type,Action func)
+		{
+			me.addEventListener(type,e=>func());
 		}
 
 		public GameUIBase getParent()
