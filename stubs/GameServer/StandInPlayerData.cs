@@ -2,7 +2,7 @@
  * The stand-in's player data. A new player is as the config data starts one: a random name of name
  * group 1, role level 1 with the default vocation and the skill points one level gives, the
  * characters that cost nothing with the first of them selected, the first portrait, and the lowest
- * melee level and title with no score, no race and the full protect count. A player's rank entry
+ * melee level, no title (-1, as GGameUtils.getMeleeShowLevel reads it), no score, no race and the full protect count. A player's rank entry
  * shows it as its role show data.
  */
 using System;
@@ -55,7 +55,7 @@ public static class StandInPlayerData
 
 		MeleePartData melee=data.melee=new MeleePartData();
 		melee.level=melee.highestLevel=GGlobal.meleeMinLevel;
-		melee.title=melee.highestTitle=GGlobal.meleeMinTitle;
+		melee.title=melee.highestTitle=-1;
 		melee.raceIndex=-1;
 		melee.raceResults=new bool[GGlobal.meleeRaceResultNum];
 		melee.protectCount=GGlobal.meleeProtectNum;
