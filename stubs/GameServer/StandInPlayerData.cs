@@ -1,9 +1,9 @@
 /*
  * The stand-in's player data. A new player is as the config data starts one: a random name of name
  * group 1, role level 1 with the default vocation and the skill points one level gives, the
- * characters that cost nothing with the first of them selected, the first portrait, and the lowest
- * melee level, no title (-1, as GGameUtils.getMeleeShowLevel reads it), no score, no race and the full protect count. A player's rank entry
- * shows it as its role show data.
+ * characters that cost nothing with the first of them selected, the first portrait, the lowest
+ * melee level, no title (-1, as GGameUtils.getMeleeShowLevel reads it), no score, no race and the
+ * full protect count. A player's rank entry shows it as its role show data.
  */
 using System;
 using ShineEngine;
