@@ -1,0 +1,183 @@
+using System;
+using ShineEngine;
+using Xunit;
+
+/** 部件的响应: 每个部件的响应改了部件的数据,监听者在它听的事件上收到 */
+public class PartEventTests
+{
+	private GPlayer me;
+
+	public PartEventTests()
+	{
+		LoginGame.login("part-events");
+		me=GGameC.player;
+	}
+
+	/** 像socket那样读一条响应(dataID在前),在帧线程执行;返回事件type上收到的数据 */
+	private object heard(int type,int dataID,Action<BytesWriteStream> write)
+	{
+		BytesWriteStream stream=new BytesWriteStream();
+		stream.writeInt(dataID);
+		write(stream);
+
+		bool got=false;
+		object data=null;
+		Action<SEvent> listener=e=>
+		{
+			got=true;
+			data=e.data;
+		};
+
+		me.addEventListener(type,listener);
+		((BaseResponse)new BytesReadStream(stream.getByteArray()).readDataSimpleNotNull()).run();
+		me.removeEventListener(type,listener);
+
+		Assert.True(got,"event "+type+" not heard after response "+dataID);
+		return data;
+	}
+
+	[Fact]
+	public void role()
+	{
+		heard(GGameEventType.SelectPortrait,ReSelectPortraitResponse.dataID,s=>s.writeInt(2));
+		Assert.Equal(2,me.grole.getSelectPortrait());
+
+		heard(GGameEventType.AddPortrait,AddPortraitResponse.dataID,s=>s.writeInt(3));
+		Assert.True(me.grole.getGPartData().portraits.contains(3));
+
+		Assert.Equal(GCurrencyType.SkillPoint,heard(GameEventType.RefreshCurrency,RefreshCurrencyResponse.dataID,s=>
+		{
+			s.writeInt(GCurrencyType.SkillPoint);
+			s.writeLong(77);
+		}));
+		Assert.Equal(77,me.grole.getCurrency(GCurrencyType.SkillPoint));
+
+		heard(GameEventType.RefreshExp,RefreshExpResponse.dataID,s=>s.writeLong(40));
+		Assert.Equal(40,me.grole.getPartData().exp);
+
+		Assert.Equal(1,heard(GameEventType.RoleLevelUp,RoleLevelUpResponse.dataID,s=>s.writeInt(2)));
+		Assert.Equal(2,me.grole.level);
+
+		heard(GameEventType.RoleChangeName,RoleChangeNameResponse.dataID,s=>s.writeUTF("改了"));
+		Assert.Equal("改了",me.grole.name);
+	}
+
+	[Fact]
+	public void character()
+	{
+		int id=me.gcharacter.getGPartData().selectID;
+
+		heard(GGameEventType.SelectCharacter,ReSelectCharacterResponse.dataID,s=>s.writeInt(id));
+		Assert.Equal(id,((GCharacterUseLogic)me.gcharacter.getCurrentCharacterUseLogic()).getGData().id);
+
+		Assert.Equal(id,heard(GGameEventType.RefreshTalent,RefreshTalentResponse.dataID,s=>
+		{
+			s.writeInt(id);
+			s.writeInt(5);
+			s.writeInt(2);
+		}));
+		Assert.Equal(2,me.gcharacter.getCharacterLogic(id).getGData().talents.get(5));
+
+		GCharacterUseData added=new GCharacterUseData();
+		added.initDefault();
+		added.id=System.Linq.Enumerable.First(GCharacterConfig.getGDic(),v=>me.gcharacter.getCharacterLogic(v.id)==null).id;
+		heard(GGameEventType.AddNewCharacter,AddNewCharacterResponse.dataID,s=>
+		{
+			s.writeLen(1);
+			added.writeBytesSimple(s);
+		});
+		Assert.NotNull(me.gcharacter.getCharacterLogic(added.id));
+	}
+
+	[Fact]
+	public void melee()
+	{
+		MeleePartData data=me.melee.getGPartData();
+
+		heard(GGameEventType.RefreshMeleeHighestScore,RefreshMeleeScoreResponse.dataID,s=>s.writeInt(data.highestScore+10));
+		heard(GGameEventType.RefreshMeleeScore,RefreshMeleeScoreResponse.dataID,s=>s.writeInt(5));
+		Assert.Equal(5,data.score);
+
+		heard(GGameEventType.RefreshMeleeRace,RefreshMeleeRaceResponse.dataID,s=>
+		{
+			s.writeInt(1);
+			s.writeLen(1);
+			s.writeBoolean(true);
+		});
+		Assert.Equal(1,data.raceIndex);
+
+		heard(GGameEventType.RefreshMeleeShowLevel,RefreshMeleeLevelResponse.dataID,s=>s.writeInt(2));
+		Assert.Equal(GGameUtils.getMeleeShowLevel(2,data.title),me.melee.getShowLevel());
+
+		heard(GGameEventType.RefreshMeleeRecord,MeleeRecordResponse.dataID,s=>
+		{
+			s.writeInt(3);
+			s.writeInt(4);
+			s.writeInt(5);
+		});
+		Assert.Equal(4,data.killCount);
+
+		heard(GGameEventType.RefreshMeleeProtectCount,RefreshMeleeProtectNumResponse.dataID,s=>s.writeInt(1));
+		heard(GGameEventType.RefreshTotalSp,RefreshTotalSpResponse.dataID,s=>s.writeInt(9));
+		heard(GGameEventType.RefreshLastSeasonRank,SendLastSeasonMeleeRankResponse.dataID,s=>s.writeInt(6));
+		Assert.Equal(6,data.lastSeasonRank);
+
+		heard(GGameEventType.NextSeason,MeleeNextSeasonResponse.dataID,s=>s.writeLong(123));
+		Assert.Equal(0,data.score);
+		Assert.Equal(123,data.nextSeasonTime);
+	}
+
+	[Fact]
+	public void lottery()
+	{
+		LotteryPartData data=me.lottery.getGPartData();
+
+		heard(GGameEventType.RefreshBoxNum,RefreshBoxNumResponse.dataID,s=>s.writeInt(4));
+		Assert.Equal(4,data.boxNum);
+
+		heard(GGameEventType.RefreshBoxDailyUseNum,RefreshBoxDailyUseNumResponse.dataID,s=>s.writeInt(2));
+		Assert.Equal(2,data.dailyLastNum);
+
+		heard(GGameEventType.RefreshLotteryStuff,RefreshLotteryStuffResponse.dataID,s=>
+		{
+			s.writeInt(0);
+			s.writeInt(8);
+		});
+		Assert.Equal(8,data.stuffs[0]);
+
+		Assert.Equal(new[]{1,2,3},heard(GGameEventType.ReLottery,ReLotteryResponse.dataID,s=>
+		{
+			s.writeInt(1);
+			s.writeInt(2);
+			s.writeInt(3);
+		}));
+
+		Assert.Equal(new[]{7,8},heard(GGameEventType.ReOpenBox,ReOpenBoxResponse.dataID,s=>
+		{
+			s.writeInt(7);
+			s.writeInt(8);
+		}));
+	}
+
+	[Fact]
+	public void soloAndFunc()
+	{
+		heard(GGameEventType.RefreshSoloCount,RefreshSoloCountResponse.dataID,s=>
+		{
+			s.writeInt(3);
+			s.writeInt(2);
+			s.writeLen(0);
+		});
+		Assert.Equal(2,me.solo.getGPartData().winCount);
+
+		PlayerRankData entry=StandInPlayerData.makeRankData(LoginGame.server.getPlayer("part-events"),1);
+		Assert.Equal(new[]{1},heard(GameEventType.RankRefresh,FuncReGetPageShowResponse.dataID,s=>
+		{
+			s.writeInt(1);
+			s.writeInt(0);
+			s.writeLen(1);
+			s.writeDataSimpleNotNull(entry);
+		}));
+		Assert.Equal(me.grole.name,((PlayerRankData)me.func.getPageShowTool(1).getList().get(0)).showData.name);
+	}
+}
