@@ -53,7 +53,7 @@ public class GCharacterPart:CharacterPart
 	public override void dispose()
 	{
 		base.dispose();
-
+		_characterDic.clear();
 	}
 	
 	/** 读完数据后处理 */

@@ -102,6 +102,8 @@ public class GameMainControl
 		// 没有主城:不在场景里时就在主界面,同离开场景之后(8)
 		if(!CommonSetting.hasTown)
 			GameC.player.dispatchSimpleEvent(8);
+
+		_stepTool.completeStep(8);
 	}
 
 	protected virtual void stepGameStart()

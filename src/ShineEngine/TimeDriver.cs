@@ -2,7 +2,8 @@
  * Timers on the frame thread. tick runs once a frame with the milliseconds since the last: every
  * frame callback gets that delay, an interval fires with the time since it last fired each time
  * its period has passed, and a timeout fires once. Each set call returns the index its clear call
- * takes; a timer cleared during a tick does not fire after it.
+ * takes; a timer cleared during a tick does not fire after it. An error in one callback is reported
+ * and the others still run.
  */
 using System;
 using System.Collections.Generic;
@@ -80,7 +81,7 @@ namespace ShineEngine
 			foreach(KeyValuePair<int,Timer> kv in new List<KeyValuePair<int,Timer>>(_frames))
 			{
 				if(_frames.ContainsKey(kv.Key))
-					kv.Value.func(delay);
+					run(kv.Value.func,delay);
 			}
 
 			foreach(KeyValuePair<int,Timer> kv in new List<KeyValuePair<int,Timer>>(_timers))
@@ -96,7 +97,19 @@ namespace ShineEngine
 				if(timer.once)
 					_timers.Remove(kv.Key);
 
-				timer.func(passed);
+				run(timer.func,passed);
+			}
+		}
+
+		private static void run(Action<int> func,int delay)
+		{
+			try
+			{
+				func(delay);
+			}
+			catch(Exception e)
+			{
+				Ctrl.throwError(e);
 			}
 		}
 	}

@@ -9,8 +9,7 @@ public class BattleEndTests
 	public void theMatchEndsByItsTimingsShowsTheResultAndReturnsToTheMainScreen()
 	{
 		TestFight.start(1);
-		TestServer server=TestServer.start();
-		GGameUI.main.show();
+		int score=GGameC.player.melee.getGPartData().score;
 		GGameC.ui.isInSearch=true;
 		GScene scene=TestFight.enterMelee();
 		BattleScenePlayLogic play=scene.getBattleScenePlayLogic();
@@ -53,10 +52,9 @@ public class BattleEndTests
 		Assert.Equal("1",TestFight.text("fightOverUI/rankNum"));
 		Assert.False(GGameC.ui.isInSearch);
 
-		BytesReadStream result=server.receive(MeleeClientResultRequest.dataID);
-		Assert.Equal(1,result.readInt());
-		Assert.Equal(1,result.readInt());
-		Assert.Equal(0,result.readInt());
+		// the server adds the first rank's score
+		LoginGame.frames(()=>GGameC.player.melee.getGPartData().score!=score);
+		Assert.Equal(score+GMeleeScoreConfig.getG(1).score,GGameC.player.melee.getGPartData().score);
 
 		TestFight.click("fightOverUI/retButton");
 		Assert.Null(GameC.scene.getScene());

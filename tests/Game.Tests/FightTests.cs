@@ -224,26 +224,13 @@ public class FightTests
 	public void aChatLineGoesToTheServerAndComesBackOnTheScreen()
 	{
 		GScene scene=TestFight.enterRunning(1);
-		TestServer server=TestServer.start();
-
 		TestFight.click("fightUI/chatButton");
 		TouchScreenKeyboard.opened.text="hello";
 		TouchScreenKeyboard.opened.done=true;
 		TestFight.step(33);
 
-		BytesReadStream request=server.receive(CUnitChatRequest.dataID);
-		int instanceID=request.readInt();
-		ChatData chat=new ChatData();
-		chat.readBytesSimple(request);
-		Assert.Equal(scene.hero.getInstanceID(),instanceID);
-		Assert.Equal("hello",chat.text);
-
-		// the barrage shows until its next frame moves it on
-		server.send(UnitChatResponse.dataID,s=>
-		{
-			s.writeInt(instanceID);
-			chat.writeBytesSimple(s);
-		},()=>TestFight.find("fightChatTextUI")!=null);
+		// the server says it back to the scene; the barrage shows until its next frame moves it on
+		LoginGame.frames(()=>TestFight.find("fightChatTextUI")!=null);
 		Assert.Equal("hello",TestFight.text("fightChatTextUI/txt"));
 	}
 

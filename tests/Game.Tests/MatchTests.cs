@@ -8,40 +8,20 @@ public class MatchTests
 	public void quickStartSearchesCancelsThenMatchesAndEntersTheFight()
 	{
 		TestFight.start(1);
-		TestServer server=TestServer.start();
-		GGameUI.main.show();
 
 		TestFight.click("mainUI/quickStart/start");
-		Assert.Equal(EnumAreaID.EightMan,server.receive(FuncApplyMatchRequest.dataID).readInt());
-		server.send(FuncStartMatchResponse.dataID,s=>s.writeInt(EnumAreaID.EightMan));
-		Assert.True(GGameC.ui.isInSearch);
+		LoginGame.frames(()=>GGameC.ui.isInSearch);
 		Assert.Null(TestFight.find("mainUI/quickStart/start"));
 		TestFight.run(2100);
 		Assert.EndsWith("00:02",TestFight.text("mainUI/quickStart/xunzhaoContent/txtActual"));
 
 		TestFight.click("mainUI/quickStart/xunzhaoContent/btnCancle");
-		Assert.Equal(EnumAreaID.EightMan,server.receive(FuncApplyCancelMatchRequest.dataID).readInt());
-		server.send(FuncCancelMatchResponse.dataID,s=>s.writeInt(EnumAreaID.EightMan));
-		Assert.False(GGameC.ui.isInSearch);
+		LoginGame.frames(()=>!GGameC.ui.isInSearch);
 		Assert.NotNull(TestFight.find("mainUI/quickStart/start"));
 
 		TestFight.click("mainUI/quickStart/start");
-		server.receive(FuncApplyMatchRequest.dataID);
-		server.send(FuncStartMatchResponse.dataID,s=>s.writeInt(EnumAreaID.EightMan));
-		server.send(FuncMatchSuccessFromCenterResponse.dataID,s=>
-		{
-			s.writeInt(EnumAreaID.EightMan);
-			s.writeInt(7);
-			s.writeLen(1);
-			TestFight.makeMatchData().writeBytesSimple(s);
-		});
-		TestFight.run(1100);
-		BytesReadStream accept=server.receive(FuncAcceptMatchRequest.dataID);
-		Assert.Equal(EnumAreaID.EightMan,accept.readInt());
-		Assert.Equal(7,accept.readInt());
-
-		server.send(EnterSceneResponse.dataID,s=>s.writeInt(GGlobal.meleeSingleScenes[0]));
-		Assert.Equal(GGlobal.meleeSingleScenes[0],GameC.scene.getScene().getID());
+		LoginGame.frames(()=>GameC.scene.getScene()!=null);
+		Assert.Contains(GameC.scene.getScene().getID(),GGlobal.meleeClientScenes);
 		Assert.NotNull(TestFight.find("fightUI"));
 		Assert.Null(TestFight.find("mainUI"));
 

@@ -4,79 +4,23 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 
-/** 战斗测试共用: 一个本地数据的玩家,游戏的界面、键盘、服务器(未连)与场景控制,按帧推进 */
+/** 战斗测试共用: 登录后的玩家进近战场景,按帧推进 */
 public static class TestFight
 {
-	public const long PlayerID=1001L;
-
-	private static bool _made;
-
-	/** 准备(一次),玩家选角色characterID,不在场景中 */
-	public static GPlayer start(int characterID)
+	/** 本玩家 */
+	public static long PlayerID
 	{
-		TestGame.loadConfig();
-
-		if(!_made)
-		{
-			_made=true;
-			BaseSetting.init();
-			new GGameDataRegister().regist();
-			Tween.init();
-			GameC.baseFactory=new GBaseFactoryControl();
-			GameC.factory=new GameFactoryControl();
-			GameC.audio=new AudioControl();
-			GameC.save=new SaveControl();
-			makePlayer();
-			GGameC.ui=new GGameUIControl();
-			GameC.ui=GGameC.ui;
-			GGameC.ui.init();
-			GameC.keyboard=new GKeyboardControl();
-			GameC.server=new GGameServer();
-			GameC.server.init();
-			GGameC.scene=new GSceneControl();
-			GameC.scene=GGameC.scene;
-		}
-
-		GameC.scene.leaveScene();
-		GGameC.player.gcharacter.onSelectCharacter(characterID);
-		return GGameC.player;
+		get {return GGameC.player.role.playerID;}
 	}
 
-	private static void makePlayer()
+	/** 离开场景,经替身游戏服登录(同播放器),得到全部角色(同买到),选角色characterID */
+	public static GPlayer start(int characterID)
 	{
-		GPlayer player=new GPlayer();
-		GGameC.player=player;
-		GameC.player=player;
+		if(GameC.scene!=null && GameC.scene.getScene()!=null)
+			GameC.scene.leaveScene();
 
-		GPlayerListData data=(GPlayerListData)player.createListData();
-		data.system=new SystemPartData();
-		data.system.initDefault();
-		data.func=new FuncPartData();
-		data.func.initDefault();
-		data.grole=new GRolePartData();
-		data.grole.initDefault();
-		data.grole.playerID=PlayerID;
-		data.grole.name="hero";
-		data.grole.level=1;
-		data.grole.selectPortrait=1;
-		data.grole.currencies=new long[CurrencyType.size];
-		data.gscene=new GScenePartData();
-		data.gscene.initDefault();
-		data.gcharacter=new GCharacterPartData();
-		data.gcharacter.initDefault();
-		data.gcharacter.characters=new IntObjectMap<GCharacterUseData>();
-		data.social=new SocialPartData();
-		data.social.initDefault();
-		data.melee=new MeleePartData();
-		data.melee.initDefault();
-		data.melee.level=1;
-		data.melee.title=-1;
-		data.melee.highestTitle=-1;
-		data.melee.raceIndex=-1;
-		data.lottery=new LotteryPartData();
-		data.lottery.initDefault();
-		data.solo=new SoloPartData();
-		data.solo.initDefault();
+		LoginGame.login("fight");
+		SList<GCharacterUseData> list=new SList<GCharacterUseData>();
 
 		foreach(GCharacterConfig config in GCharacterConfig.getConfigList())
 		{
@@ -84,15 +28,12 @@ public static class TestFight
 			c.initDefault();
 			c.id=config.id;
 			c.level=1;
-			data.gcharacter.characters.put(c.id,c);
+			list.add(c);
 		}
 
-		data.gcharacter.selectID=1;
-
-		player.construct();
-		player.readListData(data);
-		player.afterReadData();
-		player.init();
+		GGameC.player.gcharacter.addNewCharacter(list);
+		GGameC.player.gcharacter.onSelectCharacter(characterID);
+		return GGameC.player;
 	}
 
 	/** 进入近战场景 */
@@ -110,7 +51,6 @@ public static class TestFight
 		MonoBehaviour.sendAll("FixedUpdate");
 		Physics2D.Simulate(Time.deltaTime);
 		MonoBehaviour.sendAll("Update");
-		TimeDriver.instance.tick(ms);
 		Input.clearFrame();
 	}
 
