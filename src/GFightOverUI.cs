@@ -61,7 +61,7 @@ public class GFightOverUI:GameUIBase
 		_model.gridKill.num.setString(pMeleeCD.killNum.ToString());
 		_model.gridDead.num.setString(pMeleeCD.deadNum.ToString());
 		_model.gridDamage.num.setString(pMeleeCD.makeDamage.ToString());
-		int totalTime = ((BattleScenePlayLogic)scene.play).getBattleConfig().runningStateTime;
+		int totalTime = ((BattleScenePlayLogic)scene.play).getBattleConfig().runningStateTime/1000;
 		_model.gridSurviveTime.num.setString(TimeUtils.getTimeStringBySecond(totalTime- pMeleeCD.deadNum * GGlobal.meleeReviveTime ,true));
 		_model.rankNum.setString(pMeleeCD.rank.ToString());
 
