@@ -49,6 +49,7 @@ public class BattleEndTests
 		Assert.Equal(BattleSceneState.Result,play.getState());
 		Assert.Equal("1",TestFight.text("fightOverUI/gridKill/num"));
 		Assert.Equal("0",TestFight.text("fightOverUI/gridDead/num"));
+		Assert.Equal("03:00",TestFight.text("fightOverUI/gridSurviveTime/num"));
 		Assert.Equal("1",TestFight.text("fightOverUI/rankNum"));
 		Assert.False(GGameC.ui.isInSearch);
 
