@@ -24,6 +24,7 @@ public static class LoginGame
 			return;
 
 		BaseFactoryControl.instance=null;
+		PlayerPrefs.path=System.IO.Path.GetTempFileName();
 		new GameObject("main").AddComponent<Main>();
 		MonoBehaviour.startAll();
 		GGameC.player.addEventListener(8,e=>_started++);
