@@ -3,7 +3,8 @@
  * a scene would, runs frames in real time (Start, FixedUpdate with the physics step, Update,
  * LateUpdate) and reads commands from standard input, one a line, between frames:
  *   screen               the active objects with their texts, sprites and values
- *   click PATH           pointer down, up and click on the object at PATH (a/b/c)
+ *   click PATH           pointer down, up and click on the object at PATH (a/b/c), at its place
+ *                        (the UI root covers the screen: a world point under it is its pixel)
  *   down PATH / up PATH  pointer down or up only
  *   key KEY down|up      a key of KeyCode goes down or up
  *   type PATH TEXT       the input field's text
@@ -128,6 +129,7 @@ public static class UnityPlayer
 	private static void onObject(string command,GameObject obj,string arg)
 	{
 		PointerEventData data=new PointerEventData();
+		data.position=obj.transform.position;
 
 		switch(command)
 		{
@@ -200,8 +202,8 @@ public static class UnityPlayer
 
 		if(obj.GetComponent<Text>() is Text text && text.text!="")
 			sb.Append(" \"").Append(text.text).Append('"');
-		if(obj.GetComponent<Image>() is Image image && image.sprite!=null)
-			sb.Append(" sprite=").Append(image.sprite.name);
+		if(obj.GetComponent<Image>() is Image image && (image.overrideSprite ?? image.sprite)!=null)
+			sb.Append(" sprite=").Append((image.overrideSprite ?? image.sprite).name);
 		if(obj.GetComponent<InputField>() is InputField input)
 			sb.Append(" input=\"").Append(input.text).Append('"');
 		if(obj.GetComponent<Toggle>() is Toggle toggle)
