@@ -2,14 +2,22 @@
  * The stand-in's player data. A new player is as the config data starts one: a random name of name
  * group 1, role level 1 with the default vocation and the skill points one level gives, the
  * characters that cost nothing with the first of them selected, the first portrait, and the lowest
- * melee level and title with no score, no race and the full protect count. A player's rank entry
- * shows it as its role show data.
+ * melee level with no title (-1, as a new season leaves it), no score, no race and the full protect
+ * count. The config data names no daily box opens and no lottery stuff to start with: the stand-in
+ * gives boxDailyNum opens (the magic box screen shows the box count as today's opens) and
+ * startStuffNum of each stuff. A player's rank entry shows it as its role show data.
  */
 using System;
 using ShineEngine;
 
 public static class StandInPlayerData
 {
+	/** 每个抽奖物的初始数量(配置没有,替身定的) */
+	public const int startStuffNum=5;
+
+	/** 每日开宝箱次数(配置没有,替身定的) */
+	public const int boxDailyNum=3;
+
 	public static GPlayerListData create(long playerID)
 	{
 		GPlayerListData data=new GPlayerListData();
@@ -45,27 +53,35 @@ public static class StandInPlayerData
 			if(config.price!=0)
 				continue;
 
-			GCharacterUseData use=new GCharacterUseData();
-			use.initDefault();
-			use.id=config.id;
-			use.level=1;
-			character.characters.put(use.id,use);
-			character.selectID=Math.Min(character.selectID,use.id);
+			character.characters.put(config.id,newCharacter(config.id));
+			character.selectID=Math.Min(character.selectID,config.id);
 		}
 
 		MeleePartData melee=data.melee=new MeleePartData();
 		melee.level=melee.highestLevel=GGlobal.meleeMinLevel;
-		melee.title=melee.highestTitle=GGlobal.meleeMinTitle;
+		melee.title=melee.highestTitle=-1;
 		melee.raceIndex=-1;
 		melee.raceResults=new bool[GGlobal.meleeRaceResultNum];
 		melee.protectCount=GGlobal.meleeProtectNum;
 
 		data.lottery=new LotteryPartData();
 		data.lottery.stuffs=new int[GGlobal.lotteryStuffNum];
+		Array.Fill(data.lottery.stuffs,startStuffNum);
+		data.lottery.boxNum=data.lottery.dailyLastNum=boxDailyNum;
 		data.solo=new SoloPartData();
 		data.solo.heroBattleCount=new IntIntMap();
 
 		return data;
+	}
+
+	/** 一个新得的英雄:1级,没有天赋 */
+	public static GCharacterUseData newCharacter(int id)
+	{
+		GCharacterUseData use=new GCharacterUseData();
+		use.initDefault();
+		use.id=id;
+		use.level=1;
+		return use;
 	}
 
 	/** 一个玩家在排行里的数据 */

@@ -113,6 +113,41 @@ public class StandInServer
 				login(session,stream.readUTF());
 				break;
 			}
+			case SelectCharacterRequest.dataID:
+			{
+				StandInPlayerRequests.selectCharacter(session,stream.readInt());
+				break;
+			}
+			case BuyOneHeroRequest.dataID:
+			{
+				StandInPlayerRequests.buyHero(session,stream.readInt());
+				break;
+			}
+			case LearnTalentRequest.dataID:
+			{
+				StandInPlayerRequests.learnTalent(session,stream.readInt(),stream.readInt());
+				break;
+			}
+			case OpenBoxRequest.dataID:
+			{
+				StandInPlayerRequests.openBox(session);
+				break;
+			}
+			case LotteryRequest.dataID:
+			{
+				StandInPlayerRequests.lottery(session,stream.readInt(),stream.readInt());
+				break;
+			}
+			case SelectPortraitRequest.dataID:
+			{
+				StandInPlayerRequests.selectPortrait(session,stream.readInt());
+				break;
+			}
+			case CenterTransClientToGameRequest.dataID:
+			{
+				StandInPlayerRequests.centerTrans(stream);
+				break;
+			}
 			case ApplyChangeRoleNameRequest.dataID:
 			{
 				session.data.grole.name=stream.readUTF();
