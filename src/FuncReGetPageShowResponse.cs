@@ -1,6 +1,6 @@
 /*
- * One page of a function's page show list: the function, the page and its entries (each with its
- * dataID), which the function's page show tool takes.
+ * One page of a function's page show list: the function, the page, how many the whole list holds
+ * and the page's entries (each with its dataID), which the function's page show tool takes.
  */
 using ShineEngine;
 
@@ -15,6 +15,9 @@ public class FuncReGetPageShowResponse:GameResponse
 
 	private int _page;
 
+	/** 整个列表的数目 */
+	private int _total;
+
 	private SList<RankData> _list=new SList<RankData>();
 
 	public FuncReGetPageShowResponse()
@@ -26,6 +29,7 @@ public class FuncReGetPageShowResponse:GameResponse
 	{
 		_funcID=stream.readInt();
 		_page=stream.readInt();
+		_total=stream.readInt();
 
 		for(int i=stream.readLen();i>0;--i)
 			_list.add((RankData)stream.readDataSimpleNotNull());
@@ -33,6 +37,6 @@ public class FuncReGetPageShowResponse:GameResponse
 
 	protected override void execute()
 	{
-		me.func.getPageShowTool(_funcID).onReceivePage(_page,_list);
+		me.func.getPageShowTool(_funcID).onReceivePage(_page,_total,_list);
 	}
 }

@@ -1,8 +1,8 @@
 /*
  * Shows a list that the server holds a page at a time. setCurrentPage asks for the page the client
- * looks at (-1, looking at none, asks for nothing); each page that arrives goes into the list at
- * its place (entry i of page p at p*eachPageShowNum+i, places not yet received null), and then
- * RankRefresh is dispatched with the function id.
+ * looks at (-1, looking at none, asks for nothing); each page that arrives sizes the list to the
+ * whole list's count and goes into it at its place (entry i of page p at p*eachPageShowNum+i,
+ * places not yet received null), and then RankRefresh is dispatched with the function id.
  */
 using ShineEngine;
 
@@ -35,11 +35,11 @@ public class PlayerPageShowTool:PlayerFuncTool
 	}
 
 	/** 收到一页 */
-	public void onReceivePage(int page,SList<RankData> list)
+	public void onReceivePage(int page,int total,SList<RankData> list)
 	{
 		int from=page*_eachPageShowNum;
 
-		while(_list.size()<from+list.size())
+		while(_list.size()<total)
 			_list.add(null);
 
 		for(int i=0;i<list.size();++i)

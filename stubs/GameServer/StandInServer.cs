@@ -192,6 +192,7 @@ public class StandInServer
 		{
 			s.writeInt(funcID);
 			s.writeInt(page);
+			s.writeInt(ranked.Length);
 			s.writeLen(shown.Length);
 
 			foreach(GPlayerListData v in shown)
