@@ -1,6 +1,7 @@
 /*
- * Music and sound: the two volumes (0 to 1) and the music that plays, by resource id. No sound is
- * heard here; the control keeps what would play.
+ * Music and sound: the two volumes (0 to 1, at start the saved ones, which the option screen keeps
+ * ×1000; 1 before any is saved) and the music that plays, by resource id. No sound is heard here;
+ * the control keeps what would play.
  */
 
 /// <summary>
@@ -14,6 +15,13 @@ public class AudioControl
 
 	/** 当前音乐资源ID(-1为无) */
 	private int _music=-1;
+
+	/** 读存过的音量 */
+	public void init()
+	{
+		musicVolume=GameC.save.getInt(SaveType.MusicVolume,1000)/1000f;
+		soundVolume=GameC.save.getInt(SaveType.SoundVolume,1000)/1000f;
+	}
 
 	/** 播放下一首音乐 */
 	public void playNextMusic(int id)

@@ -32,6 +32,7 @@ public class GGameApp:App
 		GameC.factory=new GameFactoryControl();
 		GameC.save=new SaveControl();
 		GameC.audio=new AudioControl();
+		GameC.audio.init();
 		GGameC.player=new GPlayer();
 		GameC.player=GGameC.player;
 		GGameC.main=new GGameMainControl();

@@ -1,6 +1,7 @@
 /*
  * The local save, kept across runs in the engine's player prefs: strings under their own keys, ints
- * under the SaveType numbers. An absent string reads as "" and an absent int as 0.
+ * under the SaveType numbers. An absent string reads as "" and an absent int as 0 or the default
+ * given.
  */
 using UnityEngine;
 
@@ -24,9 +25,9 @@ public class SaveControl
 		PlayerPrefs.DeleteKey(key);
 	}
 
-	public int getInt(int key)
+	public int getInt(int key,int defaultValue=0)
 	{
-		return PlayerPrefs.GetInt("int_"+key);
+		return PlayerPrefs.GetInt("int_"+key,defaultValue);
 	}
 
 	public void setInt(int key,int value)

@@ -170,11 +170,11 @@ namespace UnityEngine
 			save();
 		}
 
-		public static int GetInt(string key)
+		public static int GetInt(string key,int defaultValue=0)
 		{
 			load();
 
-			return _ints.TryGetValue(key,out int value) ? value : 0;
+			return _ints.TryGetValue(key,out int value) ? value : defaultValue;
 		}
 
 		public static void SetInt(string key,int value)
