@@ -118,6 +118,41 @@ public class StandInServer
 				login(session,stream.readUTF());
 				break;
 			}
+			case SelectCharacterRequest.dataID:
+			{
+				StandInPlayerRequests.selectCharacter(session,stream.readInt());
+				break;
+			}
+			case BuyOneHeroRequest.dataID:
+			{
+				StandInPlayerRequests.buyHero(session,stream.readInt());
+				break;
+			}
+			case LearnTalentRequest.dataID:
+			{
+				StandInPlayerRequests.learnTalent(session,stream.readInt(),stream.readInt());
+				break;
+			}
+			case OpenBoxRequest.dataID:
+			{
+				StandInPlayerRequests.openBox(session);
+				break;
+			}
+			case LotteryRequest.dataID:
+			{
+				StandInPlayerRequests.lottery(session,stream.readInt(),stream.readInt());
+				break;
+			}
+			case SelectPortraitRequest.dataID:
+			{
+				StandInPlayerRequests.selectPortrait(session,stream.readInt());
+				break;
+			}
+			case CenterTransClientToGameRequest.dataID:
+			{
+				StandInPlayerRequests.centerTrans(stream);
+				break;
+			}
 			case ApplyChangeRoleNameRequest.dataID:
 			{
 				session.data.grole.name=stream.readUTF();
@@ -187,6 +222,7 @@ public class StandInServer
 		{
 			s.writeInt(funcID);
 			s.writeInt(page);
+			s.writeInt(ranked.Length);
 			s.writeLen(shown.Length);
 
 			foreach(GPlayerListData v in shown)

@@ -6,7 +6,7 @@ using System.Net.Sockets;
 using System.Threading;
 using ShineEngine;
 using UnityEngine;
-using UnityEngine.UI;
+using UnityEngine.EventSystems;
 using Xunit;
 
 /** 测试共用: 像播放器那样启动游戏(一次),连进程内的替身游戏服,以uid登录 */
@@ -23,8 +23,8 @@ public static class LoginGame
 		if(server!=null)
 			return;
 
-		BaseFactoryControl.instance=null;
 		PlayerPrefs.path=System.IO.Path.GetTempFileName();
+		BaseFactoryControl.instance=null;
 		new GameObject("main").AddComponent<Main>();
 		MonoBehaviour.startAll();
 		GGameC.player.addEventListener(8,e=>_started++);
@@ -45,6 +45,23 @@ public static class LoginGame
 		frames(()=>_started>started);
 	}
 
+	/** 发请求,跑帧直到until */
+	public static void send(GameRequest request,Func<bool> until)
+	{
+		request.send();
+		frames(until);
+	}
+
+	/** 跑帧到先发的请求都处理过(服务器依次处理:等一个翻页请求的回) */
+	public static void sync()
+	{
+		bool back=false;
+		Action<SEvent> fn=e=>back=true;
+		GGameC.player.addEventListener(GameEventType.RankRefresh,fn);
+		send(new FuncGetPageShowRequest(2,0),()=>back);
+		GGameC.player.removeEventListener(GameEventType.RankRefresh,fn);
+	}
+
 	/** 跑帧直到until(至多5秒) */
 	public static void frames(Func<bool> until)
 	{
@@ -58,6 +75,30 @@ public static class LoginGame
 			MonoBehaviour.sendAll("Update");
 			Thread.Sleep(5);
 		}
+	}
+
+	/** UI根下路径上的对象 */
+	public static GameObject find(string path)
+	{
+		Transform t=UIControl.getUIRoot().transform;
+
+		foreach(string name in path.Split('/'))
+			t=t.Find(name);
+
+		return t.gameObject;
+	}
+
+	/** UI根下路径上的文字 */
+	public static string text(string path)
+	{
+		return find(path).GetComponent<UnityEngine.UI.Text>().text;
+	}
+
+	/** 点一下路径上的按钮 */
+	public static void click(string path)
+	{
+		foreach(IPointerClickHandler h in find(path).GetComponents<IPointerClickHandler>())
+			h.OnPointerClick(new PointerEventData());
 	}
 
 	/** 一个没人听的端口 */
@@ -86,7 +127,7 @@ public static class LoginGame
 		if(!t.gameObject.activeSelf)
 			return;
 
-		if(t.gameObject.GetComponent<Text>() is Text text)
+		if(t.gameObject.GetComponent<UnityEngine.UI.Text>() is UnityEngine.UI.Text text)
 			re.Add(text.text);
 
 		for(int i=0;i<t.childCount;i++)
