@@ -175,6 +175,7 @@ public class PartEventTests
 		{
 			s.writeInt(1);
 			s.writeInt(0);
+			s.writeInt(1);
 			s.writeLen(1);
 			s.writeDataSimpleNotNull(entry);
 		}));
