@@ -14,7 +14,7 @@ public class BattleEndTests
 		GScene scene=TestFight.enterMelee();
 		BattleScenePlayLogic play=scene.getBattleScenePlayLogic();
 		BattleConfig battle=play.getBattleConfig();
-		Assert.Null(TestFight.find("mainUI"));
+		Assert.Null(LoginGame.find("mainUI"));
 
 		Assert.Equal(BattleSceneState.Enter,play.getState());
 		TestFight.run(battle.enterStateTime);
@@ -23,7 +23,7 @@ public class BattleEndTests
 		TestFight.run(battle.preStateTime);
 		Assert.Equal(BattleSceneState.Running,play.getState());
 		Assert.Equal(battle.runningStateTime,play.getTimeTick());
-		Assert.Equal("02:59",TestFight.text("fightUI/timeObj/txtLeftTime"));
+		Assert.Equal("02:59",LoginGame.text("fightUI/timeObj/txtLeftTime"));
 
 		foreach(Unit v in scene.getCharacterDic())
 			((GUnit)v).gSimpleAI.setAble(false);
@@ -47,20 +47,20 @@ public class BattleEndTests
 
 		TestFight.run(battle.overStateTime-300);
 		Assert.Equal(BattleSceneState.Result,play.getState());
-		Assert.Equal("1",TestFight.text("fightOverUI/gridKill/num"));
-		Assert.Equal("0",TestFight.text("fightOverUI/gridDead/num"));
-		Assert.Equal("03:00",TestFight.text("fightOverUI/gridSurviveTime/num"));
-		Assert.Equal("1",TestFight.text("fightOverUI/rankNum"));
+		Assert.Equal("1",LoginGame.text("fightOverUI/gridKill/num"));
+		Assert.Equal("0",LoginGame.text("fightOverUI/gridDead/num"));
+		Assert.Equal("03:00",LoginGame.text("fightOverUI/gridSurviveTime/num"));
+		Assert.Equal("1",LoginGame.text("fightOverUI/rankNum"));
 		Assert.False(GGameC.ui.isInSearch);
 
 		// the server adds the first rank's score
 		LoginGame.frames(()=>GGameC.player.melee.getGPartData().score!=score);
 		Assert.Equal(score+GMeleeScoreConfig.getG(1).score,GGameC.player.melee.getGPartData().score);
 
-		TestFight.click("fightOverUI/retButton");
+		LoginGame.click("fightOverUI/retButton");
 		Assert.Null(GameC.scene.getScene());
-		Assert.NotNull(TestFight.find("mainUI"));
-		Assert.Null(TestFight.find("fightUI"));
-		Assert.Null(TestFight.find("fightOverUI"));
+		Assert.NotNull(LoginGame.find("mainUI"));
+		Assert.Null(LoginGame.find("fightUI"));
+		Assert.Null(LoginGame.find("fightOverUI"));
 	}
 }

@@ -65,7 +65,7 @@ public class FightTests
 		TestFight.key(KeyCode.G);
 		TestFight.run(300);
 		Assert.Equal(hp-damage,robot.fight.getAttributeLogic().getHp());
-		Assert.Equal(damage.ToString(),TestFight.text("damageNumUI/numTxt"));
+		Assert.Equal(damage.ToString(),LoginGame.text("damageNumUI/numTxt"));
 
 		TestFight.key(KeyCode.G);
 		TestFight.run(300);
@@ -124,9 +124,9 @@ public class FightTests
 
 		TestFight.key(KeyCode.T);
 		TestFight.run(400);
-		Assert.NotNull(TestFight.find("effect_burst_arrow(Clone)"));
+		Assert.NotNull(LoginGame.find("effect_burst_arrow(Clone)"));
 		TestFight.run(600);
-		Assert.Null(TestFight.find("effect_burst_arrow(Clone)"));
+		Assert.Null(LoginGame.find("effect_burst_arrow(Clone)"));
 
 		int hit=robot.fight.getAttributeLogic().getHp();
 		Assert.True(hit<hp);
@@ -172,8 +172,8 @@ public class FightTests
 		Assert.Equal(1,play.getSelfCountData().killNum);
 		Assert.Equal(1,play.getCountData(robotID).deadNum);
 		Assert.Equal(TestFight.PlayerID,play.getCountArr()[0].playerID);
-		Assert.EndsWith(robot.identity.getUnitName(),TestFight.text("killMessageTipUI/objMessageTip/txtMessage"));
-		Assert.Equal(GGameC.player.grole.name,TestFight.text("fightUI/rankView/rank_0/txtName"));
+		Assert.EndsWith(robot.identity.getUnitName(),LoginGame.text("killMessageTipUI/objMessageTip/txtMessage"));
+		Assert.Equal(GGameC.player.grole.name,LoginGame.text("fightUI/rankView/rank_0/txtName"));
 
 		TestFight.run(robot.fight.getFightUnitConfig().deathKeepTime);
 		Assert.True(robot.fight.isAlive());
@@ -224,14 +224,14 @@ public class FightTests
 	public void aChatLineGoesToTheServerAndComesBackOnTheScreen()
 	{
 		GScene scene=TestFight.enterRunning(1);
-		TestFight.click("fightUI/chatButton");
+		LoginGame.click("fightUI/chatButton");
 		TouchScreenKeyboard.opened.text="hello";
 		TouchScreenKeyboard.opened.done=true;
 		TestFight.step(33);
 
 		// the server says it back to the scene; the barrage shows until its next frame moves it on
-		LoginGame.frames(()=>TestFight.find("fightChatTextUI")!=null);
-		Assert.Equal("hello",TestFight.text("fightChatTextUI/txt"));
+		LoginGame.frames(()=>LoginGame.find("fightChatTextUI")!=null);
+		Assert.Equal("hello",LoginGame.text("fightChatTextUI/txt"));
 	}
 
 	[Fact]

@@ -77,28 +77,32 @@ public static class LoginGame
 		}
 	}
 
-	/** UI根下路径上的对象 */
+	/** 按路径找激活的对象(同播放器:第一段为对象名,其后为子物体) */
 	public static GameObject find(string path)
 	{
-		Transform t=UIControl.getUIRoot().transform;
+		string[] names=path.Split('/');
+		GameObject obj=GameObject.Find(names[0]);
 
-		foreach(string name in path.Split('/'))
-			t=t.Find(name);
+		for(int i=1;obj!=null && i<names.Length;i++)
+		{
+			Transform t=obj.transform.Find(names[i]);
+			obj=t!=null && t.gameObject.activeInHierarchy ? t.gameObject : null;
+		}
 
-		return t.gameObject;
+		return obj;
 	}
 
-	/** UI根下路径上的文字 */
-	public static string text(string path)
-	{
-		return find(path).GetComponent<UnityEngine.UI.Text>().text;
-	}
-
-	/** 点一下路径上的按钮 */
+	/** 点击 */
 	public static void click(string path)
 	{
 		foreach(IPointerClickHandler h in find(path).GetComponents<IPointerClickHandler>())
 			h.OnPointerClick(new PointerEventData());
+	}
+
+	/** 文字 */
+	public static string text(string path)
+	{
+		return find(path).GetComponent<UnityEngine.UI.Text>().text;
 	}
 
 	/** 一个没人听的端口 */

@@ -9,21 +9,21 @@ public class MatchTests
 	{
 		TestFight.start(1);
 
-		TestFight.click("mainUI/quickStart/start");
+		LoginGame.click("mainUI/quickStart/start");
 		LoginGame.frames(()=>GGameC.ui.isInSearch);
-		Assert.Null(TestFight.find("mainUI/quickStart/start"));
+		Assert.Null(LoginGame.find("mainUI/quickStart/start"));
 		TestFight.run(2100);
-		Assert.EndsWith("00:02",TestFight.text("mainUI/quickStart/xunzhaoContent/txtActual"));
+		Assert.EndsWith("00:02",LoginGame.text("mainUI/quickStart/xunzhaoContent/txtActual"));
 
-		TestFight.click("mainUI/quickStart/xunzhaoContent/btnCancle");
+		LoginGame.click("mainUI/quickStart/xunzhaoContent/btnCancle");
 		LoginGame.frames(()=>!GGameC.ui.isInSearch);
-		Assert.NotNull(TestFight.find("mainUI/quickStart/start"));
+		Assert.NotNull(LoginGame.find("mainUI/quickStart/start"));
 
-		TestFight.click("mainUI/quickStart/start");
+		LoginGame.click("mainUI/quickStart/start");
 		LoginGame.frames(()=>GameC.scene.getScene()!=null);
 		Assert.Contains(GameC.scene.getScene().getID(),GGlobal.meleeClientScenes);
-		Assert.NotNull(TestFight.find("fightUI"));
-		Assert.Null(TestFight.find("mainUI"));
+		Assert.NotNull(LoginGame.find("fightUI"));
+		Assert.Null(LoginGame.find("mainUI"));
 
 		GameC.scene.applyLeaveNowScene();
 	}

@@ -17,18 +17,18 @@ public class StartTests
 		PlayerPrefs.path=path;
 		GameC.main.backToLogin();
 
-		Assert.Null(TestFight.find("logoUI/clickToStart"));
-		TestFight.click("logoUI/ykBt");
-		Assert.NotNull(TestFight.find("logoUI/clickToStart"));
-		Assert.Null(TestFight.find("logoUI/ykBt"));
+		Assert.Null(LoginGame.find("logoUI/clickToStart"));
+		LoginGame.click("logoUI/ykBt");
+		Assert.NotNull(LoginGame.find("logoUI/clickToStart"));
+		Assert.Null(LoginGame.find("logoUI/ykBt"));
 
 		// the next start reads the save file again
 		PlayerPrefs.path=path;
 		GameC.main.backToLogin();
-		Assert.NotNull(TestFight.find("logoUI/clickToStart"));
-		Assert.Null(TestFight.find("logoUI/ykBt"));
+		Assert.NotNull(LoginGame.find("logoUI/clickToStart"));
+		Assert.Null(LoginGame.find("logoUI/ykBt"));
 
-		TestFight.click("logoUI");
+		LoginGame.click("logoUI");
 		LoginGame.frames(()=>GGameUI.main.isShow);
 		Assert.Equal(LoginGame.server.getPlayer(GGameC.main.uid).grole.playerID,GGameC.player.role.playerID);
 		File.Delete(path);

@@ -1,8 +1,6 @@
 using System;
 using ShineEngine;
 using UnityEngine;
-using UnityEngine.EventSystems;
-using UnityEngine.UI;
 
 /** 战斗测试共用: 登录后的玩家进近战场景,按帧推进 */
 public static class TestFight
@@ -59,34 +57,6 @@ public static class TestFight
 	{
 		for(;ms>0;ms-=33)
 			step(ms<33 ? ms : 33);
-	}
-
-	/** 按路径找激活的对象(同播放器:第一段为对象名,其后为子物体) */
-	public static GameObject find(string path)
-	{
-		string[] names=path.Split('/');
-		GameObject obj=GameObject.Find(names[0]);
-
-		for(int i=1;obj!=null && i<names.Length;i++)
-		{
-			Transform t=obj.transform.Find(names[i]);
-			obj=t!=null && t.gameObject.activeInHierarchy ? t.gameObject : null;
-		}
-
-		return obj;
-	}
-
-	/** 点击 */
-	public static void click(string path)
-	{
-		foreach(IPointerClickHandler h in find(path).GetComponents<IPointerClickHandler>())
-			h.OnPointerClick(new PointerEventData());
-	}
-
-	/** 文字 */
-	public static string text(string path)
-	{
-		return find(path).GetComponent<Text>().text;
 	}
 
 	/** 本玩家的匹配数据(服务器所发) */
