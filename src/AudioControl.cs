@@ -34,10 +34,4 @@ public class AudioControl
 	{
 		_music=-1;
 	}
-
-	/** 当前音乐 */
-	public int getMusic()
-	{
-		return _music;
-	}
 }

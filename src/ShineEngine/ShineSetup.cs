@@ -10,23 +10,13 @@ namespace ShineEngine
 {
 	public static class ShineSetup
 	{
-		private static GameObject _root;
-
 		public static void setup(GameObject root,Action onExit)
 		{
-			_root=root;
-
 			if(ShineSetting.useLocalSetting)
 				ShineSetting.readLocalSetting();
 
 			Tween.init();
 			root.AddComponent<ShineBehaviour>().onExit=onExit;
-		}
-
-		/** 根对象 */
-		public static GameObject getRoot()
-		{
-			return _root;
 		}
 	}
 
