@@ -106,13 +106,11 @@ public class StandInMatch
 		melee.battleCount++;
 		session.send(GGameResponseType.RefreshMeleeScore,s=>s.writeInt(melee.score));
 
+		// a level's needScore is the score that reaches the next one
 		int level=GGlobal.meleeMinLevel;
 
-		foreach(GMeleeScoreLevelConfig v in GMeleeScoreLevelConfig.getGDic())
-		{
-			if(v.needScore<=melee.score && v.id>level && v.id<=GGlobal.meleeMaxLevel)
-				level=v.id;
-		}
+		while(level<GGlobal.meleeMaxLevel && GMeleeScoreLevelConfig.getG(level).needScore!=-1 && melee.score>=GMeleeScoreLevelConfig.getG(level).needScore)
+			level++;
 
 		if(level!=melee.level)
 		{
