@@ -3,7 +3,7 @@
  * bones: a skeleton keeps its skin, colour and flips, and an animation is a name and a duration.
  * Each track plays one entry at a time; as time is stepped (the components' Update, or
  * AnimationState.Update) an entry fires Complete when it reaches its duration, and again at the end
- * of each loop when it loops, then gives way to the entry queued after it. Skeleton data with no
+ * of each loop when it loops. Skeleton data with no
  * animation of a name asked for (the blank placeholder asset) makes one of one second.
  */
 using System.Collections.Generic;
@@ -127,9 +127,6 @@ namespace Spine
 		/** Times Complete has fired. */
 		internal int completed;
 
-		/** The entry queued to play after this one. */
-		internal TrackEntry next;
-
 		internal float delay;
 
 		internal TrackEntry(Animation animation,bool loop)
@@ -146,7 +143,7 @@ namespace Spine
 			}
 		}
 
-		/** Seconds to wait before playing; for a queued entry, counted from the start of the one before. */
+		/** Seconds to wait before playing. */
 		public float Delay
 		{
 			get
@@ -175,7 +172,7 @@ namespace Spine
 			_data=data;
 		}
 
-		/** Plays the animation on the track now, in place of what played there and what was queued. */
+		/** Plays the animation on the track now, in place of what played there. */
 		public TrackEntry SetAnimation(int trackIndex,string animationName,bool loop)
 		{
 			TrackEntry entry=new TrackEntry(_data.findAnimation(animationName),loop);
@@ -184,29 +181,6 @@ namespace Spine
 				_tracks.Add(null);
 
 			_tracks[trackIndex]=entry;
-
-			return entry;
-		}
-
-		/** Queues the animation after the track's last entry; a delay of 0 or less counts back from that entry's end. */
-		public TrackEntry AddAnimation(int trackIndex,string animationName,bool loop,float delay)
-		{
-			TrackEntry last=trackIndex<_tracks.Count ? _tracks[trackIndex] : null;
-
-			if(last is null)
-			{
-				TrackEntry first=SetAnimation(trackIndex,animationName,loop);
-				first.delay=delay>0f ? delay : 0f;
-
-				return first;
-			}
-
-			while(last.next is not null)
-				last=last.next;
-
-			TrackEntry entry=new TrackEntry(_data.findAnimation(animationName),loop);
-			entry.delay=delay>0f ? delay : System.Math.Max(last.animation.duration+delay,0f);
-			last.next=entry;
 
 			return entry;
 		}
@@ -265,16 +239,6 @@ namespace Spine
 				// a listener may have set or cleared the track
 				if(_tracks[trackIndex]!=entry)
 					return;
-			}
-
-			TrackEntry next=entry.next;
-
-			if(next is not null && entry.trackTime>=next.delay)
-			{
-				float over=entry.trackTime-next.delay;
-				next.delay=0f;
-				_tracks[trackIndex]=next;
-				advance(trackIndex,next,over);
 			}
 		}
 	}
