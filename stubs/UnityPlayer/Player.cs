@@ -3,13 +3,17 @@
  * a scene would, runs frames in real time (Start, FixedUpdate with the physics step, Update,
  * LateUpdate) and reads commands from standard input, one a line, between frames:
  *   screen               the active objects with their texts, sprites and values
- *   click PATH           pointer down, up and click on the object at PATH (a/b/c), at its place
- *                        (the UI root covers the screen: a world point under it is its pixel)
+ *   click PATH           pointer down, up and click at the place of the object at PATH (a/b/c)
+ *                        (the UI root covers the screen: a world point under it is its pixel); as
+ *                        Unity's event system, each goes to the topmost raycast target there (an
+ *                        active graphic with a size whose rect holds the point, or PATH's object),
+ *                        and up its parents to the first object with a handler
  *   down PATH / up PATH  pointer down or up only
  *   key KEY down|up      a key of KeyCode goes down or up
  *   type PATH TEXT       the input field's text
  *   toggle PATH          flips the toggle
  *   slide PATH VALUE     the slider's value
+ *   keyboard TEXT        the text into the on-screen keyboard last opened, which is then done
  *   wait MS              frames go on for MS milliseconds before the next command
  *   quit                 destroys the root and ends (so do the end of the input and Application.Quit)
  * A path starts at the first active object named by its first part.
@@ -112,6 +116,11 @@ public static class UnityPlayer
 					case "key":
 						Input.setKey(Enum.Parse<KeyCode>(parts[1]),parts[2]=="down");
 						break;
+					case "keyboard":
+						TouchScreenKeyboard keyboard=TouchScreenKeyboard.opened ?? throw new Exception("no keyboard opened");
+						keyboard.text=line.Trim().Substring(parts[0].Length).Trim();
+						keyboard.done=true;
+						break;
 					default:
 						onObject(parts[0],find(parts[1]),parts.Length>2 ? parts[2] : null);
 						break;
@@ -130,23 +139,27 @@ public static class UnityPlayer
 	{
 		PointerEventData data=new PointerEventData();
 		data.position=obj.transform.position;
+		GameObject hit=null;
+
+		foreach(GameObject root in GameObject.getRoots())
+			hit=raycast(root.transform,obj,data.position,hit);
 
 		switch(command)
 		{
 			case "click":
-				foreach(IPointerDownHandler h in obj.GetComponents<IPointerDownHandler>())
+				foreach(IPointerDownHandler h in handlers<IPointerDownHandler>(hit))
 					h.OnPointerDown(data);
-				foreach(IPointerUpHandler h in obj.GetComponents<IPointerUpHandler>())
+				foreach(IPointerUpHandler h in handlers<IPointerUpHandler>(hit))
 					h.OnPointerUp(data);
-				foreach(IPointerClickHandler h in obj.GetComponents<IPointerClickHandler>())
+				foreach(IPointerClickHandler h in handlers<IPointerClickHandler>(hit))
 					h.OnPointerClick(data);
 				break;
 			case "down":
-				foreach(IPointerDownHandler h in obj.GetComponents<IPointerDownHandler>())
+				foreach(IPointerDownHandler h in handlers<IPointerDownHandler>(hit))
 					h.OnPointerDown(data);
 				break;
 			case "up":
-				foreach(IPointerUpHandler h in obj.GetComponents<IPointerUpHandler>())
+				foreach(IPointerUpHandler h in handlers<IPointerUpHandler>(hit))
 					h.OnPointerUp(data);
 				break;
 			case "type":
@@ -161,6 +174,37 @@ public static class UnityPlayer
 			default:
 				throw new Exception("unknown command");
 		}
+	}
+
+	/** 点上最上面(后画)的射线目标:有大小且矩形含点的激活图形,或路径的对象本身 */
+	private static GameObject raycast(Transform t,GameObject target,Vector2 point,GameObject hit)
+	{
+		if(!t.gameObject.activeSelf)
+			return hit;
+
+		Graphic graphic=t.GetComponent<Graphic>();
+
+		if(t.gameObject==target || (graphic!=null && graphic.enabled && graphic.rectTransform.sizeDelta.x>0f && graphic.rectTransform.sizeDelta.y>0f && RectTransformUtility.RectangleContainsScreenPoint(graphic.rectTransform,point,null)))
+			hit=t.gameObject;
+
+		for(int i=0;i<t.childCount;i++)
+			hit=raycast(t.GetChild(i),target,point,hit);
+
+		return hit;
+	}
+
+	/** 从物体往上第一个有T的物体上的全部T */
+	private static T[] handlers<T>(GameObject obj)
+	{
+		for(Transform t=obj.transform;t!=null;t=t.parent)
+		{
+			T[] found=t.gameObject.GetComponents<T>();
+
+			if(found.Length>0)
+				return found;
+		}
+
+		return new T[0];
 	}
 
 	/** 按路径找激活对象 */
@@ -204,6 +248,8 @@ public static class UnityPlayer
 			sb.Append(" \"").Append(text.text).Append('"');
 		if(obj.GetComponent<Image>() is Image image && (image.overrideSprite ?? image.sprite)!=null)
 			sb.Append(" sprite=").Append((image.overrideSprite ?? image.sprite).name);
+		if(obj.GetComponent<Image>() is Image filled && filled.fillAmount<1f)
+			sb.Append(" fill=").Append(filled.fillAmount.ToString("0.##",CultureInfo.InvariantCulture));
 		if(obj.GetComponent<InputField>() is InputField input)
 			sb.Append(" input=\"").Append(input.text).Append('"');
 		if(obj.GetComponent<Toggle>() is Toggle toggle)

@@ -30,11 +30,14 @@ public class FightTests
 		TestFight.run(300);
 		Assert.Equal(x,hero.pos.getPos().x,2);
 
-		GGameC.player.dispatchSimpleEvent(GGameEventType.FightCommand,UnitControlType.moveLeft);
+		TestFight.touch("fightUI/dirControl/left",true);
 		TestFight.run(300);
 		Assert.True(hero.pos.getPos().x<x);
 		Assert.True(GGameUtils.isLeft(hero.pos.getDir()));
-		GGameC.player.dispatchSimpleEvent(GGameEventType.FightCommand,UnitControlType.moveLeftStop);
+		TestFight.touch("fightUI/dirControl/left",false);
+		x=hero.pos.getPos().x;
+		TestFight.run(300);
+		Assert.Equal(x,hero.pos.getPos().x,2);
 
 		float top=0f;
 		TestFight.key(KeyCode.H);
@@ -104,8 +107,10 @@ public class FightTests
 			Assert.False(hero.fight.isSkilling());
 
 			TestFight.run(cd.getLastTime());
-			TestFight.key(KeyCode.T);
+			TestFight.touch("fightUI/skillControl/skill1",true);
+			TestFight.touch("fightUI/skillControl/skill1",false);
 			Assert.True(hero.fight.isSkilling());
+			Assert.InRange(LoginGame.find("fightUI/skillControl/skill1/iconMask").GetComponent<UnityEngine.UI.Image>().fillAmount,0.5f,0.999f);
 		}
 		finally
 		{
@@ -229,9 +234,12 @@ public class FightTests
 		TouchScreenKeyboard.opened.done=true;
 		TestFight.step(33);
 
-		// the server says it back to the scene; the barrage shows until its next frame moves it on
+		// the server says it back to the scene; the barrage comes in from the right and crosses for seconds
 		LoginGame.frames(()=>LoginGame.find("fightChatTextUI")!=null);
 		Assert.Equal("hello",LoginGame.text("fightChatTextUI/txt"));
+		TestFight.run(2000);
+		Assert.Equal("hello",LoginGame.text("fightChatTextUI/txt"));
+		Assert.InRange(LoginGame.find("fightChatTextUI/txt").transform.localPosition.x,-640f,600f);
 	}
 
 	[Fact]

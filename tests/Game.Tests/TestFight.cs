@@ -118,6 +118,21 @@ public static class TestFight
 		attributes.addAddValue(AttributeType.Crit,-attributes.getAttribute(AttributeType.Crit));
 	}
 
+	/** 在路径对象的位置按下或抬起:盖满屏幕的fightUI/clickBg接到(同事件系统) */
+	public static void touch(string path,bool down)
+	{
+		UnityEngine.EventSystems.PointerEventData data=new UnityEngine.EventSystems.PointerEventData();
+		data.position=LoginGame.find(path).transform.position;
+		PointerListener bg=LoginGame.find("fightUI/clickBg").GetComponent<PointerListener>();
+
+		if(down)
+			bg.OnPointerDown(data);
+		else
+			bg.OnPointerUp(data);
+
+		step(33);
+	}
+
 	/** 按下再松开一个键 */
 	public static void key(KeyCode code)
 	{
