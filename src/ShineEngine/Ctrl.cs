@@ -1,5 +1,6 @@
 /*
- * Framework console: print writes its arguments joined by spaces to standard output, throwError
+ * Framework console: print writes its arguments joined by spaces to standard output and hands
+ * them to the debug control that DebugControl.init keeps (its panel shows them), throwError
  * with values throws them as one message, and throwError with a caught exception (or ignoreError)
  * reports it on standard error and lets the caller go on.
  */
@@ -12,7 +13,9 @@ namespace ShineEngine
 		/** 打印 */
 		public static void print(params object[] args)
 		{
-			Console.WriteLine(join(args));
+			string str=join(args);
+			Console.WriteLine(str);
+			DebugControl.instance?.onPrint(str);
 		}
 
 		/** 抛错 */

@@ -3,7 +3,8 @@
  * match of the player alone (the client fills the other seats with robots); a cancel stops it. An
  * accept sends the player into a melee scene that the client runs. A chat line said in the scene
  * comes back to it. A result adds the score of the rank to the player's melee score, with the melee
- * level that score reaches, the counts of the battle and its exp, and sends what changed.
+ * level that score reaches, the counts of the battle and its exp, and sends what changed and the
+ * melee record; it keeps the highest score and level, as the client does.
  */
 using System;
 using System.Collections.Generic;
@@ -104,7 +105,14 @@ public class StandInMatch
 		melee.killCount+=killNum;
 		melee.deadCount+=deadNum;
 		melee.battleCount++;
+		melee.highestScore=Math.Max(melee.highestScore,melee.score);
 		session.send(GGameResponseType.RefreshMeleeScore,s=>s.writeInt(melee.score));
+		session.send(MeleeRecordResponse.dataID,s=>
+		{
+			s.writeInt(melee.battleCount);
+			s.writeInt(melee.killCount);
+			s.writeInt(melee.deadCount);
+		});
 
 		// a level's needScore is the score that reaches the next one
 		int level=GGlobal.meleeMinLevel;
@@ -115,6 +123,7 @@ public class StandInMatch
 		if(level!=melee.level)
 		{
 			melee.level=level;
+			melee.highestLevel=Math.Max(melee.highestLevel,level);
 			session.send(GGameResponseType.RefreshMeleeLevel,s=>s.writeInt(level));
 		}
 

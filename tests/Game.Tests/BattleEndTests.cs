@@ -9,7 +9,11 @@ public class BattleEndTests
 	public void theMatchEndsByItsTimingsShowsTheResultAndReturnsToTheMainScreen()
 	{
 		TestFight.start(1);
-		int score=GGameC.player.melee.getGPartData().score;
+		MeleePartData melee=GGameC.player.melee.getGPartData();
+		int score=melee.score;
+		int battles=melee.battleCount;
+		int kills=melee.killCount;
+		int highest=melee.highestScore;
 		GGameC.ui.isInSearch=true;
 		GScene scene=TestFight.enterMelee();
 		BattleScenePlayLogic play=scene.getBattleScenePlayLogic();
@@ -56,11 +60,19 @@ public class BattleEndTests
 		// the server adds the first rank's score
 		LoginGame.frames(()=>GGameC.player.melee.getGPartData().score!=score);
 		Assert.Equal(score+GMeleeScoreConfig.getG(1).score,GGameC.player.melee.getGPartData().score);
+		// and sends the record: the battle and its kills counted
+		LoginGame.frames(()=>melee.battleCount==battles+1);
+		Assert.Equal(kills+1,melee.killCount);
 
 		LoginGame.click("fightOverUI/retButton");
 		Assert.Null(GameC.scene.getScene());
 		Assert.NotNull(LoginGame.find("mainUI"));
 		Assert.Null(LoginGame.find("fightUI"));
 		Assert.Null(LoginGame.find("fightOverUI"));
+
+		// the server keeps the highest score for the next login
+		LoginGame.login("fight");
+		Assert.Equal(System.Math.Max(highest,melee.score),GGameC.player.melee.getGPartData().highestScore);
+		Assert.Equal(melee.battleCount,GGameC.player.melee.getGPartData().battleCount);
 	}
 }

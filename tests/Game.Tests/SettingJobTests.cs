@@ -66,6 +66,10 @@ public class SettingJobTests
 		Transform root=UIControl.getUIRoot().transform;
 		LoginGame.frames(()=>Enumerable.Range(0,root.childCount).Select(root.GetChild)
 			.Any(t=>t.name=="tipUI" && t.gameObject.activeSelf && t.Find("text").GetComponent<Text>().text=="GM commands: help"));
+
+		// what is printed shows on the panel: help's list and the client command's success
+		Assert.Contains("<color=orange>gclsid</color>",LoginGame.text("debugUI/helpTip/txt"));
+		Assert.Contains("执行客户端命令成功：help",LoginGame.text("debugUI/helpTip/txt"));
 		GGameUI.debug.hide();
 	}
 }
