@@ -2,7 +2,7 @@
  * Stand-in for the Unity player, written for this project. It makes the root object with Main as
  * a scene would, runs frames in real time (Start, FixedUpdate with the physics step, Update,
  * LateUpdate) and reads commands from standard input, one a line, between frames:
- *   screen               the active objects with their texts, sprites and values
+ *   screen               the active objects with their texts, sprites, values and fill amounts
  *   click PATH           pointer down, up and click at the place of the object at PATH (a/b/c)
  *                        (the UI root covers the screen: a world point under it is its pixel); as
  *                        Unity's event system, each goes to the topmost raycast target there (an
