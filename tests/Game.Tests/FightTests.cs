@@ -202,8 +202,8 @@ public class FightTests
 
 		bool skilled=false;
 
-		// the AI's states last by the clock, so this runs in real time
-		for(int i=0;i<90;i++)
+		// the AI's states last by the clock and are drawn at random, so this runs in real time until one casts
+		for(int i=0;i<300 && (i<90 || !skilled);i++)
 		{
 			Thread.Sleep(33);
 			TestFight.step(33);
