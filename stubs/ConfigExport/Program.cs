@@ -144,10 +144,10 @@ public static class ConfigExport
 		"UnitSpecialMoveType A id:i underCantMove:z"
 	};
 
-	public static int Main(string[] args)
+	public static int Main()
 	{
-		string source=args.Length>0 ? args[0] : LoadControl.getResPath("config.txt");
-		string target=args.Length>1 ? args[1] : LoadControl.getResPath("config.bytes");
+		string source=LoadControl.getResPath("config.txt");
+		string target=LoadControl.getResPath("config.bytes");
 		Dictionary<string,List<string[]>> sections=readSource(source);
 
 		BytesWriteStream stream=new BytesWriteStream();

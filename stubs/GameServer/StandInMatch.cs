@@ -1,6 +1,6 @@
 /*
  * The stand-in's matching and melee. An apply starts the searching and, MatchTime later, finds a
- * match of the player alone (the client fills the other seats with robots); a cancel stops it. An
+ * match with no other players in it (the client fills the seats with robots); a cancel stops it. An
  * accept sends the player into a melee scene that the client runs. A chat line said in the scene
  * comes back to it. A result adds the score of the rank to the player's melee score, with the melee
  * level that score reaches, the counts of the battle and its exp, and sends what changed and the
@@ -14,7 +14,7 @@ using ShineEngine;
 public class StandInMatch
 {
 	/** 搜索到匹配成功的时间(ms) */
-	public static int MatchTime=3000;
+	private const int MatchTime=3000;
 
 	private object _lock;
 
@@ -48,8 +48,7 @@ public class StandInMatch
 				{
 					s.writeInt(funcID);
 					s.writeInt(index);
-					s.writeLen(1);
-					makeMatchData(session.data).writeBytesSimple(s);
+					s.writeLen(0);
 				});
 			}
 		},null,MatchTime,Timeout.Infinite);
@@ -69,14 +68,8 @@ public class StandInMatch
 	}
 
 	/** 接受匹配:进入客户端驱动的近战场景 */
-	public void accept(StandInSession session,int funcID,int index)
+	public void accept(StandInSession session)
 	{
-		session.send(FuncSendAcceptMatchFromCenterResponse.dataID,s=>
-		{
-			s.writeInt(funcID);
-			s.writeLong(session.data.grole.playerID);
-		});
-
 		int[] scenes=GGlobal.meleeClientScenes;
 		int sceneID=scenes[_random.Next(scenes.Length)];
 		session.send(EnterSceneResponse.dataID,s=>s.writeInt(sceneID));
@@ -138,22 +131,5 @@ public class StandInMatch
 		}
 
 		session.send(RefreshExpResponse.dataID,s=>s.writeLong(role.exp));
-	}
-
-	/** 玩家的匹配数据:当前角色 */
-	private static PlayerMatchData makeMatchData(GPlayerListData data)
-	{
-		GCharacterIdentityData identity=new GCharacterIdentityData();
-		identity.id=data.gcharacter.selectID;
-		identity.level=data.gcharacter.characters.get(identity.id).level;
-		identity.playerID=data.grole.playerID;
-		identity.controlPlayerID=data.grole.playerID;
-		identity.roleShowData=StandInPlayerData.makeRankData(data,0).showData;
-
-		PlayerMatchData re=new PlayerMatchData();
-		re.playerID=identity.playerID;
-		re.infoData=new UnitInfoData();
-		re.infoData.identity=identity;
-		return re;
 	}
 }

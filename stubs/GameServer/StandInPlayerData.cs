@@ -1,9 +1,8 @@
 /*
  * The stand-in's player data. A new player is as the config data starts one: a random name of name
- * group 1, role level 1 with the default vocation and the skill points one level gives, the
- * characters that cost nothing with the first of them selected, the first portrait, and the lowest
- * melee level with no title (-1, as a new season leaves it), no score, no race and the full protect
- * count. The config data names no daily box opens and no lottery stuff to start with: the stand-in
+ * group 1, role level 1 with the skill points one level gives, the characters that cost nothing
+ * with the first of them selected, the first portrait, and the lowest melee level with no title
+ * (-1, as a new season leaves it), no score and no race. The config data names no daily box opens and no lottery stuff to start with: the stand-in
  * gives boxDailyNum opens (the magic box screen shows the box count as today's opens) and
  * startStuffNum of each stuff. A player's rank entry shows it as its role show data.
  */
@@ -33,7 +32,6 @@ public static class StandInPlayerData
 		role.playerID=playerID;
 		role.name=RandomNameConfig.randomName(1);
 		role.level=1;
-		role.vocation=GGlobal.defaultVocation;
 		role.currencies=new long[GCurrencyType.size];
 		role.currencies[GCurrencyType.SkillPoint]=GGlobal.levelUpSkillPoint;
 		role.portraits=new IntSet();
@@ -62,7 +60,6 @@ public static class StandInPlayerData
 		melee.title=melee.highestTitle=-1;
 		melee.raceIndex=-1;
 		melee.raceResults=new bool[GGlobal.meleeRaceResultNum];
-		melee.protectCount=GGlobal.meleeProtectNum;
 
 		data.lottery=new LotteryPartData();
 		data.lottery.stuffs=new int[GGlobal.lotteryStuffNum];
@@ -89,10 +86,6 @@ public static class StandInPlayerData
 	{
 		GRoleShowData show=new GRoleShowData();
 		show.name=data.grole.name;
-		show.sex=data.grole.sex;
-		show.vocation=data.grole.vocation;
-		show.level=data.grole.level;
-		show.createAreaID=data.grole.createAreaID;
 		show.portrait=data.grole.selectPortrait;
 		show.meleeLevel=data.melee.level;
 		show.meleeTitle=data.melee.title;

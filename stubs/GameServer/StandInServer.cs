@@ -52,11 +52,6 @@ public class StandInServer
 		return ((IPEndPoint)_listener.LocalEndpoint).Port;
 	}
 
-	public void stop()
-	{
-		_listener.Stop();
-	}
-
 	/** 某uid的玩家数据(没有为null) */
 	public GPlayerListData getPlayer(string uid)
 	{
@@ -186,7 +181,7 @@ public class StandInServer
 			}
 			case FuncAcceptMatchRequest.dataID:
 			{
-				_match.accept(session,stream.readInt(),stream.readInt());
+				_match.accept(session);
 				break;
 			}
 			case CUnitChatRequest.dataID:
@@ -241,7 +236,6 @@ public class StandInServer
 		{
 			GGameLoginData loginData=new GGameLoginData();
 			loginData.initDefault();
-			loginData.nextSeasonTime=data.melee.nextSeasonTime;
 			s.writeDataSimpleNotNull(loginData);
 			data.writeBytesFull(s);
 		});

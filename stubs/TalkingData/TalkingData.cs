@@ -1,6 +1,6 @@
 /*
- * Stand-in for the TalkingData game analytics SDK, written for this project. Each call is printed
- * and kept in TalkingDataGA.records, in order; nothing goes over the network.
+ * Stand-in for the TalkingData game analytics SDK, written for this project. Each call is printed;
+ * nothing goes over the network.
  */
 using System;
 using System.Collections.Generic;
@@ -12,9 +12,6 @@ public enum AccountType
 
 public static class TalkingDataGA
 {
-	/** What the game reported, one line a call. */
-	public static readonly List<string> records=new List<string>();
-
 	public static void OnStart(string appId,string channelId)
 	{
 		record("start "+appId+" "+channelId);
@@ -35,7 +32,6 @@ public static class TalkingDataGA
 
 	internal static void record(string line)
 	{
-		records.Add(line);
 		Console.WriteLine("[analytics] "+line);
 	}
 }

@@ -11,21 +11,17 @@ using System.Text;
 
 namespace UnityEngine
 {
-	/** The player sets these at the start of each frame. */
+	/** The player sets this at the start of each frame. */
 	public static class Time
 	{
-		public static float time { get; set; }
-
 		public static float deltaTime { get; set; }
-
-		public static int frameCount { get; set; }
 	}
 
 	public static class Screen
 	{
-		public static int width { get; set; }=1280;
+		public static int width { get; }=1280;
 
-		public static int height { get; set; }=720;
+		public static int height { get; }=720;
 	}
 
 	public static class Application

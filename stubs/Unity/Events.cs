@@ -6,28 +6,10 @@ using System.Collections.Generic;
 
 namespace UnityEngine.Events
 {
-	public delegate void UnityAction();
-
 	public delegate void UnityAction<T0>(T0 arg0);
 
 	public abstract class UnityEventBase
 	{
-	}
-
-	public class UnityEvent:UnityEventBase
-	{
-		private readonly List<UnityAction> _calls=new List<UnityAction>();
-
-		public void AddListener(UnityAction call)
-		{
-			_calls.Add(call);
-		}
-
-		public void Invoke()
-		{
-			foreach(UnityAction call in _calls.ToArray())
-				call();
-		}
 	}
 
 	public class UnityEvent<T0>:UnityEventBase

@@ -662,11 +662,6 @@ namespace UnityEngine
 			return children[index];
 		}
 
-		public void SetParent(Transform parent)
-		{
-			SetParent(parent,true);
-		}
-
 		/** With worldPositionStays the object keeps where it is in the world; without, it keeps its local values. */
 		public void SetParent(Transform parent,bool worldPositionStays)
 		{

@@ -72,14 +72,14 @@ namespace UnityEngine
 		/** The drawn size in the object's own units. */
 		public Vector2 size;
 
-		/** The drawn box in world space, centred on the object. */
+		/** The size of the drawn box in world space. */
 		public Bounds bounds
 		{
 			get
 			{
 				Vector3 scale=transform.lossyScale();
 
-				return new Bounds(transform.position,new Vector3(Math.Abs(size.x*scale.x),Math.Abs(size.y*scale.y),0f));
+				return new Bounds(new Vector3(Math.Abs(size.x*scale.x),Math.Abs(size.y*scale.y),0f));
 			}
 		}
 	}
@@ -94,16 +94,13 @@ namespace UnityEngine
 	{
 	}
 
-	/** Plays one state at a time: CrossFade switches to it at once. */
 	public class Animator:Behaviour
 	{
 		public float speed=1f;
 
-		private string _state;
-
+		/** There are no animation states to blend. */
 		public void CrossFade(string stateName,float transitionDuration,int layer,float normalizedTime)
 		{
-			_state=stateName;
 		}
 	}
 

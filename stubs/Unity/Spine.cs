@@ -81,22 +81,18 @@ namespace Spine
 
 	public class Skeleton
 	{
-		private string _skin;
-
-		private Color _color=Color.white;
-
 		public bool FlipX { get; set; }
 
 		public bool FlipY { get; set; }
 
+		/** There are no images to skin. */
 		public void SetSkin(string skinName)
 		{
-			_skin=skinName;
 		}
 
+		/** There are no images to tint. */
 		public void SetColor(Color color)
 		{
-			_color=color;
 		}
 
 		/** There are no bones or slots to put back. */

@@ -95,17 +95,11 @@ namespace UnityEngine.UI
 		}
 	}
 
+	/** Takes the click, as Unity's button does; the game listens through its own PointerListener. */
 	public class Button:MonoBehaviour,IPointerClickHandler
 	{
-		public class ButtonClickedEvent:UnityEvent
-		{
-		}
-
-		public ButtonClickedEvent onClick { get; set; }=new ButtonClickedEvent();
-
 		public void OnPointerClick(PointerEventData eventData)
 		{
-			onClick.Invoke();
 		}
 	}
 
@@ -150,7 +144,7 @@ namespace UnityEngine.UI
 
 		private float _value;
 
-		public SliderEvent onValueChanged { get; set; }=new SliderEvent();
+		public SliderEvent onValueChanged { get; }=new SliderEvent();
 
 		public float value
 		{

@@ -31,11 +31,6 @@ namespace UnityEngine
 			return new Vector2(a.x+b.x,a.y+b.y);
 		}
 
-		public static Vector2 operator -(Vector2 a,Vector2 b)
-		{
-			return new Vector2(a.x-b.x,a.y-b.y);
-		}
-
 		public static Vector2 operator *(Vector2 a,float d)
 		{
 			return new Vector2(a.x*d,a.y*d);
@@ -251,13 +246,10 @@ namespace UnityEngine
 
 	public struct Bounds
 	{
-		public Vector3 center;
-
 		public Vector3 size;
 
-		public Bounds(Vector3 center,Vector3 size)
+		public Bounds(Vector3 size)
 		{
-			this.center=center;
 			this.size=size;
 		}
 	}

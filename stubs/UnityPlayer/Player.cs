@@ -64,8 +64,6 @@ public static class UnityPlayer
 		{
 			double now=clock.Elapsed.TotalSeconds;
 			Time.deltaTime=(float)(now-last);
-			Time.time=(float)now;
-			Time.frameCount++;
 			last=now;
 
 			MonoBehaviour.startAll();

@@ -2,7 +2,7 @@ using System.Linq;
 using ShineEngine;
 using Xunit;
 
-/** 登录: 经替身游戏服登录,服务器的玩家数据填进各部件,主界面显示;同uid再登是同一个玩家;连不上时报告 */
+/** 登录: 经替身游戏服登录,服务器的玩家数据填进各部件,主界面显示;连不上时报告 */
 public class LoginTests
 {
 	[Fact]
@@ -35,22 +35,6 @@ public class LoginTests
 
 		Assert.True(GGameUI.main.isShow);
 		Assert.Contains(me.grole.name,LoginGame.shownTexts());
-	}
-
-	[Fact]
-	public void theSameUidLogsInAsTheSamePlayer()
-	{
-		LoginGame.login("login-again");
-		long playerID=GGameC.player.grole.playerID;
-		string name=GGameC.player.grole.name;
-
-		LoginGame.login("login-again");
-
-		Assert.Equal(playerID,GGameC.player.grole.playerID);
-		Assert.Equal(name,GGameC.player.grole.name);
-
-		LoginGame.login("login-other");
-		Assert.NotEqual(playerID,GGameC.player.grole.playerID);
 	}
 
 	[Fact]

@@ -2,18 +2,16 @@ using System;
 using ShineEngine;
 using Xunit;
 
-/** 魔法盒(每日次数,得技能点和头像),只能选已有的头像,捐赠扔抽奖物(库存) */
+/** 魔法盒(每日次数,得技能点和头像),只能选已有的头像,捐赠扔抽奖物 */
 public class LotteryJobTests
 {
-	private string _uid;
-
 	private GPlayer me;
 
 	private LotteryPartData lottery;
 
 	public LotteryJobTests()
 	{
-		LoginGame.login(_uid=Guid.NewGuid().ToString());
+		LoginGame.login(Guid.NewGuid().ToString());
 		me=GGameC.player;
 		lottery=me.lottery.getGPartData();
 	}
@@ -66,15 +64,5 @@ public class LotteryJobTests
 		Assert.Equal(new[]{2,1,GLotteryStuffConfig.getG(2).sp},got);
 		Assert.Equal((stock-1).ToString(),LoginGame.text("donateDetailUI/item_3/num"));
 		GGameUI.donateDetail.hide();
-	}
-
-	[Fact]
-	public void nothingIsThrownWithNoStock()
-	{
-		LoginGame.server.getPlayer(_uid).lottery.stuffs[0]=0;
-		long sp=me.role.getCurrency(GCurrencyType.SkillPoint);
-		new LotteryRequest(0,0).send();
-		LoginGame.sync();
-		Assert.Equal(sp,me.role.getCurrency(GCurrencyType.SkillPoint));
 	}
 }

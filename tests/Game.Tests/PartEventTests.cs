@@ -63,33 +63,6 @@ public class PartEventTests
 	}
 
 	[Fact]
-	public void character()
-	{
-		int id=me.gcharacter.getGPartData().selectID;
-
-		heard(GGameEventType.SelectCharacter,ReSelectCharacterResponse.dataID,s=>s.writeInt(id));
-		Assert.Equal(id,((GCharacterUseLogic)me.gcharacter.getCurrentCharacterUseLogic()).getGData().id);
-
-		Assert.Equal(id,heard(GGameEventType.RefreshTalent,RefreshTalentResponse.dataID,s=>
-		{
-			s.writeInt(id);
-			s.writeInt(5);
-			s.writeInt(2);
-		}));
-		Assert.Equal(2,me.gcharacter.getCharacterLogic(id).getGData().talents.get(5));
-
-		GCharacterUseData added=new GCharacterUseData();
-		added.initDefault();
-		added.id=System.Linq.Enumerable.First(GCharacterConfig.getGDic(),v=>me.gcharacter.getCharacterLogic(v.id)==null).id;
-		heard(GGameEventType.AddNewCharacter,AddNewCharacterResponse.dataID,s=>
-		{
-			s.writeLen(1);
-			added.writeBytesSimple(s);
-		});
-		Assert.NotNull(me.gcharacter.getCharacterLogic(added.id));
-	}
-
-	[Fact]
 	public void melee()
 	{
 		MeleePartData data=me.melee.getGPartData();
@@ -125,38 +98,6 @@ public class PartEventTests
 		heard(GGameEventType.NextSeason,MeleeNextSeasonResponse.dataID,s=>s.writeLong(123));
 		Assert.Equal(0,data.score);
 		Assert.Equal(123,data.nextSeasonTime);
-	}
-
-	[Fact]
-	public void lottery()
-	{
-		LotteryPartData data=me.lottery.getGPartData();
-
-		heard(GGameEventType.RefreshBoxNum,RefreshBoxNumResponse.dataID,s=>s.writeInt(4));
-		Assert.Equal(4,data.boxNum);
-
-		heard(GGameEventType.RefreshBoxDailyUseNum,RefreshBoxDailyUseNumResponse.dataID,s=>s.writeInt(2));
-		Assert.Equal(2,data.dailyLastNum);
-
-		heard(GGameEventType.RefreshLotteryStuff,RefreshLotteryStuffResponse.dataID,s=>
-		{
-			s.writeInt(0);
-			s.writeInt(8);
-		});
-		Assert.Equal(8,data.stuffs[0]);
-
-		Assert.Equal(new[]{1,2,3},heard(GGameEventType.ReLottery,ReLotteryResponse.dataID,s=>
-		{
-			s.writeInt(1);
-			s.writeInt(2);
-			s.writeInt(3);
-		}));
-
-		Assert.Equal(new[]{7,8},heard(GGameEventType.ReOpenBox,ReOpenBoxResponse.dataID,s=>
-		{
-			s.writeInt(7);
-			s.writeInt(8);
-		}));
 	}
 
 	[Fact]

@@ -12,7 +12,7 @@ public static class TestFight
 	}
 
 	/** 离开场景,经替身游戏服登录(同播放器),得到全部角色(同买到),选角色characterID */
-	public static GPlayer start(int characterID)
+	public static void start(int characterID)
 	{
 		if(GameC.scene!=null && GameC.scene.getScene()!=null)
 			GameC.scene.leaveScene();
@@ -31,7 +31,6 @@ public static class TestFight
 
 		GGameC.player.gcharacter.addNewCharacter(list);
 		GGameC.player.gcharacter.onSelectCharacter(characterID);
-		return GGameC.player;
 	}
 
 	/** 进入近战场景 */
@@ -57,22 +56,6 @@ public static class TestFight
 	{
 		for(;ms>0;ms-=33)
 			step(ms<33 ? ms : 33);
-	}
-
-	/** 本玩家的匹配数据(服务器所发) */
-	public static PlayerMatchData makeMatchData()
-	{
-		GCharacterIdentityData identity=new GCharacterIdentityData();
-		identity.id=GGameC.player.gcharacter.getGPartData().selectID;
-		identity.level=1;
-		identity.playerID=PlayerID;
-		identity.roleShowData=GGameC.player.role.createRoleShowData();
-
-		PlayerMatchData re=new PlayerMatchData();
-		re.playerID=PlayerID;
-		re.infoData=new UnitInfoData();
-		re.infoData.identity=identity;
-		return re;
 	}
 
 	/** 进入近战,机器人的AI关掉,推进到战斗进行中 */
