@@ -1,7 +1,6 @@
 /*
  * Music and sound: the two volumes (0 to 1, at start the saved ones, which the option screen keeps
- * ×1000; 1 before any is saved) and the music that plays, by resource id. No sound is heard here;
- * the control keeps what would play.
+ * ×1000; 1 before any is saved). No sound or music is heard here.
  */
 
 /// <summary>
@@ -13,9 +12,6 @@ public class AudioControl
 
 	public float soundVolume=1f;
 
-	/** 当前音乐资源ID(-1为无) */
-	private int _music=-1;
-
 	/** 读存过的音量 */
 	public void init()
 	{
@@ -26,12 +22,10 @@ public class AudioControl
 	/** 播放下一首音乐 */
 	public void playNextMusic(int id)
 	{
-		_music=id;
 	}
 
 	/** 停止音乐 */
 	public void stopMusic(bool fade)
 	{
-		_music=-1;
 	}
 }

@@ -37,8 +37,6 @@ public class GPlayerInfoUI:GameUIBase
 		registPlayerEventListener(GameEventType.RoleChangeName, refreshName);
 
 		registPlayerEventListener(GGameEventType.RefreshMeleeRecord, refreshHistory);
-		registPlayerEventListener(GGameEventType.RefreshMeleeRecord, refreshHistory);
-		registPlayerEventListener(GGameEventType.RefreshMeleeRecord, refreshHistory);
 		registPlayerEventListener(GGameEventType.RefreshMeleeHighestScore, refreshHistory);
 
 		registPlayerEventListener(GGameEventType.RefreshMeleeScore, refreshScore);

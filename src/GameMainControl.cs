@@ -13,9 +13,6 @@ public class GameMainControl
 	/** 用户ID */
 	public string uid="";
 
-	/** 登录时服务器给的数据 */
-	public GameLoginData loginData;
-
 	protected StepTool _stepTool=new StepTool();
 
 	/** 开始步骤 */
@@ -84,8 +81,6 @@ public class GameMainControl
 	/** 收到玩家数据:构造,读数据,读后两遍,初始化 */
 	public void onInitClient(GameLoginData loginData,PlayerListData listData)
 	{
-		this.loginData=loginData;
-
 		Player player=GameC.player;
 		player.construct();
 		player.readListData(listData);
@@ -101,7 +96,7 @@ public class GameMainControl
 
 		// 没有主城:不在场景里时就在主界面,同离开场景之后(8)
 		if(!CommonSetting.hasTown)
-			GameC.player.dispatchSimpleEvent(8);
+			GameC.player.dispatchSimpleEvent(GameEventType.LeaveSceneOver);
 
 		_stepTool.completeStep(8);
 	}

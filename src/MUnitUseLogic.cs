@@ -73,11 +73,6 @@ public class MUnitUseLogic
 		_fightLogic.setPlayer(player);
 	}
 	
-	public Player getPlayer()
-	{
-		return _player;
-	}
-	
 	public void setBelongPlayerID(long playerID)
 	{
 		_belongPlayerID=playerID;

@@ -102,14 +102,6 @@ public class Unit
 	
 	protected virtual UnitIdentityLogic createIdentityLogic()
 	{
-		switch(type)
-		{
-			case UnitType.Character:
-				return new CharacterIdentityLogic();
-			case UnitType.Puppet:
-				return new PuppetIdentityLogic();
-		}
-		
 		return new UnitIdentityLogic();
 	}
 	

@@ -8,13 +8,10 @@ namespace ShineEngine
 {
 	public class GameUILogicBase
 	{
-		private int _id;
-
 		private GameUIBase _parent;
 
 		public GameUILogicBase(int id)
 		{
-			_id=id;
 		}
 
 		/** 玩家 */
