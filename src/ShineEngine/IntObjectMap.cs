@@ -1,27 +1,16 @@
 /*
- * ObjectMap under int keys: a key's own bits pick its slot.
+ * ZMap under int keys: a key's own bits pick its slot.
  */
 namespace ShineEngine
 {
-	public class IntObjectMap<V>:ObjectMap<int,V>
+	public class IntObjectMap<V>:ZMap<int,V>
 	{
-		public IntObjectMap():base(4)
+		public IntObjectMap()
 		{
 		}
 
-		public IntObjectMap(int capacity):base(4)
+		public IntObjectMap(int capacity):base(capacity)
 		{
-			ensureCapacity(capacity);
-		}
-
-		protected override int hash(int key)
-		{
-			return key;
-		}
-
-		protected override int randomKey()
-		{
-			return MathUtils.randomInt();
 		}
 	}
 }

@@ -4,15 +4,19 @@
  * a slot holding the free marker appears. Every lookup, insert and remove shares that probe. New
  * keys go through postInsertHook, which doubles the arrays via rehash once the count passes half
  * the capacity. Removal shifts chain entries back into the gap, so no tombstones are needed.
+ * A key equal to the free marker first swaps the marker for an unused random key of the int or
+ * long key type. Enumerating the map yields its values.
  */
 using System;
+using System.Collections;
+using System.Collections.Generic;
 
 namespace ShineEngine
 {
 	/// <summary>
 	/// 非线程安全hashMap1(hash思路的对象索引-开地址法)
 	/// </summary>
-	public class ZMap<K, V> : BaseHash
+	public class ZMap<K, V> : BaseHash, IEnumerable<V>
 	{
 		private int _keyType;
 
@@ -91,6 +95,17 @@ namespace ShineEngine
 			return _values;
 		}
 
+		public int Count
+		{
+			get {return _size;}
+		}
+
+		public V this[K key]
+		{
+			get {return get(key);}
+			set {put(key, value);}
+		}
+
 		/// <summary>
 		/// The threshold is half the slot count; keys are filled with the marker only if it differs
 		/// from default(K), which new arrays already hold.
@@ -149,8 +164,34 @@ namespace ShineEngine
 			return -1;
 		}
 
+		/// <summary>
+		/// 换空闲标记(key与它相同时)
+		/// </summary>
+		private void changeFree()
+		{
+			K re;
+
+			do
+			{
+				re = _keyType == 2 ? (K)(object)(((long)MathUtils.randomInt() << 32) | (uint)MathUtils.randomInt()) : (K)(object)MathUtils.randomInt();
+			}
+			while(re.Equals(_freeValue) || index(re) >= 0);
+
+			for(int i = _set.Length - 1; i >= 0; --i)
+			{
+				if(_set[i].Equals(_freeValue))
+				{
+					_set[i] = re;
+				}
+			}
+
+			_freeValue = re;
+		}
+
 		private void postInsertHook()
 		{
+			_version++;
+
 			if((++_size) > _maxSize)
 			{
 				rehash(_set.Length << 1);
@@ -199,6 +240,11 @@ namespace ShineEngine
 		{
 			// Returns an existing key's slot without writing its value, or stores the pair at the
 			// free slot the probe ends on and returns -1.
+			if(key.Equals(_freeValue))
+			{
+				changeFree();
+			}
+
 			K freeValue;
 
 			K[] set = _set;
@@ -360,6 +406,7 @@ namespace ShineEngine
 				set[last] = freeValue;
 				values[last] = _defaultValue;
 				--_size;
+				_version++;
 				return res;
 			}
 
@@ -376,6 +423,7 @@ namespace ShineEngine
 			}
 
 			_size = 0;
+			_version++;
 
 			K freeValue;
 			K[] set = _set;
@@ -428,6 +476,11 @@ namespace ShineEngine
 		/// </summary>
 		public V computeIfAbsent(K key, System.Func<K, V> mappingFunction)
 		{
+			if(key.Equals(_freeValue))
+			{
+				changeFree();
+			}
+
 			K freeValue;
 			K[] set = _set;
 			V[] values = _values;
@@ -528,6 +581,29 @@ namespace ShineEngine
 					}
 				}
 			}
+		}
+
+		public IEnumerator<V> GetEnumerator()
+		{
+			int version = _version;
+
+			for(int i = _set.Length - 1; i >= 0; --i)
+			{
+				if(!_set[i].Equals(_freeValue))
+				{
+					yield return _values[i];
+
+					if(version != _version)
+					{
+						Ctrl.throwError("ForeachModificationException");
+					}
+				}
+			}
+		}
+
+		IEnumerator IEnumerable.GetEnumerator()
+		{
+			return GetEnumerator();
 		}
 	}
 }
