@@ -4,7 +4,6 @@
  * its attack, the shooter's attack at the bullet's level. It is gone after maxInfluenceNum hits or
  * at its maxEnableDistance.
  */
-using System;
 using ShineEngine;
 
 /// <summary>
@@ -40,7 +39,7 @@ public class BulletPosLogic:BulletLogicBase
 		if(box!=null)
 			_pos.y=box.y+box.height/2f;
 		
-		_dirX=Math.Abs(_unit.pos.getDir().direction)>MathUtils.Pi/2f ? -1f : 1f;
+		_dirX=GGameUtils.isLeft(_unit.pos.getDir()) ? -1f : 1f;
 		_distance=0f;
 		_hits.clear();
 		_over=false;

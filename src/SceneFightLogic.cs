@@ -57,7 +57,7 @@ public class SceneFightLogic:SceneLogicBase
 	public static bool isBehind(Unit attacker,Unit target)
 	{
 		float xv=target.pos.getPos().x-attacker.pos.getPos().x;
-		bool targetLeft=Math.Abs(target.pos.getDir().direction)>MathUtils.Pi/2f;
+		bool targetLeft=GGameUtils.isLeft(target.pos.getDir());
 		
 		return (!targetLeft && xv>=0) || (targetLeft && xv<=0);
 	}
