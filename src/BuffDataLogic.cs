@@ -5,6 +5,7 @@
  * unit dies, and buffs that are not kept (keepType 0) when it leaves its scene; removing one takes
  * its actions back.
  */
+using System;
 using ShineEngine;
 
 /// <summary>
@@ -175,26 +176,22 @@ public class BuffDataLogic
 	/** 离开场景时移除不保留的buff(keepType为0的) */
 	public void removeNotKept()
 	{
-		SList<BuffData> list=new SList<BuffData>();
-		
-		foreach(BuffData v in _buffs)
-		{
-			if(v.config.keepType==0)
-				list.add(v);
-		}
-		
-		foreach(BuffData v in list)
-			removeBuff(v.instanceID);
+		removeWhere(v=>v.config.keepType==0);
 	}
 	
 	/** 死亡时移除标记的buff */
 	public void onDead()
 	{
+		removeWhere(v=>v.config.removeAtDead);
+	}
+	
+	private void removeWhere(Func<BuffData,bool> match)
+	{
 		SList<BuffData> list=new SList<BuffData>();
 		
 		foreach(BuffData v in _buffs)
 		{
-			if(v.config.removeAtDead)
+			if(match(v))
 				list.add(v);
 		}
 		

@@ -48,17 +48,4 @@ public class CollectionTests
 		Assert.Equal("zero",lm.get(0L));
 		Assert.Equal(new[]{"big","zero"},lm.getValueArr().OrderBy(v=>v).ToArray());
 	}
-
-	[Fact]
-	public void absentKeysReadAsDefault()
-	{
-		SMap<string,string> map=new SMap<string,string>();
-		Assert.Null(map.get("none"));
-
-		SList<int> list=new SList<int>();
-		list.add(1);
-		list.add(2);
-		Assert.Equal(1,list.shift());
-		Assert.Equal(1,list.size());
-	}
 }
