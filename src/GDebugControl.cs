@@ -1,8 +1,8 @@
 /*
  * Links a debug button under the UI root to the debug panel and sends printed debug text to that
  * panel. init finds the "debugButtonUI" child, makes it active and binds the click on its
- * "debugBt" child. dispose finds the same node again and destroys any EventTriggerListener that
- * sits on the "debugButtonUI" object itself.
+ * "debugBt" child. dispose finds the same node again and destroys the EventTriggerListener that
+ * init put on its "debugBt" child.
  */
 using ShineEngine;
 using UnityEngine;
@@ -43,7 +43,7 @@ public class GDebugControl:DebugControl
 
 		Transform uiTree=transform.Find("debugButtonUI");
 
-		GameObject gameObject=uiTree.gameObject;
+		GameObject gameObject=uiTree.Find("debugBt").gameObject;
 		
 		EventTriggerListener eventTriggerListener=gameObject.GetComponent<EventTriggerListener>();
 

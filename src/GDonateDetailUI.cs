@@ -88,6 +88,7 @@ public class GDonateDetailUI : GameUIBase
 		_model.weapon.gameObject.SetActive(true);
 
 		var track0 = _model.weapon.skeleton.AnimationState.SetAnimation(0, GLotteryStuffConfig.getG(weaponType).attackAnimation, false);
+		_model.weapon.skeleton.AnimationState.Complete -= onWeaponAttactComplate;
 		_model.weapon.skeleton.AnimationState.Complete += onWeaponAttactComplate;
 
 		int roleAnimationIndex = _roleIndex * 2 + 1;

@@ -56,7 +56,7 @@ public class GExitUI:GameUIBase
 
 		_model.lblMessage.setString(_message);
 
-		_model.btnSure.click=_sureCallback;
+		_model.btnSure.click=_sureCallback ?? hide;
 	}
 	
 	protected override void onExit()

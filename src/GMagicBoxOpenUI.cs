@@ -56,7 +56,6 @@ public class GMagicBoxOpenUI : GameUIBase
             case "xiang2":
             {
                 _model.box.skeleton.AnimationState.SetAnimation(0, "xiang3", true);
-                _model.box.skeleton.AnimationState.Complete += onWeaponAttactComplate;
 
                 _model.lblBg.gameObject.SetActive(true);
                 _model.lblCongratulation.gameObject.SetActive(true);
@@ -127,6 +126,8 @@ public class GMagicBoxOpenUI : GameUIBase
     protected override void onExit()
     {
         base.onExit();
+
+        _model.box.skeleton.AnimationState.Complete -= onWeaponAttactComplate;
     }
 
     protected override void onResize()

@@ -45,6 +45,8 @@ public class GMagicBoxUI : GameUIBase
     protected override void dispose()
     {
         base.dispose();
+
+        me.removeEventListener(GGameEventType.ReOpenBox,onReceiveOpenBoxRespond);
     }
 
     private void refreshMagicBoxNum()

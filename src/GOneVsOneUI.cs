@@ -192,6 +192,10 @@ public class GOneVsOneUI:GameUIBase
 			_model.rightObj.paint.setActive(true);
 			_model.rightObj.imgDark.setActive(false);
 		}
+		else
+		{
+			onRightSidePaintPlayComplate(null);
+		}
 	}
 
 	protected override void dispose()
@@ -321,6 +325,7 @@ public class GOneVsOneUI:GameUIBase
 
 		GGameUI.topBar.hide();
 		enableTouchOutMatch();
+		stopChangeDarkFrame();
 	}
 
 	/** 开始播放对应英雄立绘动作 */

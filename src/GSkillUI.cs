@@ -327,6 +327,7 @@ public class GSkillUI : GameUIBase
                 continue;
             }
 
+            grid.setActive(true);
             var sConfig = GSkillConfig.getG(skills[i].key);
             setActiveInfo(grid, sConfig);
         }

@@ -9,6 +9,8 @@ public class GTipUI:GameUIBase
 
 	private int _tipTween = -1;
 
+	private int _hideTimeOut = -1;
+
 	public GTipUI():base(GUIInstanceType.Tip)
 	{
 
@@ -57,7 +59,7 @@ public class GTipUI:GameUIBase
 		_model.text.gameObject.transform.localPosition = Vector3.zero;
 		_model.text.setString(_value);
 
-		TimeDriver.instance.setTimeOut(hide, 1500);
+		_hideTimeOut = TimeDriver.instance.setTimeOut(hide, 1500);
 
 		_tipTween = Tween.normal.create(0.0f, 1.0f, 800, v => tweenAction(v));
 	}
@@ -68,6 +70,12 @@ public class GTipUI:GameUIBase
 		{
 			Tween.normal.kill(_tipTween);
 			_tipTween = -1;
+		}
+
+		if(_hideTimeOut != -1)
+		{
+			TimeDriver.instance.clearTimeOut(_hideTimeOut);
+			_hideTimeOut = -1;
 		}
 
 		base.onExit();

@@ -241,7 +241,7 @@ public class KeepSaveData : BaseData
 			{
 				// Looks up by key rather than by slot position, since the two maps may lay out
 				// their slots differently.
-				if (boolValues[i] != otherBool.get(key))
+				if (!otherBool.contains(key) || boolValues[i] != otherBool.get(key))
 					return false;
 			}
 		}
@@ -263,7 +263,7 @@ public class KeepSaveData : BaseData
 
 			if (key != intFree)
 			{
-				if (intValues[i] != otherInt.get(key))
+				if (!otherInt.contains(key) || intValues[i] != otherInt.get(key))
 					return false;
 			}
 		}

@@ -124,7 +124,7 @@ public class MeleePart:PlayerBasePart
 		}
 		
 		//通知
-		me.dispatchSimpleEvent(1004,null);
+		countShowLevel();
 		me.dispatchSimpleEvent(1005,null);
 		me.dispatchSimpleEvent(1007,null);
 		me.dispatchSimpleEvent(1008,null);

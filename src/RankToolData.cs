@@ -123,8 +123,8 @@ public class RankToolData : BaseData
 		if (version != other.version)
 			return false;
 
-		if (list == null)
-			return false;
+		if (list == null || other.list == null)
+			return list == other.list;
 
 		// Entries are compared position by position, so the same entries in a different order make
 		// the snapshots unequal.

@@ -98,6 +98,7 @@ public class PartEventTests
 		heard(GGameEventType.NextSeason,MeleeNextSeasonResponse.dataID,s=>s.writeLong(123));
 		Assert.Equal(0,data.score);
 		Assert.Equal(123,data.nextSeasonTime);
+		Assert.Equal(GGameUtils.getMeleeShowLevel(1,-1),me.melee.getShowLevel());
 	}
 
 	[Fact]
