@@ -28,9 +28,8 @@ namespace ShineEngine
         
         private Vector3 easeNone(Vector3 start,Vector3 end,float progress)
         {
-            // Both curves square progress: going from (0,0,0) to (4,0,0), progress 0.5 gives
-            // (1,0,0).
-            return (end-start)*(progress*progress)+start;
+            // Straight interpolation: going from (0,0,0) to (4,0,0), progress 0.5 gives (2,0,0).
+            return (end-start)*progress+start;
         }
 
         private Vector3 easeLiner(Vector3 start,Vector3 end,float progress)

@@ -115,7 +115,7 @@ namespace ShineEngine
 			_maxSize = (int)(capacity >> 1);
 			_set = new K[capacity];
 
-			if(!_freeValue.Equals(_defaultKey))
+			if(!keyEquals(_freeValue, _defaultKey))
 			{
 				ObjectUtils.arrayFill(_set, _freeValue);
 			}
@@ -130,31 +130,31 @@ namespace ShineEngine
 		private int index(K key)
 		{
 			K freeValue;
-			if(!key.Equals(freeValue = _freeValue))
+			if(!keyEquals(key, freeValue = _freeValue))
 			{
 				K[] set = _set ;
 				int mask = set.Length - 1;
 				int pos;
 
 				K k;
-				if((k = set[(pos = (key.GetHashCode() & mask))]).Equals(key))
+				if(keyEquals(k = set[(pos = (key.GetHashCode() & mask))], key))
 				{
 					return pos;
 				}
 
-				if(k.Equals(freeValue))
+				if(keyEquals(k, freeValue))
 				{
 					return -1;
 				}
 
 				while(true)
 				{
-					if((k = set[(pos = ((pos - 1) & mask))]).Equals(key))
+					if(keyEquals(k = set[(pos = ((pos - 1) & mask))], key))
 					{
 						return pos;
 					}
 
-					if(k.Equals(freeValue))
+					if(keyEquals(k, freeValue))
 					{
 						return -1;
 					}
@@ -162,6 +162,14 @@ namespace ShineEngine
 			}
 
 			return -1;
+		}
+
+		/// <summary>
+		/// 键是否相同(引用类型的键,空闲标记与空位都是null)
+		/// </summary>
+		private static bool keyEquals(K a, K b)
+		{
+			return EqualityComparer<K>.Default.Equals(a, b);
 		}
 
 		/// <summary>
@@ -175,11 +183,11 @@ namespace ShineEngine
 			{
 				re = _keyType == 2 ? (K)(object)(((long)MathUtils.randomInt() << 32) | (uint)MathUtils.randomInt()) : (K)(object)MathUtils.randomInt();
 			}
-			while(re.Equals(_freeValue) || index(re) >= 0);
+			while(keyEquals(re, _freeValue) || index(re) >= 0);
 
 			for(int i = _set.Length - 1; i >= 0; --i)
 			{
-				if(_set[i].Equals(_freeValue))
+				if(keyEquals(_set[i], _freeValue))
 				{
 					_set[i] = re;
 				}
@@ -217,12 +225,12 @@ namespace ShineEngine
 			K k;
 			for(int i = set.Length - 1; i >= 0; --i)
 			{
-				if(!(k = set[i]).Equals(freeValue))
+				if(!keyEquals(k = set[i], freeValue))
 				{
 					int pos;
-					if(!newSet[pos = (int)(k.GetHashCode() & mask)].Equals(freeValue))
+					if(!keyEquals(newSet[pos = (int)(k.GetHashCode() & mask)], freeValue))
 					{
-						while(!newSet[pos = (int)((pos - 1) & mask)].Equals(freeValue))
+						while(!keyEquals(newSet[pos = (int)((pos - 1) & mask)], freeValue))
 						{
 						}
 					}
@@ -240,7 +248,7 @@ namespace ShineEngine
 		{
 			// Returns an existing key's slot without writing its value, or stores the pair at the
 			// free slot the probe ends on and returns -1.
-			if(key.Equals(_freeValue))
+			if(keyEquals(key, _freeValue))
 			{
 				changeFree();
 			}
@@ -251,16 +259,16 @@ namespace ShineEngine
 			int mask = set.Length - 1;
 			int pos;
 			K k;
-			if(!(k = set[(pos = (int)(key.GetHashCode() & mask))]).Equals(freeValue = _freeValue))
+			if(!keyEquals(k = set[(pos = (int)(key.GetHashCode() & mask))], freeValue = _freeValue))
 			{
-				if(k.Equals(key))
+				if(keyEquals(k, key))
 				{
 					return pos;
 				}
 
-				while(!(k = set[(pos = ((pos - 1) & mask))]).Equals(freeValue))
+				while(!keyEquals(k = set[(pos = ((pos - 1) & mask))], freeValue))
 				{
-					if(k.Equals(key))
+					if(keyEquals(k, key))
 					{
 						return pos;
 					}
@@ -331,7 +339,7 @@ namespace ShineEngine
 		public V remove(K key)
 		{
 			K freeValue;
-			if(!key.Equals(freeValue = _freeValue))
+			if(!keyEquals(key, freeValue = _freeValue))
 			{
 				K[] set = _set;
 
@@ -339,21 +347,21 @@ namespace ShineEngine
 
 				int pos;
 				K k;
-				if(!(k = set[(pos = (int)(key.GetHashCode() & mask1))]).Equals(key))
+				if(!keyEquals(k = set[(pos = (int)(key.GetHashCode() & mask1))], key))
 				{
-					if(k.Equals(freeValue))
+					if(keyEquals(k, freeValue))
 					{
 						return _defaultValue;
 					}
 
 					while(true)
 					{
-						if((k = set[(pos = ((pos - 1) & mask1))]).Equals(key))
+						if(keyEquals(k = set[(pos = ((pos - 1) & mask1))], key))
 						{
 							break;
 						}
 
-						if(k.Equals(freeValue))
+						if(keyEquals(k, freeValue))
 						{
 							return _defaultValue;
 						}
@@ -374,7 +382,7 @@ namespace ShineEngine
 				for(; ; )
 				{
 					curr = (curr - 1) & mask1;
-					if((next = set[curr]).Equals(freeValue))
+					if(keyEquals(next = set[curr], freeValue))
 					{
 						break;
 					}
@@ -432,7 +440,7 @@ namespace ShineEngine
 			K k;
 			for(int i = set.Length - 1; i >= 0; --i)
 			{
-				if(!(k = set[i]).Equals(freeValue = _freeValue))
+				if(!keyEquals(k = set[i], freeValue = _freeValue))
 				{
 					set[i] = freeValue;
 					values[i] = _defaultValue;
@@ -476,7 +484,7 @@ namespace ShineEngine
 		/// </summary>
 		public V computeIfAbsent(K key, System.Func<K, V> mappingFunction)
 		{
-			if(key.Equals(_freeValue))
+			if(keyEquals(key, _freeValue))
 			{
 				changeFree();
 			}
@@ -487,37 +495,40 @@ namespace ShineEngine
 
 			int pos;
 			K k;
-			if(!(k = set[(pos = (int)(key.GetHashCode() & (set.Length - 1)))]).Equals(key))
+			if(!keyEquals(k = set[(pos = (int)(key.GetHashCode() & (set.Length - 1)))], key))
 			{
 				//不是空,并且不是key
-				if(!k.Equals(freeValue = _freeValue))
+				if(!keyEquals(k, freeValue = _freeValue))
 				{
 					while(true)
 					{
-						if((k = set[(pos = ((pos - 1) & (set.Length - 1)))]).Equals(key))
+						if(keyEquals(k = set[(pos = ((pos - 1) & (set.Length - 1)))], key))
 						{
 							break;
 						}
 
-						if(k.Equals(freeValue))
+						if(keyEquals(k, freeValue))
 						{
 							break;
 						}
 					}
 				}
 
-				V nextV;
-				// Only a non-null result is stored and counted; otherwise default(V) comes back
-				// and nothing changes.
-				if((nextV = mappingFunction.Invoke(key)) != null)
+				// The probe ended on a free slot: the key is absent. Only a non-null result is
+				// stored and counted; otherwise default(V) comes back and nothing changes.
+				if(!keyEquals(k, key))
 				{
-					set[pos] = key;
-					values[pos] = nextV;
-					postInsertHook();
-					return nextV;
-				}
+					V nextV;
+					if((nextV = mappingFunction.Invoke(key)) != null)
+					{
+						set[pos] = key;
+						values[pos] = nextV;
+						postInsertHook();
+						return nextV;
+					}
 
-				return _defaultValue;
+					return _defaultValue;
+				}
 			}
 
 			V v;
@@ -552,7 +563,7 @@ namespace ShineEngine
 			K k;
 			for(int i = set.Length - 1; i >= 0; --i)
 			{
-				if(!(k = set[i]).Equals(freeValue))
+				if(!keyEquals(k = set[i], freeValue))
 				{
 					consumer.Invoke(k, values[i]);
 				}
@@ -568,14 +579,15 @@ namespace ShineEngine
 				return;
 			}
 
+			K freeValue = _freeValue;
+			K[] set = _set;
 			V[] values = _values;
 			{
 				V v;
-				// Filters on the value being non-null, not on the key marker, so null values are
-				// skipped.
+				// Only slots that hold a key; of those, null values are skipped.
 				for(int i = values.Length - 1; i >= 0; --i)
 				{
-					if((v = values[i]) != null)
+					if(!keyEquals(set[i], freeValue) && (v = values[i]) != null)
 					{
 						consumer.Invoke(v);
 					}
@@ -589,7 +601,7 @@ namespace ShineEngine
 
 			for(int i = _set.Length - 1; i >= 0; --i)
 			{
-				if(!_set[i].Equals(_freeValue))
+				if(!keyEquals(_set[i], _freeValue))
 				{
 					yield return _values[i];
 

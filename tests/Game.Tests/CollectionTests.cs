@@ -26,6 +26,30 @@ public class CollectionTests
 
 		Assert.Null(map.remove(12345));
 		Assert.Equal(20,map.Count());
+
+		// a key stored past its home slot is found, not computed again
+		Assert.Equal("v39",map.computeIfAbsent(39*16,k=>"again"));
+		Assert.Equal(20,map.size());
+
+		IntObjectMap<int> counts=new IntObjectMap<int>();
+		counts.put(3,7);
+		int seen=0;
+		counts.forEachValue(v=>seen++);
+		Assert.Equal(1,seen);
+	}
+
+	[Fact]
+	public void aMapTakesReferenceKeys()
+	{
+		ZMap<string,int> map=new ZMap<string,int>();
+
+		for(int i=0;i<20;i++)
+			map.put("k"+i,i);
+
+		Assert.Equal(11,map.remove("k11"));
+		Assert.False(map.contains("k11"));
+		Assert.Equal(12,map.get("k12"));
+		Assert.Equal(19,map.size());
 	}
 
 	[Fact]

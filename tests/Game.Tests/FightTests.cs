@@ -255,7 +255,7 @@ public class FightTests
 		float x=robot.pos.getPos().x;
 		robot.pos.doSpecialMove(1,new int[]{scene.hero.getInstanceID()});
 		TestFight.run(198);
-		Assert.InRange(robot.pos.getPos().x,x+0.1f,x+2f);
+		Assert.InRange(robot.pos.getPos().x,x+0.7f,x+0.9f);
 
 		x=robot.pos.getPos().x;
 		robot.pos.doSpecialMove(2,new int[]{scene.hero.getInstanceID()});
