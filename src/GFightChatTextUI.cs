@@ -51,7 +51,7 @@ public class GFightChatTextUI : GameUIBase
         //播放时间
         _moveStartPosition.y = caculatePositionY();
         _moveLength = (int)(_model.txt.text.preferredWidth + 2*_moveStartPosition.x);
-        _moveTweenID = ShineEngine.Tween.normal.create(0, 1, (int)(_moveLength / C_MOVE_SPEED) * 1000, moveTweenAction, moveOver);
+        _moveTweenID = ShineEngine.Tween.normal.create(0, 1, (int)(_moveLength * 1000 / C_MOVE_SPEED), moveTweenAction, moveOver);
     }
 
     private void moveTweenAction(float progress)
@@ -94,10 +94,6 @@ public class GFightChatTextUI : GameUIBase
 
     private void moveOver()
     {
-        if (_col != -1)
-        {
-            InUseCol.Remove(_col);
-        }
         hide();
     }
 
@@ -109,6 +105,12 @@ public class GFightChatTextUI : GameUIBase
     protected override void onExit()
     {
         base.onExit();
+
+        if (_col != -1)
+        {
+            InUseCol.Remove(_col);
+            _col = -1;
+        }
 
         if (_moveTweenID != -1)
         {

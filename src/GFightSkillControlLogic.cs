@@ -101,6 +101,7 @@ public class GFightSkillControlLogic: GGameUILogicBase
 			if (skillInts.Length <= i+1)
 			{
 				_skillConfigs[i] = null;
+				_skillLevelConfigs[i] = null;
 				_skillButtons[i].icon.setActive(false);
  			}
 			else
@@ -329,7 +330,7 @@ public class GFightSkillControlLogic: GGameUILogicBase
 
 		for (int i = 0; i < _SKILL_NUM; ++i)
 		{
-			if (_skillConfigs[i].inGroupCD == skillId)
+			if (_skillConfigs[i] != null && _skillConfigs[i].inGroupCD == skillId)
 			{
 				_skillButtons[i].icon.image.material = null;
 			}
@@ -444,7 +445,7 @@ public class GFightSkillControlLogic: GGameUILogicBase
 
 		for (int i = 0; i < _SKILL_NUM; ++i)
 		{
-			if (_skillLevelConfigs[i].cost.Length > 0)
+			if (_skillLevelConfigs[i] != null && _skillLevelConfigs[i].cost.Length > 0)
 			{
 				int j = 0;
 				for (; j < _skillLevelConfigs[i].cost.Length; ++j)
@@ -507,7 +508,7 @@ public class GFightSkillControlLogic: GGameUILogicBase
 			//引爆
 			for (int i = 0; i < _SKILL_NUM; ++i)
 			{
-				if (_skillConfigs[i].id == GGlobal.bombSkillID)
+				if (_skillConfigs[i] != null && _skillConfigs[i].id == GGlobal.bombSkillID)
 				{
 					_skillButtons[i].icon.setSprite(LoadControl.getUnityObjectByType<Sprite>(GGlobal.detonateBombIcon));
 					_isdetonateBomb = true;
@@ -522,7 +523,7 @@ public class GFightSkillControlLogic: GGameUILogicBase
 
 			for (int i = 0; i < _SKILL_NUM; ++i)
 			{
-				if (_skillLevelConfigs[i].id == skillId && leftTime > 0)
+				if (_skillLevelConfigs[i] != null && _skillLevelConfigs[i].id == skillId && leftTime > 0)
 				{
 					startSpecialCD(i, leftTime, _skillLevelConfigs[i].lastTime);
 				}
@@ -549,7 +550,7 @@ public class GFightSkillControlLogic: GGameUILogicBase
 			//引爆
 			for (int i = 0; i < _SKILL_NUM; ++i)
 			{
-				if (_skillConfigs[i].id == GGlobal.bombSkillID)
+				if (_skillConfigs[i] != null && _skillConfigs[i].id == GGlobal.bombSkillID)
 				{
 					_skillButtons[i].icon.setSprite(LoadControl.getUnityObjectByType<Sprite>(GGlobal.detonateBombIcon));
 					_isdetonateBomb = true;
@@ -561,7 +562,7 @@ public class GFightSkillControlLogic: GGameUILogicBase
 		{
 			for (int i = 0; i < _SKILL_NUM; ++i)
 			{
-				if (_skillConfigs[i].id == GGlobal.bombSkillID)
+				if (_skillConfigs[i] != null && _skillConfigs[i].id == GGlobal.bombSkillID)
 				{
 					//取消炸弹
 					_skillButtons[i].icon.setSprite(LoadControl.getUnityObjectByType<Sprite>(_skillConfigs[i].iconT));

@@ -127,6 +127,11 @@ public class GFightUI:GameUIBase
 			TimeDriver.instance.clearInterval(_leftTimeIndex);
 			_leftTimeIndex=-1;
 		}
+		if(_rebirthCountDownTimeIndex!=-1)
+		{
+			TimeDriver.instance.clearInterval(_rebirthCountDownTimeIndex);
+			_rebirthCountDownTimeIndex=-1;
+		}
 		base.onExit();
 	}
 

@@ -35,7 +35,7 @@ public class GUnitHeadLogic:UnitHeadLogic
 		{
 			if(_unit.getUnitData().getCharacterIdentity().id == GGlobal.heibanglaodaID)
 			{
-                _ui.setZiDanNum(_unit.fight.getAttributeLogic().getAttribute(AttributeType.Bullet));
+                _ui.setZiDanNum(_unit.fight.getAttributeLogic().getAttribute(AttributeType.HeiBangZiDan));
 			}
 		}
 	}

@@ -92,6 +92,10 @@ public class GUnitHeadUI:GameUIBase
 
 	public void setZiDanNum(int num)
 	{
+		if(!inited || !isShow)
+		{
+			return;
+		}
 		for(int i=0;i<ZIDAN_NUM;++i)
 		{
 			if(i<num)

@@ -113,9 +113,9 @@ public class SAnimation2D:SEventBaseDispatcher<SAnimation2DEvent>
             index=0;
         }
 
-        if(index>_frameTotal)
+        if(index>=_frameTotal)
         {
-            index=_frameTotal;
+            index=_frameTotal-1;
         }
 
         _frame=index;
@@ -133,9 +133,9 @@ public class SAnimation2D:SEventBaseDispatcher<SAnimation2DEvent>
             index=0;
         }
 
-        if(index>_frameTotal)
+        if(index>=_frameTotal)
         {
-            index=_frameTotal;
+            index=_frameTotal-1;
         }
 
         _frame=index;
@@ -153,9 +153,9 @@ public class SAnimation2D:SEventBaseDispatcher<SAnimation2DEvent>
             index=0;
         }
 
-        if(index>_frameTotal)
+        if(index>=_frameTotal)
         {
-            index=_frameTotal;
+            index=_frameTotal-1;
         }
 
         _frame=index;

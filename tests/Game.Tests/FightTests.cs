@@ -78,6 +78,14 @@ public class FightTests
 		TestFight.key(KeyCode.G);
 		TestFight.run(300);
 		Assert.Equal(hp-damage*2,robot.fight.getAttributeLogic().getHp());
+
+		// facing left, the hit box lies to the left
+		TestFight.key(KeyCode.A);
+		TestFight.robotAt(scene,hero.pos.getPos().x-1f).pos.setDir(new DirData());
+		TestFight.run(300);
+		TestFight.key(KeyCode.G);
+		TestFight.run(300);
+		Assert.Equal(hp-damage*3,robot.fight.getAttributeLogic().getHp());
 	}
 
 	[Fact]
@@ -188,6 +196,18 @@ public class FightTests
 		TestFight.key(KeyCode.G);
 		TestFight.run(300);
 		Assert.Equal(robot.fight.getAttributeLogic().getHpMax(),robot.fight.getAttributeLogic().getHp());
+
+		// the hero killed counts down to its rebirth, until the fight screen goes
+		TestFight.robotAt(scene,hero.pos.getPos().x+1f).fight.useSkill(101);
+		hero.fight.getAttributeLogic().addAttribute(AttributeType.Hp,1-hero.fight.getAttributeLogic().getHp());
+		TestFight.run(300);
+		Assert.False(hero.fight.isAlive());
+		UnityEngine.UI.Text count=LoginGame.find("fightUI/rebirthCountDown").GetComponent<UnityEngine.UI.Text>();
+		string shown=count.text;
+		GameC.scene.applyLeaveNowScene();
+		TestFight.run(1000);
+		Assert.Null(LoginGame.find("fightUI"));
+		Assert.Equal(shown,count.text);
 	}
 
 	[Fact]
@@ -237,9 +257,10 @@ public class FightTests
 		// the server says it back to the scene; the barrage comes in from the right and crosses for seconds
 		LoginGame.frames(()=>LoginGame.find("fightChatTextUI")!=null);
 		Assert.Equal("hello",LoginGame.text("fightChatTextUI/txt"));
+		float x=LoginGame.find("fightChatTextUI/txt").transform.localPosition.x;
 		TestFight.run(2000);
 		Assert.Equal("hello",LoginGame.text("fightChatTextUI/txt"));
-		Assert.InRange(LoginGame.find("fightChatTextUI/txt").transform.localPosition.x,-640f,600f);
+		Assert.InRange(x-LoginGame.find("fightChatTextUI/txt").transform.localPosition.x,355f,365f);
 	}
 
 	[Fact]

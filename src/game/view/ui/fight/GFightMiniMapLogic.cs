@@ -34,9 +34,9 @@ namespace src.game.view.ui.fight
 
 			_scene=(GScene)GGameC.scene.getScene();
 
-			_miniMapFrameID=ShineEngine.TimeDriver.instance.setFrame(onFrameCallback);
-
 			if(!(_scene.camera is GSceneCameraLogic)) return;
+
+			_miniMapFrameID=ShineEngine.TimeDriver.instance.setFrame(onFrameCallback);
 
 			Rect myRect = ((GSceneCameraLogic) _scene.camera).getMapRect();//获取地图大小
 
