@@ -33,13 +33,13 @@ public class GMagicBoxOpenUI : GameUIBase
     {
         base.init();
 
-        _model.btnSure.setTextString(TextConfig.getValue(TextConfig.MagicBoxGet));
+        _model.btnSure.setTextString(TextConfig.getValue(GTextEnum.Ok));
         _model.btnSure.click = () =>
         {
             GGameUI.magicBoxOpen.hide();
         };
 
-        _model.lblCongratulation.setString(TextConfig.getValue(TextConfig.CongratulationFoundMagicBox));
+        _model.lblCongratulation.setString(TextConfig.getValue(GTextEnum.MagicBoxCongratulation));
     }
 
     public void showByData(int[] data)

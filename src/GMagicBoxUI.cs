@@ -33,7 +33,7 @@ public class GMagicBoxUI : GameUIBase
             UIElement_magicBoxItem item = _model.getChild<UIElement_magicBoxItem>("box_" + (i + 1));
             item.btnOpen.click = tryOpenMagicBox;
 
-            item.btnOpen.setTextString(TextConfig.getValue(TextConfig.MagicBtnOpen));
+            item.btnOpen.setTextString(TextConfig.getValue(GTextEnum.MagicBoxOpen));
         }
 
         //receive open box 
@@ -52,7 +52,7 @@ public class GMagicBoxUI : GameUIBase
     private void refreshMagicBoxNum()
     {
         int magicBoxNum =  GGameC.player.lottery.getGPartData().boxNum;
-        _model.openTimes.setString(string.Format(TextConfig.getValue(TextConfig.NyOpenMagicBoxTime), magicBoxNum));
+        _model.openTimes.setString(string.Format(TextConfig.getValue(GTextEnum.MagicBoxOpenTimes), magicBoxNum));
     }
 
     private void tryOpenMagicBox()
@@ -60,7 +60,7 @@ public class GMagicBoxUI : GameUIBase
         int openNum = GGameC.player.lottery.getGPartData().dailyLastNum;
         if (openNum <= 0)
         {
-            GGameUI.getTip().showWithString(TextConfig.getValue(TextConfig.NotOpenMagicBoxTime));
+            GGameUI.getTip().showWithString(TextConfig.getValue(GTextEnum.MagicBoxDailyNotEnough));
             return;
         }
 
@@ -82,7 +82,7 @@ public class GMagicBoxUI : GameUIBase
     {
         base.onEnter();
 
-        GGameUI.topBar.showTopBar(TextConfig.getValue(TextConfig.MagicBoxTopBar), this, GGameUI.main, false, false, false, true);
+        GGameUI.topBar.showTopBar(TextConfig.getValue(GTextEnum.MagicBoxTitle), this, GGameUI.main, false, false, false, true);
 
         this.refreshMagicBoxNum();
     }

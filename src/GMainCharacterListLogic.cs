@@ -16,7 +16,7 @@ public class GMainCharacterListLogic : GGameUILogicBase
     /// <summary> 当前选中角色id </summary>
     private int _curentSelectCharacterId;
 
-    public GMainCharacterListLogic() : base((int) GUILogicType.MainCharacterList)
+    public GMainCharacterListLogic() : base(GUILogicType.MainCharacterList)
     {
     }
 
@@ -92,7 +92,7 @@ public class GMainCharacterListLogic : GGameUILogicBase
 
     private void setGridTouchInSearching(int index, PointerEventData eventData)
     {
-        GGameUI.getTip().showWithString(TextConfig.getValue(TextConfig.CantChangeCharacter));
+        GGameUI.getTip().showWithString(TextConfig.getValue(GTextEnum.CanNotChangeRole));
     }
 
     private void resetCharacterList()

@@ -6,7 +6,7 @@ public class GMainPlayerInfoLogic : GGameUILogicBase
 {
     private UIContainer_Model_mainUI_playerInfo _model;
 
-    public GMainPlayerInfoLogic() : base((int) GUILogicType.MainPlayerInfo)
+    public GMainPlayerInfoLogic() : base(GUILogicType.MainPlayerInfo)
     {
     }
 

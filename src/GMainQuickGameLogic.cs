@@ -9,7 +9,7 @@ public class GMainQuickGameLogic : GGameUILogicBase
     private int _costTime = 0;
     private int _costTimeIntervalIndex = -1;
 
-    public GMainQuickGameLogic() : base((int) GUILogicType.MainQuickGame)
+    public GMainQuickGameLogic() : base(GUILogicType.MainQuickGame)
     {
     }
 
@@ -173,6 +173,6 @@ public class GMainQuickGameLogic : GGameUILogicBase
 
         var t = string.Format("{0:D2}:{1:D2}", m / 60, m % 60);
 
-        _model.xunzhaoContent.txtActual.setString(TextConfig.getValue(TextConfig.TimeCostFinding) + t);
+        _model.xunzhaoContent.txtActual.setString(TextConfig.getValue(GTextEnum.ActualTime) + t);
     }
 }

@@ -25,7 +25,7 @@ public class GMainUI : GameUIBase
     private GMainQuickGameLogic _mainQuickGameLogic = new GMainQuickGameLogic();
     public GPlayer gme=GGameC.player;
 
-    public GMainUI() : base((int) GUIInstanceType.Main)
+    public GMainUI() : base(GUIInstanceType.Main)
     {
     }
 
@@ -60,7 +60,7 @@ public class GMainUI : GameUIBase
 
     private void onClickOneVsOne()
     {
-        GGameUI.getTip().showWithString(TextConfig.getValue(TextConfig.FunctionPanding));
+        GGameUI.getTip().showWithString(TextConfig.getValue(GTextEnum.FeaturesNotOpen));
     }
 
     protected void onClickMagicBox()
@@ -155,6 +155,6 @@ public class GMainUI : GameUIBase
 
     private void onClickSoloInSearching()
     {
-        GGameUI.getTip().showWithString(TextConfig.getValue(TextConfig.GameStarted));
+        GGameUI.getTip().showWithString(TextConfig.getValue(GTextEnum.CanNotInOneVsOne));
     }
 }

@@ -102,7 +102,7 @@ public class GRankUI:GameUIBase
 		long endTime=endTimeMillis/1000;
 		long now=(DateControl.getFixedTimeMillis()/1000);
 		
-		long temp=(long)endTime-now;
+		long temp=endTime-now;
 		
 		if(temp<=0)
 		{

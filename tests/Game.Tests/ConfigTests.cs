@@ -41,7 +41,7 @@ public class ConfigTests
 		Assert.Equal(GGlobal.meleePlayerNum,melee.enterPosList.Length);
 		Assert.Equal(14f,ScenePlaceConfig.get(melee.id).elements.get(melee.enterPosList[1]).pos[0]);
 		Assert.Equal("mainUI",GUIConfig.getG(GUIInstanceType.Main).resourceName);
-		Assert.Equal("确定",TextConfig.getValue(TextConfig.MagicBoxGet));
+		Assert.Equal("确定",TextConfig.getValue(GTextEnum.Ok));
 		Assert.Equal(10,GGlobal.meleeRankPageNum);
 		// the last global value and the last table's last row: every block before them read in step
 		Assert.Equal(31,GGlobal.hanbingQiShiBaoLieJianBuffID);
