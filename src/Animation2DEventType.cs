@@ -11,7 +11,7 @@ public class Animation2DEventType
 	/// <summary>
 	/// 帧标签经过
 	/// </summary>
-	public const int FrameEne=2;
+	public const int FrameEnd=2;
 	/// <summary>
 	/// 播放完毕
 	/// </summary>

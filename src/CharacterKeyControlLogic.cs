@@ -55,7 +55,7 @@ public class CharacterKeyControlLogic:CharacterControlLogic
 	
 	private void onKeyDown(KeyboardEvent evt)
 	{
-		switch(((KeyboardEvent)evt).keyCode)
+		switch(evt.keyCode)
 		{
 			// A and D move, H jumps, and G, T and Y use skill slots 0, 1 and 2.
 			case KeyCode.A:
@@ -94,7 +94,7 @@ public class CharacterKeyControlLogic:CharacterControlLogic
 
 	private void onKeyUp(KeyboardEvent evt)
 	{
-		switch(((KeyboardEvent)evt).keyCode)
+		switch(evt.keyCode)
 		{
 			// Only the movement keys have release commands. The other commands act on press.
 			case KeyCode.A:

@@ -18,7 +18,7 @@ public class CharacterUseData:MUnitUseData
 	
 	public CharacterUseData()
 	{
-		_dataID=703;
+		_dataID=dataID;
 	}
 	
 	/// <summary>

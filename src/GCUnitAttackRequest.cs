@@ -31,9 +31,9 @@ _marks = marks;
 		int[] marksValues=marksT.getValues();
 		for(int marksI=0,marksLen=marksT.length();marksI<marksLen;++marksI)
 		{
-			int marksV=(int)marksValues[marksI];
+			int marksV=marksValues[marksI];
 			
-			int marksU=(int)marksV;
+			int marksU=marksV;
 			marksTo.add(marksU);
 		}
 	}
@@ -45,7 +45,7 @@ _marks = marks;
 		int[] marksValues=_marks.getValues();
 		for(int marksI=0,marksLen=_marks.length();marksI<marksLen;++marksI)
 		{
-			int marksV=(int)marksValues[marksI];
+			int marksV=marksValues[marksI];
 			
 			stream.writeInt(marksV);
 		}

@@ -8,7 +8,7 @@ public class GFightChatTextUI : GameUIBase
     private UIModel_fightChatTextUI _model;
     private const int C_MOVE_SPEED = 180; //每秒移动距离 这儿要根据配置设置
     private const int C_RANGE_MIN_Y = -30;
-    private const int C_PANGE_MAX_Y = 250;
+    private const int C_RANGE_MAX_Y = 250;
 	public GPlayer gme = GGameC.player;
 
 	private string _value;
@@ -70,7 +70,7 @@ public class GFightChatTextUI : GameUIBase
 
     private float caculatePositionY()
     {
-        int colNumber = (C_PANGE_MAX_Y - C_RANGE_MIN_Y) / (int)(_model.txt.text.rectTransform.rect.height + 2); //最多能提供几行
+        int colNumber = (C_RANGE_MAX_Y - C_RANGE_MIN_Y) / (int)(_model.txt.text.rectTransform.rect.height + 2); //最多能提供几行
         if (InUseCol.Count >= colNumber)
         {
 
@@ -79,16 +79,16 @@ public class GFightChatTextUI : GameUIBase
         }
         else
         {
-            int num;
+            int col;
             do
             {
-                num = UnityEngine.Random.Range(0, colNumber);
+                col = UnityEngine.Random.Range(0, colNumber);
             }
-            while (InUseCol.Contains(num));
+            while (InUseCol.Contains(col));
 
-            _col = num;
-            InUseCol.Add(num);
-            return C_RANGE_MIN_Y + (_model.txt.text.preferredHeight * num)  +  UnityEngine.Random.Range(0, _model.txt.text.preferredHeight / 2);
+            _col = col;
+            InUseCol.Add(col);
+            return C_RANGE_MIN_Y + (_model.txt.text.preferredHeight * col)  +  UnityEngine.Random.Range(0, _model.txt.text.preferredHeight / 2);
         }
     }
 

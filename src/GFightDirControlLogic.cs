@@ -32,7 +32,7 @@ public class GFightDirControlLogic:GGameUILogicBase
 	/** 圆点在预制中的X */
 	private float _imgDotPositionXInPrefab=-1f;
 
-	public GFightDirControlLogic():base(7)
+	public GFightDirControlLogic():base(GUILogicType.FightDirControl)
 	{
 
 	}
@@ -53,8 +53,8 @@ public class GFightDirControlLogic:GGameUILogicBase
 		_rightNormalScale=_rightTrans.localScale;
 		_rightClickScale=new Vector3(_rightNormalScale.x*1.1f,_rightNormalScale.y*1.1f,_rightNormalScale.z);
 
-		_leftTouchIds=new bool[3];
-		_rightTouchIds=new bool[3];
+		_leftTouchIds=new bool[GFightUI.MaxPointerId];
+		_rightTouchIds=new bool[GFightUI.MaxPointerId];
 
 		_imgDotPositionXInPrefab=_model.imgDot.gameObject.transform.localPosition.x;
 	}
@@ -75,7 +75,7 @@ public class GFightDirControlLogic:GGameUILogicBase
 	{
 		int absId=Math.Abs(eventData.pointerId);
 
-		if(absId>=3)
+		if(absId>=GFightUI.MaxPointerId)
 		{
 			return;
 		}
@@ -125,7 +125,7 @@ public class GFightDirControlLogic:GGameUILogicBase
 	{
 		int absId=Math.Abs(eventData.pointerId);
 
-		if(absId>=3)
+		if(absId>=GFightUI.MaxPointerId)
 		{
 			return;
 		}
@@ -186,13 +186,13 @@ public class GFightDirControlLogic:GGameUILogicBase
 		{
 			_leftTrans.localScale=_leftClickScale;
 			_model.leftImg.setActive(true);
-			GGameC.player.dispatchSimpleEvent(1003,1);
+			GGameC.player.dispatchSimpleEvent(GGameEventType.FightCommand,UnitControlType.moveLeft);
 		}
 		else
 		{
 			_model.leftImg.setActive(false);
 			_leftTrans.localScale=_leftNormalScale;
-			GGameC.player.dispatchSimpleEvent(1003,3);
+			GGameC.player.dispatchSimpleEvent(GGameEventType.FightCommand,UnitControlType.moveLeftStop);
 		}
 	}
 
@@ -210,13 +210,13 @@ public class GFightDirControlLogic:GGameUILogicBase
 		{
 			_model.rightImg.setActive(true);
 			_rightTrans.localScale=_rightClickScale;
-			GGameC.player.dispatchSimpleEvent(1003,2);
+			GGameC.player.dispatchSimpleEvent(GGameEventType.FightCommand,UnitControlType.moveRight);
 		}
 		else
 		{
 			_model.rightImg.setActive(false);
 			_rightTrans.localScale=_rightNormalScale;
-			GGameC.player.dispatchSimpleEvent(1003,4);
+			GGameC.player.dispatchSimpleEvent(GGameEventType.FightCommand,UnitControlType.moveRightStop);
 		}
 	}
 }

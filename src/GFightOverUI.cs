@@ -13,7 +13,7 @@ public class GFightOverUI:GameUIBase
 
 	public GPlayer gme = GGameC.player;
 
-	public GFightOverUI():base(7)
+	public GFightOverUI():base(GUIInstanceType.FightOver)
 	{
 		
 	}
@@ -31,11 +31,11 @@ public class GFightOverUI:GameUIBase
 	{
 		base.init();		
 		
-		_model.gridKill.attr.setString(TextConfig.getValue(1003));
-		_model.gridDead.attr.setString(TextConfig.getValue(1004));
-		_model.gridDamage.attr.setString(TextConfig.getValue(1005));
-		_model.gridSurviveTime.attr.setString(TextConfig.getValue(1006));
-		_model.rankTxt.setString(TextConfig.getValue(1008));
+		_model.gridKill.attr.setString(TextConfig.getValue(GTextEnum.Kill));
+		_model.gridDead.attr.setString(TextConfig.getValue(GTextEnum.Dead));
+		_model.gridDamage.attr.setString(TextConfig.getValue(GTextEnum.Damage));
+		_model.gridSurviveTime.attr.setString(TextConfig.getValue(GTextEnum.SurviveTime));
+		_model.rankTxt.setString(TextConfig.getValue(GTextEnum.RankNum));
 
 		_startExpEffectX = _model.expEffect.transform.localPosition.x;
 		_expBarLength = _model.expBar.transform.rect.width;
@@ -65,8 +65,8 @@ public class GFightOverUI:GameUIBase
 		_model.gridSurviveTime.num.setString(TimeUtils.getTimeStringBySecond(totalTime- pMeleeCD.deadNum * GGlobal.meleeReviveTime ,true));
 		_model.rankNum.setString(pMeleeCD.rank.ToString());
 
-		_model.levelTxt.setString(me.role.level + TextConfig.getValue(1009));
-		_model.scoreTxt.setString(TextConfig.getValue(1007) + GMeleeScoreConfig.getG(pMeleeCD.rank).score);
+		_model.levelTxt.setString(me.role.level + TextConfig.getValue(GTextEnum.Lv));
+		_model.scoreTxt.setString(TextConfig.getValue(GTextEnum.GetScore) + GMeleeScoreConfig.getG(pMeleeCD.rank).score);
 		
 		setExpProgress((float)me.role.getPartData().exp / RoleLevelConfig.get(me.role.level).expMax);
 

@@ -33,7 +33,7 @@ public class GFightSkillControlLogic: GGameUILogicBase
 
 	private bool _isdetonateBomb;
 
-	public GFightSkillControlLogic():base(8)
+	public GFightSkillControlLogic():base(GUILogicType.FightSkillControl)
 	{
 
 	}
@@ -53,25 +53,25 @@ public class GFightSkillControlLogic: GGameUILogicBase
 		_buttonTrans[3] = (RectTransform)_model.skill2.gameObject.transform;
 		_buttonTrans[1] = (RectTransform)_model.jump.gameObject.transform;
 
-		_skillButtons = new UIElement_skillButton[2];
+		_skillButtons = new UIElement_skillButton[_SKILL_NUM];
 		_skillButtons[0] = _model.skill1;
 		_skillButtons[1] = _model.skill2;
-		_cdTweenIndexes = new int[2];
-		_specialCDTweenIndexes = new int[2];
+		_cdTweenIndexes = new int[_SKILL_NUM];
+		_specialCDTweenIndexes = new int[_SKILL_NUM];
 
-		_skillConfigs=new SkillConfig[2];
-		_skillLevelConfigs=new SkillLevelConfig[2];
+		_skillConfigs=new SkillConfig[_SKILL_NUM];
+		_skillLevelConfigs=new SkillLevelConfig[_SKILL_NUM];
 
-		_pointers=new Vector2[3];
-		_pointersIsOpen=new bool[3];
+		_pointers=new Vector2[GFightUI.MaxPointerId];
+		_pointersIsOpen=new bool[GFightUI.MaxPointerId];
 
-		registPlayerEventListener(11,refreshCDData);
-		registPlayerEventListener(10,unitAttributeChange);
-		registPlayerEventListener(1027,onUseSkill);
-		registPlayerEventListener(1028, checkBomb);
-		registPlayerEventListener(1024, cdStart);
-		registPlayerEventListener(1025, cdEnd);
-		registPlayerEventListener(12, refreshBuffData);
+		registPlayerEventListener(GameEventType.RefreshCD,refreshCDData);
+		registPlayerEventListener(GameEventType.RefreshAttribute,unitAttributeChange);
+		registPlayerEventListener(GGameEventType.UseSkill,onUseSkill);
+		registPlayerEventListener(GGameEventType.UnitDead, checkBomb);
+		registPlayerEventListener(GGameEventType.SpecialCDGroupStart, cdStart);
+		registPlayerEventListener(GGameEventType.SpecialCDGroupEnd, cdEnd);
+		registPlayerEventListener(GameEventType.RefreshBuff, refreshBuffData);
 	}
 	
 	protected override void onEnter()
@@ -183,7 +183,7 @@ public class GFightSkillControlLogic: GGameUILogicBase
 	{
 		int absId=Math.Abs(eventData.pointerId);
 		
-		if(absId>=3)
+		if(absId>=GFightUI.MaxPointerId)
 		{
 			return;
 		}
@@ -199,7 +199,7 @@ public class GFightSkillControlLogic: GGameUILogicBase
 	{
 		int absId=Math.Abs(eventData.pointerId);
 		
-		if(absId>=3)
+		if(absId>=GFightUI.MaxPointerId)
 		{
 			return;
 		}
@@ -254,22 +254,22 @@ public class GFightSkillControlLogic: GGameUILogicBase
 		{
 			case 0:
 			{
-				GGameC.player.dispatchSimpleEvent(1003,10);
+				GGameC.player.dispatchSimpleEvent(GGameEventType.FightCommand,UnitControlType.skill0);
 			}
 				break;
 			case 1:
 			{
-				GGameC.player.dispatchSimpleEvent(1003,5);
+				GGameC.player.dispatchSimpleEvent(GGameEventType.FightCommand,UnitControlType.jump);
 			}
 				break;
 			case 2:
 			{
-				GGameC.player.dispatchSimpleEvent(1003,11);
+				GGameC.player.dispatchSimpleEvent(GGameEventType.FightCommand,UnitControlType.skill1);
 			}
 				break;
 			case 3:
 			{
-				GGameC.player.dispatchSimpleEvent(1003,12);
+				GGameC.player.dispatchSimpleEvent(GGameEventType.FightCommand,UnitControlType.skill2);
 			}
 				break;
 		}
@@ -288,16 +288,16 @@ public class GFightSkillControlLogic: GGameUILogicBase
 					_cdTweenIndexes[i] = -1;
 				}
 
-				CDData skill = getSkillCDData(_skillConfigs[i].id);
-				if (skill == null)
+				CDData cdData = getSkillCDData(_skillConfigs[i].id);
+				if (cdData == null)
 				{
 					refreshSkillCD(i, 0);
 				}
 				else
 				{
-					int leftTime = skill.getLastTime();
+					int leftTime = cdData.getLastTime();
 					int index = i;
-					_cdTweenIndexes[i] = Tween.normal.create((float)leftTime / skill.timeMax, 0, leftTime, (float progress) =>
+					_cdTweenIndexes[i] = Tween.normal.create((float)leftTime / cdData.timeMax, 0, leftTime, (float progress) =>
 					{
 						refreshSkillCD(index, progress);
 					});
@@ -501,7 +501,7 @@ public class GFightSkillControlLogic: GGameUILogicBase
 		}
 
 		int skillId = data[0];
-		int randNum = data[1];
+		int level = data[1];
 
 		if (skillId == GGlobal.bombSkillID)
 		{

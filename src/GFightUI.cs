@@ -88,10 +88,10 @@ public class GFightUI:GameUIBase
 		if(_scene.getType()==GSceneType.Melee || _scene.getType()==GSceneType.MeleeClient || _scene.getType()==GSceneType.MeleeSingle)
 		{
 			_model.rankView.gameObject.SetActive(true);
-			int num=((IGSceneMeleePlayLogic)GGameC.scene.getScene().play).getCountArr().Length;
+			int countNum=((IGSceneMeleePlayLogic)GGameC.scene.getScene().play).getCountArr().Length;
 			for(int i=0;i<10;i++)
 			{
-				if(i>=num)
+				if(i>=countNum)
 				{
 					_model.rankView.getChild<UIElement_fightRankGrid>("rank_"+i).gameObject.SetActive(false);
 				}

@@ -72,14 +72,14 @@ public class GKillMessageTipUI : GameUIBase
 		}
 		GCharacterIdentityData killerData=killerUnit.getUnitData().identity as GCharacterIdentityData ;
 		GCharacterIdentityData deadData=deadUnit.getUnitData().identity as GCharacterIdentityData ;
-		string format=GTextConfig.getG(1080).value;
+		string format=GTextConfig.getG(GTextEnum.OtherKillOther).value;
 		if(killerUnit.isHero)
 		{
-			format=GTextConfig.getG(1078).value;
+			format=GTextConfig.getG(GTextEnum.IKillOther).value;
 		}
 		else if(deadUnit.isHero)
 		{
-			format=GTextConfig.getG(1079).value;
+			format=GTextConfig.getG(GTextEnum.OtherKillI).value;
 		}
 		_model.objMessageTip.txtMessage.setString(string.Format(format,killerData.roleShowData.name,deadData.roleShowData.name));
 	}
@@ -136,8 +136,7 @@ public class GKillMessageTipUI : GameUIBase
 			i=hideIndex;
 		}
 		S_AlreadyShowTip[i]=this;
-		Vector3 result=_positionInPrefab+new Vector3(0,(1-i)*35);
-		return result;
+		return _positionInPrefab+new Vector3(0,(1-i)*35);
 	}
 
 	protected override void onEnter()

@@ -48,7 +48,7 @@ public class GPuppetIdentityLogic:PuppetIdentityLogic
 			//出生即跑
 			case 1:
 				{
-					((GUnitPosLogic)(_unit.pos)).moveIntent=GGameUtils.isLeft(_unit.pos.getDir())?-1:1;
+					((GUnitPosLogic)(_unit.pos)).moveIntent=GGameUtils.isLeft(_unit.pos.getDir())?UnitMoveIntentType.Left:UnitMoveIntentType.Right;
 				}
 				break;
 		}

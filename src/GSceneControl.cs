@@ -22,23 +22,23 @@ public class GSceneControl:SceneControl
 	}
 
 	/// <summary>
-	/// Function ids other than 3 and 1 are ignored.
+	/// Function ids other than Solo and Melee are ignored.
 	/// </summary>
 	public override void onMatchSuccess(int funcID,int index,PlayerMatchData[] matcheDatas)
 	{
 		switch(funcID)
 		{
-			case 3:
+			case GFunctionType.Solo:
 			{
 				MatchSuccessData data=new MatchSuccessData();
 				data.funcID=funcID;
 				data.index=index;
 				data.matcheDatas=matcheDatas;
 
-				GGameC.player.dispatchSimpleEvent(1026,data);
+				GGameC.player.dispatchSimpleEvent(GGameEventType.MatchSuccess,data);
 			}
 				break;
-			case 1:
+			case GFunctionType.Melee:
 			{
 				//直接确认
 				TimeDriver.instance.setTimeOut(()=>
@@ -58,7 +58,7 @@ public class GSceneControl:SceneControl
 		{
 			switch(funcID)
 			{
-				case 1:
+				case GFunctionType.Melee:
 				{
 					// The list must hold at least one scene id for this random pick; the two -1
 					// arguments are passed to applyEnterScene unchanged.

@@ -28,22 +28,22 @@ public class GSceneFightLogic:SceneFightLogic
 	
 	protected override float toCalculateBaseDamage(int[] damages,int attackValue,int defenceValue)
 	{
-		float num=attackValue-defenceValue;
+		float damage=attackValue-defenceValue;
 		//不低于
 		int atkMin=(int)(attackValue*GGlobal.damageValueMinPercent/1000F);
 		
-		if(num<atkMin)
-			num=atkMin;
+		if(damage<atkMin)
+			damage=atkMin;
 		
-		// Example: attack 200, defence 180 and min percent 100 give a floor of 20, so num is 20.
+		// Example: attack 200, defence 180 and min percent 100 give a floor of 20, so damage is 20.
 		// With damages[2]=1500 and damages[3]=5 this gives 20*1.5+5=35. damages needs at least
 		// three entries; the fourth is optional.
-		num=num*damages[2]/1000F+(damages.Length>3 ? damages[3] : 0);
+		damage=damage*damages[2]/1000F+(damages.Length>3 ? damages[3] : 0);
 		
 		//1
-		if(num<1f)
-			num=1f;
+		if(damage<1f)
+			damage=1f;
 		
-		return num;
+		return damage;
 	}
 }

@@ -120,8 +120,8 @@ public class GSceneMeleePlayLogic:BattleScenePlayLogic,IGSceneMeleePlayLogic
 		
 		foreach(MeleeCountData v in values)
 		{
-			GCharacterIdentityData data1=getSignedPlayer(v.playerID).identity as GCharacterIdentityData;
-			v.roleShowData=(GRoleShowData)data1.roleShowData;
+			GCharacterIdentityData identity=getSignedPlayer(v.playerID).identity as GCharacterIdentityData;
+			v.roleShowData=(GRoleShowData)identity.roleShowData;
 		}
 		
 		Array.Sort(_countArr=values,_comparer);

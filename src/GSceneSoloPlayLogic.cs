@@ -1,5 +1,5 @@
 /*
- * Play logic that GScene picks for ContrastSolo scenes. It adds nothing to BattleScenePlayLogic,
+ * Play logic that GScene picks for Solo scenes. It adds nothing to BattleScenePlayLogic,
  * so solo play runs entirely on the base battle flow and its states.
  */
 using ShineEngine;

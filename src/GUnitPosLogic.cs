@@ -80,7 +80,7 @@ public class GUnitPosLogic:UnitPosLogic
 		
 		if(_showLogic.rigidbody2D)
 		{
-			_showLogic.footClollider.enabled=false;
+			_showLogic.footCollider.enabled=false;
 			_showLogic.rigidbody2D.AddForce(new Vector2(0,GGlobal.jumpForce));
 			_showLogic.rigidbody2D.velocity=Vector2.zero;
 		}
@@ -181,7 +181,7 @@ public class GUnitPosLogic:UnitPosLogic
 		{
 			case UnitGroundState.Ground:
 			{
-				if(r.velocity.y < -GGlobal.jumpSpeedMin && !isClolliderGround())
+				if(r.velocity.y < -GGlobal.jumpSpeedMin && !isColliderGround())
 				{
 					_groundState=UnitGroundState.Jump;
 					_isBlowDown=true;
@@ -227,7 +227,7 @@ public class GUnitPosLogic:UnitPosLogic
 				{
 					if(r.velocity.y<0)
 					{
-						_showLogic.footClollider.enabled=true;
+						_showLogic.footCollider.enabled=true;
 
 						_isBlowDown=true;
 					}
@@ -245,7 +245,7 @@ public class GUnitPosLogic:UnitPosLogic
 			{
 				if(r.velocity.y<0)
 				{
-					_showLogic.footClollider.enabled=true;
+					_showLogic.footCollider.enabled=true;
 				}
 			}
 			break;
@@ -288,7 +288,7 @@ public class GUnitPosLogic:UnitPosLogic
 	/// <summary>
 	/// collider判定在地面(针对j跳的判定)
 	/// </summary>
-	protected bool isClolliderGround()
+	protected bool isColliderGround()
 	{
 		if(_showLogic.transform==null)
 		{
@@ -360,9 +360,9 @@ public class GUnitPosLogic:UnitPosLogic
 	private void hitBackEx(float[] args)
 	{
 		Unit atkUnit = _scene.getFightUnit(_specialMoveArgs[0]);
-		int elementID = (int)_scene.fight.calculateSkillVar((int)args[0],atkUnit,_unit) / 1000;
-		int atkerElement = _unit.fight.getSkillVarValue((int)args[1]);
-		float[] realHitBackArgs = new float[]{elementID,atkerElement};
+		int hitBackDistance = (int)_scene.fight.calculateSkillVar((int)args[0],atkUnit,_unit) / 1000;
+		int hitBackTime = _unit.fight.getSkillVarValue((int)args[1]);
+		float[] realHitBackArgs = new float[]{hitBackDistance,hitBackTime};
 		hitBack(realHitBackArgs);
 	}
 }

@@ -11,7 +11,7 @@ public class GUnitShowLogic:UnitShowLogic2DBase
 	/// <summary>
 	/// 脚部碰撞区
 	/// </summary>
-	public Collider2D footClollider;
+	public Collider2D footCollider;
 	/** meshRender */
 	public MeshRenderer meshRender;
     protected SSkeletonAnimation _skeleton=new SSkeletonAnimation();
@@ -25,7 +25,7 @@ public class GUnitShowLogic:UnitShowLogic2DBase
 	{
         _skeleton.dispose();
 		rigidbody2D = null;
-		footClollider = null;
+		footCollider = null;
 	}
 
 	protected override void onModelLoadOver(int modelID)
@@ -45,7 +45,7 @@ public class GUnitShowLogic:UnitShowLogic2DBase
 		_transform=newT;
 
 		rigidbody2D=obj.GetComponent<Rigidbody2D>();
-		footClollider=obj.GetComponent<Collider2D>();
+		footCollider=obj.GetComponent<Collider2D>();
 		//特效要并排才可以显示
 		meshRender=obj.GetComponent<MeshRenderer>();
 		if(_unit.isHero)

@@ -36,7 +36,7 @@ public class MUnitUseData:BaseData
 	
 	public MUnitUseData()
 	{
-		_dataID=711;
+		_dataID=dataID;
 	}
 	
 	public override string getDataClassName()

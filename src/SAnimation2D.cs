@@ -190,7 +190,7 @@ public class SAnimation2D:SEventBaseDispatcher<SAnimation2DEvent>
             refreshShow();
         }
         
-        dispatchAnimationEvent(4, 0);
+        dispatchAnimationEvent(Animation2DEventType.ShowOver, 0);
     }
 
     protected void onFrame(int interval)
@@ -237,18 +237,18 @@ public class SAnimation2D:SEventBaseDispatcher<SAnimation2DEvent>
 
     protected virtual void onFrameEnter(int frame)
     {
-        dispatchAnimationEvent(1, frame);
+        dispatchAnimationEvent(Animation2DEventType.FrameEnter, frame);
     }
 
     protected virtual void onFrameEnd(int frame)
     {
-        dispatchAnimationEvent(2, frame);
+        dispatchAnimationEvent(Animation2DEventType.FrameEnd, frame);
     }
 
     /** 播放完成 */
     protected virtual void onComplete()
     {
-        dispatchAnimationEvent(3, 0);
+        dispatchAnimationEvent(Animation2DEventType.Complete, 0);
     }
 
     protected virtual void refreshShow()

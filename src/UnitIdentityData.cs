@@ -187,33 +187,33 @@ public class UnitIdentityData:BaseData
 		// gets 6, while a plain UnitIdentityData keeps 229, matches no case and gets -1.
 		switch(_dataID)
 		{
-			case 218:
+			case CharacterIdentityData.dataID:
 			{
-				return 1;
+				return UnitType.Character;
 			}
 			case 219:
 			{
-				return 2;
+				return UnitType.Monster;
 			}
 			case 220:
 			{
-				return 3;
+				return UnitType.Npc;
 			}
-			case 221:
+			case PuppetIdentityData.dataID:
 			{
-				return 4;
+				return UnitType.Puppet;
 			}
 			case 222:
 			{
-				return 5;
+				return UnitType.Pet;
 			}
 			case VehicleIdentityData.dataID:
 			{
-				return 6;
+				return UnitType.Vehicle;
 			}
 			case 223:
 			{
-				return 7;
+				return UnitType.Spell;
 			}
 		}
 		

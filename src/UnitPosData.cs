@@ -62,8 +62,6 @@ public class UnitPosData:BaseData
 				moveList=new SList<PosData>();
 			}
 			
-			SList<PosData> t_moveList=this.moveList;
-			
 			// Counts down only to run len times; elements are still appended in stream order, so
 			// the first written point lands at index 0 again.
 			for(int i=len - 1;i >= 0;--i)
@@ -79,7 +77,7 @@ public class UnitPosData:BaseData
 				{
 					v=null;
 				}
-				t_moveList.add(v);
+				moveList.add(v);
 			}
 		}
 		else
@@ -155,35 +153,32 @@ public class UnitPosData:BaseData
 		
 		if(mData.moveList!=null)
 		{
-			SList<PosData> tFindMoveListResult;
 			// Reuses this record's list when one exists, clearing it first so no old points
 			// remain.
-			if((tFindMoveListResult=moveList)!=null)
+			if(moveList!=null)
 			{
-				tFindMoveListResult.clear();
-				tFindMoveListResult.ensureCapacity(mData.moveList.size());
+				moveList.clear();
+				moveList.ensureCapacity(mData.moveList.size());
 			}
 			else
 			{
-				tFindMoveListResult=moveList=new SList<PosData>();
+				moveList=new SList<PosData>();
 			}
-			
-			SList<PosData> t_moveList=tFindMoveListResult;
 			
 			foreach(PosData v in mData.moveList)
 			{
-				PosData v1;
+				PosData pointCopy;
 				
 				if(v!=null)
 				{
-					v1=new PosData();
-					v1.copy(v);
+					pointCopy=new PosData();
+					pointCopy.copy(v);
 				}
 				else
 				{
-					v1=null;
+					pointCopy=null;
 				}
-				t_moveList.add(v1);
+				moveList.add(pointCopy);
 			}
 		}
 		else
@@ -228,28 +223,25 @@ public class UnitPosData:BaseData
 			if(moveList.size()!=mData.moveList.size())
 				return false;
 			
-			SList<PosData> v1=this.moveList;
-			SList<PosData> v2=mData.moveList;
+			PosData point;
+			PosData otherPoint;
 			
-			PosData v3;
-			PosData v4;
-			
-			for(int i=0,len=v1.size();i<len;++i)
+			for(int i=0,len=moveList.size();i<len;++i)
 			{
-				v3=v1.get(i);
-				v4=v2.get(i);
+				point=moveList.get(i);
+				otherPoint=mData.moveList.get(i);
 				
-				if(v4!=null)
+				if(otherPoint!=null)
 				{
-					if(v3==null)
+					if(point==null)
 						return false;
 					
-					if(!v3.dataEquals(v4))
+					if(!point.dataEquals(otherPoint))
 						return false;
 				}
 				else
 				{
-					if(v3!=null)
+					if(point!=null)
 						return false;
 				}
 			}

@@ -43,11 +43,11 @@ public class UnitSimpleAILogic: UnitLogicBase
 
 		_statusTime=TimePassData.create(0);
 
-		_skills=new int[3];
+		_skills=new int[_SKILL_NUM];
 
 		DIntData[] arr=FightUnitLevelConfig.get(_gUnit.getUnitData().identity.getFightUnitID(),_gUnit.getUnitData().identity.level).skills;
 
-		for(int i=0;i<3;++i)
+		for(int i=0;i<_SKILL_NUM;++i)
 		{
 			_skills[i]= arr[i].key;
 		}

@@ -17,7 +17,7 @@ namespace src.game.view.ui.fight
 		/** 更新小地图FrameID */	
 		private int _miniMapFrameID=-1;
 
-		public GFightMiniMapLogic():base(10)
+		public GFightMiniMapLogic():base(GUILogicType.FightMiniMap)
 		{
 
 		}
@@ -83,7 +83,7 @@ namespace src.game.view.ui.fight
 			{
 				type = unit.getUnitData().identity.type;
 
-				if (type != 1)
+				if (type != UnitType.Character)
 				{
 					continue;
 				}
