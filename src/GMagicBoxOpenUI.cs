@@ -49,7 +49,7 @@ public class GMagicBoxOpenUI : GameUIBase
         show();
     }
 
-    private void onWeaponAttactComplate(Spine.TrackEntry trackEntry)
+    private void onBoxAnimationComplete(Spine.TrackEntry trackEntry)
     {
         switch (trackEntry.Animation.name)
         {
@@ -117,7 +117,7 @@ public class GMagicBoxOpenUI : GameUIBase
         _model.btnSure.gameObject.SetActive(false);
 
         _model.box.skeleton.AnimationState.SetAnimation(0, "xiang2", false);
-        _model.box.skeleton.AnimationState.Complete += onWeaponAttactComplate;
+        _model.box.skeleton.AnimationState.Complete += onBoxAnimationComplete;
 
         //reflush
         hideReward();
@@ -127,7 +127,7 @@ public class GMagicBoxOpenUI : GameUIBase
     {
         base.onExit();
 
-        _model.box.skeleton.AnimationState.Complete -= onWeaponAttactComplate;
+        _model.box.skeleton.AnimationState.Complete -= onBoxAnimationComplete;
     }
 
     protected override void onResize()

@@ -110,13 +110,13 @@ public class GMainCharacterListLogic : GGameUILogicBase
 
         var frontIndex = 0;
 
-        var characterBookIds = GCharacterBookConfig.getGDic();
+        var characterBooks = GCharacterBookConfig.getGDic();
         
-        for (int j = 0; j < characterBookIds.Length; j++)
+        for (int j = 0; j < characterBooks.Length; j++)
         {
             for (int k = frontIndex; k < _datas.Length; k++)
             {
-                if (_datas[k].id == characterBookIds[j].characterId)
+                if (_datas[k].id == characterBooks[j].characterId)
                 {
                     var tempData = _datas[k];
                     _datas[k] = _datas[frontIndex];

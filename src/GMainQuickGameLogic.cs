@@ -169,9 +169,9 @@ public class GMainQuickGameLogic : GGameUILogicBase
     {
         _costTime += delta;
 
-        int m = _costTime / 1000;
+        int seconds = _costTime / 1000;
 
-        var t = string.Format("{0:D2}:{1:D2}", m / 60, m % 60);
+        var t = string.Format("{0:D2}:{1:D2}", seconds / 60, seconds % 60);
 
         _model.xunzhaoContent.txtActual.setString(TextConfig.getValue(GTextEnum.ActualTime) + t);
     }

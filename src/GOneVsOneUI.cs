@@ -163,12 +163,12 @@ public class GOneVsOneUI:GameUIBase
 
 		int characterID=-1;
 
-		foreach (PlayerMatchData modeData in datas)
+		foreach (PlayerMatchData matchData in datas)
 		{
-			if(modeData.playerID==GGameC.player.grole.playerID)
+			if(matchData.playerID==GGameC.player.grole.playerID)
 				continue;	//忽略自己
 
-			UnitIdentityData identityData=modeData.infoData.identity;
+			UnitIdentityData identityData=matchData.infoData.identity;
 
 			if(!(identityData is CharacterIdentityData))
 				continue;

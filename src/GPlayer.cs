@@ -68,8 +68,7 @@ public class GPlayer:Player
 	/** 创建listData */
 	public override PlayerListData createListData()
 	{
-		GPlayerListData data=new GPlayerListData();
-		return data;
+		return new GPlayerListData();
 	}
 	
 	/** 读取数据 */

@@ -75,7 +75,7 @@ public class GPlayerInfoUI:GameUIBase
 
 		refreshScore();
 
-		_model.rightGroup.lblTitle.setString(TextConfig.getValue(1034));
+		_model.rightGroup.lblTitle.setString(TextConfig.getValue(GTextEnum.PlayerInfoHistory));
 
 		refreshHistory();
 
@@ -120,10 +120,10 @@ public class GPlayerInfoUI:GameUIBase
 	{
 		MeleePartData data = gme.melee.getGPartData();
 
-		_model.rightGroup.gameTimesGroup.lblText.setString(string.Format(TextConfig.getValue(1035), data.battleCount));
-		_model.rightGroup.totalKillGroup.lblText.setString(string.Format(TextConfig.getValue(1036), data.killCount));
-		_model.rightGroup.totalDeathGroup.lblText.setString(string.Format(TextConfig.getValue(1037), data.deadCount));
-		_model.rightGroup.heigestScore.lblText.setString(string.Format(TextConfig.getValue(1038), data.highestScore));
+		_model.rightGroup.gameTimesGroup.lblText.setString(string.Format(TextConfig.getValue(GTextEnum.PlayerInfoGameTimes), data.battleCount));
+		_model.rightGroup.totalKillGroup.lblText.setString(string.Format(TextConfig.getValue(GTextEnum.PlayerInfoTotalKill), data.killCount));
+		_model.rightGroup.totalDeathGroup.lblText.setString(string.Format(TextConfig.getValue(GTextEnum.PlayerInfoTotalDeath), data.deadCount));
+		_model.rightGroup.heigestScore.lblText.setString(string.Format(TextConfig.getValue(GTextEnum.PlayerInfoHeigestScore), data.highestScore));
 
 		int level = data.highestLevel;
         if (level < 1)
@@ -132,9 +132,9 @@ public class GPlayerInfoUI:GameUIBase
         }
 
         var scoreConfig = GMeleeScoreLevelConfig.getG(level);
-		_model.rightGroup.heigestSegment.lblText.setString(TextConfig.getValue(1039) + scoreConfig.name);
+		_model.rightGroup.heigestSegment.lblText.setString(TextConfig.getValue(GTextEnum.PlayerInfoHeigestSegment) + scoreConfig.name);
 
-		_model.rightGroup.totalTalent.lblText.setString(string.Format(TextConfig.getValue(1040), data.totalSp));
+		_model.rightGroup.totalTalent.lblText.setString(string.Format(TextConfig.getValue(GTextEnum.PlayerInfoTotalTalent), data.totalSp));
 	}
 
 	protected override void onExit()

@@ -8,7 +8,7 @@ public class GPlayerListDataMaker:DataMaker
 {
 	public GPlayerListDataMaker()
 	{
-		offSet=11009;
+		offSet=GPlayerListDataType.off;
 		list=new Func<BaseData>[]
 		{
 			createGPlayerListData

@@ -8,7 +8,7 @@ public class GPlayerPartDataMaker:DataMaker
 {
 	public GPlayerPartDataMaker()
 	{
-		offSet=10808;
+		offSet=GPlayerPartDataType.off;
 		list=new Func<BaseData>[]
 		{
 			createGCharacterPartData,createGRolePartData,createGScenePartData,createMeleePartData,createSoloPartData,createLotteryPartData

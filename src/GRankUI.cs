@@ -171,9 +171,9 @@ public class GRankUI:GameUIBase
 	/** 当前页面显示器 */
 	private PlayerPageShowTool getNowPageShowTool()
 	{
-		int forceSelect=_rankType==2 ? 1 : 2;
+		int funcID=_rankType==2 ? GFunctionType.Melee : GFunctionType.MeleeLastSeasonRank;
 		
-		return me.func.getPageShowTool(forceSelect);
+		return me.func.getPageShowTool(funcID);
 	}
 	
 	/** 页数请求 */
@@ -227,14 +227,14 @@ public class GRankUI:GameUIBase
 	
 	private void onRefreshRank(SEvent evt)
 	{
-		int page=((int[])evt.data)[0];
+		int funcID=((int[])evt.data)[0];
 		
-		if(page==1)
+		if(funcID==GFunctionType.Melee)
 		{
 			if(_rankType!=2)
 				return;
 		}
-		else if(page==2)
+		else if(funcID==GFunctionType.MeleeLastSeasonRank)
 		{
 			if(_rankType!=1)
 				return;

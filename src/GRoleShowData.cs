@@ -133,17 +133,17 @@ public class GRoleShowData:RoleShowData
 		
 		switch(type)
 		{
-			case 101:
+			case GRoleShowDataPartType.Portrait:
 			{
 				this.portrait=arg0;
 			}
 			break;
-			case 102:
+			case GRoleShowDataPartType.MeleeLevel:
 			{
 				this.meleeLevel=arg0;
 			}
 			break;
-			case 103:
+			case GRoleShowDataPartType.MeleeTitle:
 			{
 				this.meleeTitle=arg0;
 			}

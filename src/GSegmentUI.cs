@@ -24,9 +24,9 @@ public class GSegmentUI:GameUIBase
 		base.init();
 
 		_model.grayBg.getPointer().onClick = onClickBg;
-		_model.lblTitle.setString(TextConfig.getValue(1066));
+		_model.lblTitle.setString(TextConfig.getValue(GTextEnum.SegmentTitle));
 
-		_model.lblDescription.setString(TextConfig.getValue(1064));
+		_model.lblDescription.setString(TextConfig.getValue(GTextEnum.SegmentDescription));
 
 		for(var i = 0; i < 6; i++)
 		{
@@ -38,14 +38,14 @@ public class GSegmentUI:GameUIBase
 				{
 					var configNext = GMeleeScoreLevelConfig.getG(i * 3 + j + 1);
 					scoreStr += configNext.name + "：";
-					scoreStr += string.Format(TextConfig.getValue(1063), configNext.needScore);
+					scoreStr += string.Format(TextConfig.getValue(GTextEnum.SegmentScoreDown), configNext.needScore);
 				}
 				else
 				{
 					var config = GMeleeScoreLevelConfig.getG(i * 3 + j);
 					var configNext = GMeleeScoreLevelConfig.getG(i * 3 + j + 1);
 					scoreStr += configNext.name + "：";
-					scoreStr += string.Format(TextConfig.getValue(1062), config.needScore);
+					scoreStr += string.Format(TextConfig.getValue(GTextEnum.SegmentScore), config.needScore);
 				}
 
 				scoreStr += "\n";
@@ -53,7 +53,7 @@ public class GSegmentUI:GameUIBase
 
 			lblScore.setString(scoreStr);
 		}
-		_model.lblScoreTop.setString(TextConfig.getValue(1065));
+		_model.lblScoreTop.setString(TextConfig.getValue(GTextEnum.SegmentScoreTop));
 	}
 
 	private void onClickBg()

@@ -110,7 +110,7 @@ public class GShopUI:GameUIBase
 	{
         base.onEnter();
         
-        GGameUI.topBar.showTopBar(TextConfig.getValue(1002), this, GGameUI.main, true, true, false, true);
+        GGameUI.topBar.showTopBar(TextConfig.getValue(GTextEnum.Character), this, GGameUI.main, true, true, false, true);
 
         if(_currentSelectTabType == -1)
         {

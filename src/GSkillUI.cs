@@ -91,8 +91,8 @@ public class GSkillUI : GameUIBase
             return;
         }
 
-        var isGotTemp = gme.gcharacter.getGPartData().characters.contains(_characterId);
-        if (!isGotTemp)
+        var isGot = gme.gcharacter.getGPartData().characters.contains(_characterId);
+        if (!isGot)
         {
             return;
         }
@@ -101,20 +101,20 @@ public class GSkillUI : GameUIBase
         var curLevel = gme.gcharacter.getGPartData().characters[_characterId].talents[talentConfig.id] + 1 + _tempUpgradeLevel;
         if (curLevel > talentConfig.levelMax)
         {
-            GGameUI.getTip().showWithString(TextConfig.getValue(1071));
+            GGameUI.getTip().showWithString(TextConfig.getValue(GTextEnum.SkillAlreadyMax));
             return;
         }
         
-        var cost = GTalentLevelConfig.getG(talentConfig.id, curLevel);
+        var levelConfig = GTalentLevelConfig.getG(talentConfig.id, curLevel);
 
         var spNum = gme.role.getPartData().currencies[GCurrencyType.SkillPoint];
-        if (spNum - (_tempCostSp + cost.cost) < 0)
+        if (spNum - (_tempCostSp + levelConfig.cost) < 0)
         {
-            GGameUI.getTip().showWithString(TextConfig.getValue(1068));
+            GGameUI.getTip().showWithString(TextConfig.getValue(GTextEnum.SkillPointNotEnough));
             return;
         }
 
-        _tempCostSp += cost.cost;
+        _tempCostSp += levelConfig.cost;
         _tempUpgradeLevel++;
 
         if (_tempUpgradeLevel > 0)
@@ -136,15 +136,15 @@ public class GSkillUI : GameUIBase
 
         if (_tempUpgradeLevel == 0)
         {
-            GGameUI.getTip().showWithString(TextConfig.getValue(1069));
+            GGameUI.getTip().showWithString(TextConfig.getValue(GTextEnum.CanNotDelTalentLevel));
             return;
         }
 
         var talentConfig = _gridConfigMap[_currentOpenGrid];
         var curLevel = gme.gcharacter.getGPartData().characters[_characterId].talents[talentConfig.id] + _tempUpgradeLevel;
-        var cost = GTalentLevelConfig.getG(talentConfig.id, curLevel);
+        var levelConfig = GTalentLevelConfig.getG(talentConfig.id, curLevel);
 
-        _tempCostSp -= cost.cost;
+        _tempCostSp -= levelConfig.cost;
         _tempUpgradeLevel--;
 
         if (_tempUpgradeLevel == 0)
@@ -164,7 +164,7 @@ public class GSkillUI : GameUIBase
         var money = gme.role.getPartData().currencies[GCurrencyType.SkillPoint];
         if (config.price > money)
         {
-            GGameUI.getTip().showWithString(TextConfig.getValue(1068));
+            GGameUI.getTip().showWithString(TextConfig.getValue(GTextEnum.SkillPointNotEnough));
             return;
         }
 
@@ -188,7 +188,7 @@ public class GSkillUI : GameUIBase
             return;
         }
 
-        GGameUI.getTip().showWithString(TextConfig.getValue(1082));
+        GGameUI.getTip().showWithString(TextConfig.getValue(GTextEnum.BuyHeroSuccess));
         _model.buyRoleObj.setActive(false);
         closeAllGride();
         _gridConfigMap.clear();
@@ -197,13 +197,13 @@ public class GSkillUI : GameUIBase
 
     private void onClickUnlock()
     {
-        GGameUI.getTip().showWithString(TextConfig.getValue(1083));
+        GGameUI.getTip().showWithString(TextConfig.getValue(GTextEnum.HeroUnlock));
     }
 
     protected override void onEnter()
     {
         base.onEnter();
-        GGameUI.topBar.showTopBar(TextConfig.getValue(1067), this, GGameUI.character, true,false);
+        GGameUI.topBar.showTopBar(TextConfig.getValue(GTextEnum.Skill), this, GGameUI.character, true,false);
         
         var config = GCharacterConfig.getG(_characterId);
 
@@ -223,7 +223,7 @@ public class GSkillUI : GameUIBase
                 var pos = _characterPositionInPrefab + offset;
                 _model.heroContent.characterAnimation.gameObject.transform.localPosition = pos;
                 _model.heroContent.characterAnimation.gameObject.transform.localScale = Vector3.one*config.characterScale;
-                reflushCharacterSkeletonAsset(MotionConfig.get(1).useName,config.paintAnimationSkin); //这儿 角色身上要换肤的话，皮肤的名字要填到配置里面
+                reflushCharacterSkeletonAsset(MotionConfig.get(MotionType.Idle).useName,config.paintAnimationSkin); //这儿 角色身上要换肤的话，皮肤的名字要填到配置里面
             });
         }
 
@@ -250,7 +250,7 @@ public class GSkillUI : GameUIBase
             {
                 _model.buyRoleObj.btnBuy.setActive(false);
                 _model.buyRoleObj.btnUnlock.setActive(true);
-                _model.buyRoleObj.btnUnlock.setTextString(string.Format(TextConfig.getValue(1070),config.buyLevel));
+                _model.buyRoleObj.btnUnlock.setTextString(string.Format(TextConfig.getValue(GTextEnum.LevelToUnlock),config.buyLevel));
             }
             else
             {

@@ -1,6 +1,6 @@
 /*
  * Reports player activity to the TalkingData analytics SDK. init starts the SDK and listens for
- * player events 4 (level-up) and 6 (scene entry). login creates an anonymous account from the
+ * the player's level-up and scene entry events. login creates an anonymous account from the
  * player id and level, and is called at game start. Level-ups and scene entries are dropped until
  * login has set the account.
  */
@@ -26,8 +26,8 @@ public class GTalkingDataControl
 		TalkingDataGA.OnStart("YOUR_TALKINGDATA_APP_ID","TalkingData");
 		Ctrl.print("Unity SDK  init completed ");
 
-		GGameC.player.addEventListener(4,this.onLevelUp,1);
-		GGameC.player.addEventListener(6,this.onEnterScene,1);
+		GGameC.player.addEventListener(GameEventType.RoleLevelUp,this.onLevelUp,1);
+		GGameC.player.addEventListener(GameEventType.EnterScene,this.onEnterScene,1);
 	}
 
 	/// <summary>
@@ -58,11 +58,11 @@ public class GTalkingDataControl
 		SceneConfig config=SceneConfig.get(id);
 		
 		// Only scene config types 1 and 7 send an event; other types send nothing.
-		if(config.type==1)
+		if(config.type==GSceneType.Melee)
 		{
 			TalkingDataGA.OnEvent("enterMeleeScene",null);
 		}
-		else if(config.type==7)
+		else if(config.type==GSceneType.MeleeSingle)
 		{
 			TalkingDataGA.OnEvent("enterAIMeleeScene",null);
 		}

@@ -75,9 +75,9 @@ public class GTopBarUI:GameUIBase
 		_model.btnRank.gameObject.SetActive(_isShowRank);
 		_model.objSp.gameObject.SetActive(_isShowSp);
 
-		var talentLong = gme.role.getPartData().currencies[11];
+		var skillPoint = gme.role.getPartData().currencies[GCurrencyType.SkillPoint];
 		
-		setSpString("" + talentLong);
+		setSpString("" + skillPoint);
 	}
 
 	private void onClickSp()
@@ -88,10 +88,10 @@ public class GTopBarUI:GameUIBase
 	{
 		var type = (int)evt.data;
 
-		if (type == 11)
+		if (type == GCurrencyType.SkillPoint)
 		{
-			var talentLong = gme.role.getPartData().currencies[11];
-			_model.objSp.Text.setString("" + talentLong);
+			var skillPoint = gme.role.getPartData().currencies[GCurrencyType.SkillPoint];
+			_model.objSp.Text.setString("" + skillPoint);
 		}
 	}
 

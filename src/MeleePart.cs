@@ -45,10 +45,10 @@ public class MeleePart:PlayerBasePart
 	/** 构造 */
 	public override void construct()
 	{
-		me.func.registFuncTool(_rankTool=new PlayerRankTool(1));
+		me.func.registFuncTool(_rankTool=new PlayerRankTool(GFunctionType.Melee));
 		_seasonPageShowTool=_rankTool.getPageShowTool();
 		_rankTool.bindPageShowTool(GGlobal.meleeRankEachPageShowNum);
-		me.func.registFuncTool(_lastSeasonPageShowTool=new PlayerPageShowTool(2,GGlobal.meleeRankEachPageShowNum));
+		me.func.registFuncTool(_lastSeasonPageShowTool=new PlayerPageShowTool(GFunctionType.MeleeLastSeasonRank,GGlobal.meleeRankEachPageShowNum));
 	}
 	
 	public override void init()
@@ -100,13 +100,13 @@ public class MeleePart:PlayerBasePart
 	public void countShowLevel()
 	{
 		_showLevel=GGameUtils.getMeleeShowLevel(_d.level,_d.title);
-		me.dispatchSimpleEvent(1004,null);
+		me.dispatchSimpleEvent(GGameEventType.RefreshMeleeShowLevel,null);
 	}
 
 	public void countHighestShowLevel()
 	{
 		_highestShowLevel=GGameUtils.getMeleeShowLevel(_d.highestLevel,_d.highestTitle);
-		me.dispatchSimpleEvent(1019,null);
+		me.dispatchSimpleEvent(GGameEventType.RefreshMeleeHighestShowLevel,null);
 	}
 
 	/** 下赛季 */
@@ -125,9 +125,9 @@ public class MeleePart:PlayerBasePart
 		
 		//通知
 		countShowLevel();
-		me.dispatchSimpleEvent(1005,null);
-		me.dispatchSimpleEvent(1007,null);
-		me.dispatchSimpleEvent(1008,null);
-		me.dispatchSimpleEvent(1011,null);
+		me.dispatchSimpleEvent(GGameEventType.RefreshMeleeRace,null);
+		me.dispatchSimpleEvent(GGameEventType.RefreshMeleeRank,null);
+		me.dispatchSimpleEvent(GGameEventType.RefreshMeleeScore,null);
+		me.dispatchSimpleEvent(GGameEventType.NextSeason,null);
 	}
 }

@@ -80,8 +80,7 @@ public class Player : SEventDispathcer
    
    public virtual void construct()
    {
-      PlayerBasePart[] parts = _list;
-      foreach(PlayerBasePart part in parts)
+      foreach(PlayerBasePart part in _list)
       {
          part.construct();
       }
@@ -89,8 +88,7 @@ public class Player : SEventDispathcer
    
    public virtual void init()
    {
-      PlayerBasePart[] parts = _list;
-      foreach(PlayerBasePart part in parts)
+      foreach(PlayerBasePart part in _list)
       {
          part.init();
       }
@@ -98,8 +96,7 @@ public class Player : SEventDispathcer
    
    public virtual void dispose()
    {
-      PlayerBasePart[] parts = _list;
-      foreach(PlayerBasePart part in parts)
+      foreach(PlayerBasePart part in _list)
       {
          part.dispose();
       }
@@ -107,14 +104,13 @@ public class Player : SEventDispathcer
    
    public virtual void afterReadData()
    {
-      PlayerBasePart[] parts = _list;
-      foreach(PlayerBasePart part in parts)
+      foreach(PlayerBasePart part in _list)
       {
          part.afterReadData();
       }
       // The second pass starts only after every part has finished its first, so a part can rely on
       // all first-pass work, as RolePart does for its snapshot.
-      foreach(PlayerBasePart part in parts)
+      foreach(PlayerBasePart part in _list)
       {
          part.afterReadDataSecond();
       }
@@ -122,8 +118,7 @@ public class Player : SEventDispathcer
    
    public virtual void onSecond()
    {
-      PlayerBasePart[] parts = _list;
-      foreach(PlayerBasePart part in parts)
+      foreach(PlayerBasePart part in _list)
       {
          part.onSecond();
       }
@@ -131,8 +126,7 @@ public class Player : SEventDispathcer
    
    public virtual void onDaily()
    {
-      PlayerBasePart[] parts = _list;
-      foreach(PlayerBasePart part in parts)
+      foreach(PlayerBasePart part in _list)
       {
          part.onDaily();
       }
@@ -140,8 +134,7 @@ public class Player : SEventDispathcer
    
    public virtual void onReloadConfig()
    {
-      PlayerBasePart[] parts = _list;
-      foreach(PlayerBasePart part in parts)
+      foreach(PlayerBasePart part in _list)
       {
          part.onReloadConfig();
       }

@@ -39,8 +39,7 @@ public class PlayerLoginData:BaseData
 	
 	public PlayerLoginData()
 	{
-		// Sets the inherited type ID to the same 701 as the dataID constant.
-		_dataID=701;
+		_dataID=dataID;
 	}
 	
 	/// <summary>

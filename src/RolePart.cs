@@ -144,13 +144,13 @@ public class RolePart : PlayerBasePart
    public void onRefreshCurrency(int type, long value)
    {
       _d.currencies[type] = value;
-      me.dispatchSimpleEvent(2,type);
+      me.dispatchSimpleEvent(GameEventType.RefreshCurrency,type);
    }
    
    public void onRefreshExp(long value)
    {
       _d.exp = value;
-      me.dispatchSimpleEvent(3,null);
+      me.dispatchSimpleEvent(GameEventType.RefreshExp,null);
    }
    
    public void onLevelUp(int level)
@@ -159,13 +159,13 @@ public class RolePart : PlayerBasePart
       _d.level = level;
       // The event carries the previous level; the new level can already be read from the level
       // property.
-      me.dispatchSimpleEvent(4,oldLevel);
+      me.dispatchSimpleEvent(GameEventType.RoleLevelUp,oldLevel);
    }
    
    public void onChangeName(string name)
    {
       // Only _d changes here; the snapshot from getSelfRoleShowData keeps the old name.
       _d.name = name;
-      me.dispatchSimpleEvent(5,null);
+      me.dispatchSimpleEvent(GameEventType.RoleChangeName,null);
    }
 }
