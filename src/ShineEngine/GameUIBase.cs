@@ -4,8 +4,8 @@
  * copied under the UI root and bound to the model, then init runs, the screen's and then each
  * logic's. Each show puts the screen on top, active, and runs onEnter (screen, then logics) with
  * isShow already true; a show while shown does nothing. hide runs preHide, clears isShow, runs
- * onExit (logics, then screen) and hides the object. dispose and onResize are hooks for a screen that is destroyed or resized; nothing does
- * either yet.
+ * onExit (logics, then screen) and hides the object. dispose and onResize are hooks for a screen that is destroyed or resized; nothing calls
+ * either.
  */
 using System;
 using UnityEngine;

@@ -92,14 +92,14 @@ namespace ShineEngine
 			return _values[index];
 		}
 
-		public int this[int key]
+		public int this[int index]
 		{
 			get
 			{
-				if(key >= _size)
+				if(index >= _size)
 					Ctrl.throwError("indexOutOfBound");
 
-				return _values[key];
+				return _values[index];
 			}
 		}
 

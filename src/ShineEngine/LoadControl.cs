@@ -223,11 +223,11 @@ namespace ShineEngine
 				box.size=size;
 		}
 
-		private static Sprite[] makeFrames(string name,int num)
+		private static Sprite[] makeFrames(string name,int count)
 		{
-			Sprite[] sprites=new Sprite[num];
+			Sprite[] sprites=new Sprite[count];
 
-			for(int i=0;i<num;i++)
+			for(int i=0;i<count;i++)
 				sprites[i]=Resources.Load<Sprite>(name+"_"+i);
 
 			return sprites;

@@ -1,6 +1,6 @@
 /*
  * The scroll list behind UISScrollView: a data list shown one grid a datum, each grid a copy of
- * the node's first child, the cell template, which stays hidden. The stand-in has no scrolling:
+ * the node's first child, the cell template, which stays hidden. There is no scrolling:
  * every grid is in view, so a grid's index is its datum's index. With nullDontShow a null datum's
  * grid is hidden, and with a page size set the page of the first null datum is asked for once,
  * as scrolling to it would.

@@ -1,5 +1,5 @@
 /*
- * Helper class that files import with using static; they call none of its members yet.
+ * Helper class that files import with using static; they call none of its members.
  */
 namespace ShineEngine
 {

@@ -48,7 +48,7 @@ namespace ShineEngine
 			_enabled=true;
 		}
 
-		public bool isEnbaled()
+		public bool isEnabled()
 		{
 			return _enabled;
 		}

@@ -38,12 +38,10 @@ namespace ShineEngine
 		{
 			TweenBase<T>[] values=_dic.getValues();
 			int i=values.Length-1;
-			TweenBase<T> tween;
 			for(;i >= 0;--i)
 			{
-				TweenBase<T> v=values[i];
-				tween=v;
-				if(v!=null && tween.isEnbaled())
+				TweenBase<T> tween=values[i];
+				if(tween!=null && tween.isEnabled())
 				{
 					tween.onFrame(delay);
 
@@ -72,10 +70,10 @@ namespace ShineEngine
         }
         
         /** 直接清除一个补间 */
-        public void kill(int index)
+        public void kill(int key)
         {
 			TweenBase<T> tween;
-			if((tween=_dic.remove(index))!=null)
+			if((tween=_dic.remove(key))!=null)
 			{
                 tween.dispose();
                 _pool.back(tween);

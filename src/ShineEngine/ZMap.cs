@@ -37,17 +37,17 @@ namespace ShineEngine
 		/// </summary>
 		public ZMap()
 		{
-			constructor();
+			initKeyType();
 			init(4);
 		}
 
 		public ZMap(int capacity)
 		{
-			constructor();
+			initKeyType();
 			init(countCapacity(capacity));
 		}
 
-		private void constructor()
+		private void initKeyType()
 		{
 			if(_defaultKey is int)
 			{
@@ -112,7 +112,7 @@ namespace ShineEngine
 		/// </summary>
 		private void init(int capacity)
 		{
-			_maxSize = (int)(capacity >> 1);
+			_maxSize = capacity >> 1;
 			_set = new K[capacity];
 
 			if(!keyEquals(_freeValue, _defaultKey))
@@ -228,9 +228,9 @@ namespace ShineEngine
 				if(!keyEquals(k = set[i], freeValue))
 				{
 					int pos;
-					if(!keyEquals(newSet[pos = (int)(k.GetHashCode() & mask)], freeValue))
+					if(!keyEquals(newSet[pos = k.GetHashCode() & mask], freeValue))
 					{
-						while(!keyEquals(newSet[pos = (int)((pos - 1) & mask)], freeValue))
+						while(!keyEquals(newSet[pos = (pos - 1) & mask], freeValue))
 						{
 						}
 					}
@@ -259,7 +259,7 @@ namespace ShineEngine
 			int mask = set.Length - 1;
 			int pos;
 			K k;
-			if(!keyEquals(k = set[(pos = (int)(key.GetHashCode() & mask))], freeValue = _freeValue))
+			if(!keyEquals(k = set[(pos = key.GetHashCode() & mask)], freeValue = _freeValue))
 			{
 				if(keyEquals(k, key))
 				{
@@ -343,11 +343,11 @@ namespace ShineEngine
 			{
 				K[] set = _set;
 
-				int mask1 = set.Length - 1;
+				int mask = set.Length - 1;
 
 				int pos;
 				K k;
-				if(!keyEquals(k = set[(pos = (int)(key.GetHashCode() & mask1))], key))
+				if(!keyEquals(k = set[(pos = key.GetHashCode() & mask)], key))
 				{
 					if(keyEquals(k, freeValue))
 					{
@@ -356,7 +356,7 @@ namespace ShineEngine
 
 					while(true)
 					{
-						if(keyEquals(k = set[(pos = ((pos - 1) & mask1))], key))
+						if(keyEquals(k = set[(pos = ((pos - 1) & mask))], key))
 						{
 							break;
 						}
@@ -381,18 +381,17 @@ namespace ShineEngine
 				K next;
 				for(; ; )
 				{
-					curr = (curr - 1) & mask1;
+					curr = (curr - 1) & mask;
 					if(keyEquals(next = set[curr], freeValue))
 					{
 						break;
 					}
 
-					int slot;
 					// (home - curr) & mask is how far along its probe the entry sits. With 8 slots
 					// and a gap at 5, an entry at 4 with home 5 gives 1 >= 1 and moves up, leaving
 					// the gap at 4. Next, one at 3 with home 3 gives 0 < 1 and stays, raising
 					// currDis to 2.
-					if((((slot = ((int)(next.GetHashCode()))) - curr) & mask1) >= currDis)
+					if(((next.GetHashCode() - curr) & mask) >= currDis)
 					{
 						set[last] = next;
 						values[last] = values[curr];
@@ -495,7 +494,7 @@ namespace ShineEngine
 
 			int pos;
 			K k;
-			if(!keyEquals(k = set[(pos = (int)(key.GetHashCode() & (set.Length - 1)))], key))
+			if(!keyEquals(k = set[(pos = key.GetHashCode() & (set.Length - 1))], key))
 			{
 				//不是空,并且不是key
 				if(!keyEquals(k, freeValue = _freeValue))
