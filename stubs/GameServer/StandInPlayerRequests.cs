@@ -105,14 +105,14 @@ public static class StandInPlayerRequests
 		if(stuffs[stuffID]<=0)
 			return;
 
-		int num=--stuffs[stuffID];
+		int left=--stuffs[stuffID];
 		int sp=GLotteryStuffConfig.getG(stuffID).sp;
 		addSp(session,sp);
 
 		session.send(RefreshLotteryStuffResponse.dataID,s=>
 		{
 			s.writeInt(stuffID);
-			s.writeInt(num);
+			s.writeInt(left);
 		});
 		session.send(ReLotteryResponse.dataID,s=>
 		{

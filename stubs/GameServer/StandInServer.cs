@@ -205,7 +205,7 @@ public class StandInServer
 	/** 排行的一页:功能1为本赛季(按积分),2为上赛季(按上赛季排名) */
 	private void sendPage(StandInSession session,int funcID,int page)
 	{
-		IEnumerable<GPlayerListData> list=funcID==1
+		IEnumerable<GPlayerListData> list=funcID==GFunctionType.Melee
 			? _players.Values.OrderByDescending(v=>v.melee.score).ThenBy(v=>v.grole.playerID)
 			: _players.Values.Where(v=>v.melee.lastSeasonRank>0).OrderBy(v=>v.melee.lastSeasonRank);
 

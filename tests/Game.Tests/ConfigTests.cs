@@ -45,7 +45,7 @@ public class ConfigTests
 		Assert.Equal(10,GGlobal.meleeRankPageNum);
 		// the last global value and the last table's last row: every block before them read in step
 		Assert.Equal(31,GGlobal.hanbingQiShiBaoLieJianBuffID);
-		Assert.True(GUnitSpecialMoveTypeConfig.getG(103).underCantMove);
+		Assert.True(GUnitSpecialMoveTypeConfig.getG(GUnitSpecialMoveType.HitBackEx).underCantMove);
 	}
 
 	private static void assertAttack(int id,int level)

@@ -248,7 +248,7 @@ public class FightTests
 	[Fact]
 	public void aChatLineGoesToTheServerAndComesBackOnTheScreen()
 	{
-		GScene scene=TestFight.enterRunning(1);
+		TestFight.enterRunning(1);
 		LoginGame.click("fightUI/chatButton");
 		TouchScreenKeyboard.opened.text="hello";
 		TouchScreenKeyboard.opened.done=true;

@@ -14,7 +14,7 @@ public static class LoginGame
 {
 	public static StandInServer server;
 
-	/** 游戏开始(事件8)的次数 */
+	/** 游戏开始(事件LeaveSceneOver)的次数 */
 	private static int _started;
 
 	/** 启动到输入用户(一次) */
@@ -27,7 +27,7 @@ public static class LoginGame
 		BaseFactoryControl.instance=null;
 		new GameObject("main").AddComponent<Main>();
 		MonoBehaviour.startAll();
-		GGameC.player.addEventListener(8,e=>_started++);
+		GGameC.player.addEventListener(GameEventType.LeaveSceneOver,e=>_started++);
 
 		server=new StandInServer(0);
 		ShineSetting.gamePort=server.getPort();
@@ -58,7 +58,7 @@ public static class LoginGame
 		bool back=false;
 		Action<SEvent> fn=e=>back=true;
 		GGameC.player.addEventListener(GameEventType.RankRefresh,fn);
-		send(new FuncGetPageShowRequest(2,0),()=>back);
+		send(new FuncGetPageShowRequest(GFunctionType.MeleeLastSeasonRank,0),()=>back);
 		GGameC.player.removeEventListener(GameEventType.RankRefresh,fn);
 	}
 

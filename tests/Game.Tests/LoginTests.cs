@@ -28,8 +28,8 @@ public class LoginTests
 		Assert.Equal(data.melee.title,me.melee.getGPartData().title);
 		Assert.Equal(-1,me.melee.getGPartData().raceIndex);
 		Assert.Equal(GGameUtils.getMeleeShowLevel(data.melee.level,data.melee.title),me.melee.getShowLevel());
-		Assert.NotNull(me.func.getPageShowTool(1));
-		Assert.NotNull(me.func.getPageShowTool(2));
+		Assert.NotNull(me.func.getPageShowTool(GFunctionType.Melee));
+		Assert.NotNull(me.func.getPageShowTool(GFunctionType.MeleeLastSeasonRank));
 		Assert.NotNull(me.lottery.getGPartData().stuffs);
 		Assert.NotNull(me.solo.getGPartData().heroBattleCount);
 

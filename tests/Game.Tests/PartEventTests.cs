@@ -113,14 +113,14 @@ public class PartEventTests
 		Assert.Equal(2,me.solo.getGPartData().winCount);
 
 		PlayerRankData entry=StandInPlayerData.makeRankData(LoginGame.server.getPlayer("part-events"),1);
-		Assert.Equal(new[]{1},heard(GameEventType.RankRefresh,FuncReGetPageShowResponse.dataID,s=>
+		Assert.Equal(new[]{GFunctionType.Melee},heard(GameEventType.RankRefresh,FuncReGetPageShowResponse.dataID,s=>
 		{
-			s.writeInt(1);
+			s.writeInt(GFunctionType.Melee);
 			s.writeInt(0);
 			s.writeInt(1);
 			s.writeLen(1);
 			s.writeDataSimpleNotNull(entry);
 		}));
-		Assert.Equal(me.grole.name,((PlayerRankData)me.func.getPageShowTool(1).getList().get(0)).showData.name);
+		Assert.Equal(me.grole.name,((PlayerRankData)me.func.getPageShowTool(GFunctionType.Melee).getList().get(0)).showData.name);
 	}
 }

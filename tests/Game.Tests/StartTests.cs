@@ -40,15 +40,15 @@ public class StartTests
 		GScene scene=TestFight.enterRunning(1);
 		// the fight-over screen shows the rank the result gives
 		((IGSceneMeleePlayLogic)scene.play).getSelfCountData().rank=1;
-		long robot=TestFight.robotAt(scene,0f).getUnitData().identity.playerID;
+		long robotID=TestFight.robotAt(scene,0f).getUnitData().identity.playerID;
 
 		// screens that the game shows with their data
 		Dictionary<string,Action<GameUIBase>> shows=new Dictionary<string,Action<GameUIBase>>
 		{
 			{"skill",ui=>((GSkillUI)ui).showCharacterSkill(1)},
-			{"killTitleTip",ui=>((GKillTitleTipUI)ui).show(TestFight.PlayerID,robot,3)},
+			{"killTitleTip",ui=>((GKillTitleTipUI)ui).show(TestFight.PlayerID,robotID,3)},
 			{"multi "+GUIInstanceType.UnitHead,ui=>((GUnitHeadUI)ui).showUnitHead(scene.hero)},
-			{"multi "+GUIInstanceType.KillMessageTip,ui=>((GKillMessageTipUI)ui).show(TestFight.PlayerID,robot)},
+			{"multi "+GUIInstanceType.KillMessageTip,ui=>((GKillMessageTipUI)ui).show(TestFight.PlayerID,robotID)},
 		};
 
 		foreach(FieldInfo field in typeof(GGameUI).GetFields())

@@ -3,7 +3,7 @@ using ShineEngine;
 using Xunit;
 
 /** 英雄: 选英雄,用技能点买英雄,学天赋(不过最高级,技能点够) */
-public class HeroJobTests
+public class HeroTests
 {
 	private string _uid=Guid.NewGuid().ToString();
 
@@ -11,7 +11,7 @@ public class HeroJobTests
 
 	private long sp => me.role.getPartData().currencies[GCurrencyType.SkillPoint];
 
-	public HeroJobTests()
+	public HeroTests()
 	{
 		LoginGame.login(_uid);
 	}

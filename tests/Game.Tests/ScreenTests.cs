@@ -6,7 +6,7 @@ using UnityEngine.UI;
 using Xunit;
 
 /** 界面上的事: 改名(空名不发),排行翻页,商店页签与顶栏 */
-public class ScreenJobTests
+public class ScreenTests
 {
 	private string _uid=Guid.NewGuid().ToString();
 
@@ -48,7 +48,7 @@ public class ScreenJobTests
 
 		LoginGame.login(_uid);
 		GGameUI.rank.show();
-		SList<RankData> list=GGameC.player.func.getPageShowTool(1).getList();
+		SList<RankData> list=GGameC.player.func.getPageShowTool(GFunctionType.Melee).getList();
 		LoginGame.frames(()=>list.size()>GGlobal.meleeRankEachPageShowNum && list.All(v=>v!=null));
 
 		Assert.Equal("12",LoginGame.text("rankListUI/rankList/grid11/rankNum"));

@@ -7,9 +7,9 @@ using UnityEngine.UI;
 using Xunit;
 
 /** 设置(音量跨次保留,操作与语言存下),联系我们,测试界面(清uid,GM命令) */
-public class SettingJobTests
+public class SettingTests
 {
-	public SettingJobTests()
+	public SettingTests()
 	{
 		LoginGame.login(Guid.NewGuid().ToString());
 	}

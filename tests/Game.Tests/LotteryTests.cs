@@ -3,13 +3,13 @@ using ShineEngine;
 using Xunit;
 
 /** 魔法盒(每日次数,得技能点和头像),只能选已有的头像,捐赠扔抽奖物 */
-public class LotteryJobTests
+public class LotteryTests
 {
 	private GPlayer me;
 
 	private LotteryPartData lottery;
 
-	public LotteryJobTests()
+	public LotteryTests()
 	{
 		LoginGame.login(Guid.NewGuid().ToString());
 		me=GGameC.player;
