@@ -31,9 +31,9 @@ public class GChangeNameUI:GameUIBase
 		base.init();
 
 		_model.btnCancle.click=hide;
-		_model.btnCancle.setTextString(GTextConfig.getG(1001).value);
+		_model.btnCancle.setTextString(GTextConfig.getG(GTextEnum.Cancel).value);
 		_model.btnSure.click = onClickSure;
-		_model.btnSure.setTextString(GTextConfig.getG(1000).value);
+		_model.btnSure.setTextString(GTextConfig.getG(GTextEnum.Ok).value);
 		_model.imgBlock.getPointer().onClick=hide;
 
 		_model.nameInput.inputField.placeholder.GetComponent<Text>().text = GGameC.player.grole.name;

@@ -119,7 +119,7 @@ public class GCharacterPart:CharacterPart
 	{
 		_d.selectID=id;
 
-		gme.dispatchSimpleEvent(1001,null);
+		gme.dispatchSimpleEvent(GGameEventType.SelectCharacter,null);
 	}
 	
 	public void onRefreshTalent(int characterID,int id,int level)
@@ -128,7 +128,7 @@ public class GCharacterPart:CharacterPart
 		if(logic==null)
 			return;
 		logic.getGData().talents.put(id, level);
-		me.dispatchSimpleEvent(1002,characterID);
+		me.dispatchSimpleEvent(GGameEventType.RefreshTalent,characterID);
 	}
 
 	public void addNewCharacter(SList<GCharacterUseData> list)
@@ -145,7 +145,7 @@ public class GCharacterPart:CharacterPart
 		}
 
 		//新建英雄数据
-		me.dispatchSimpleEvent(1023,null);
+		me.dispatchSimpleEvent(GGameEventType.AddNewCharacter,null);
 	}
 
 	public override CharacterUseData createCharacterUseDataBySaveData(CharacterSaveData saveData)

@@ -14,7 +14,7 @@ public class GCharacterUI:GameUIBase
 
     private int _currentSelectTabType = -1;
     
-    public GCharacterUI():base(13)
+    public GCharacterUI():base(GUIInstanceType.Character)
     { 
     }
 
@@ -56,7 +56,7 @@ public class GCharacterUI:GameUIBase
     {
         base.onEnter();
         
-        GGameUI.topBar.showTopBar(TextConfig.getValue(1002),this,GGameUI.main,true,false,false,true);
+        GGameUI.topBar.showTopBar(TextConfig.getValue(GTextEnum.Character),this,GGameUI.main,true,false,false,true);
         
         //刷新灰色的状态
         _model.characterPage.resetGridDatas();

@@ -134,7 +134,7 @@ public class GDonateDetailUI : GameUIBase
 		
 		foreach(var stuff in _reward)
 		{
-			GGameUI.getTip().showWithString(string.Format(TextConfig.getValue(1028), stuff));
+			GGameUI.getTip().showWithString(string.Format(TextConfig.getValue(GTextEnum.DonateTip), stuff));
 		}
 		
 		_reward.Clear();

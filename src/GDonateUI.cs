@@ -39,21 +39,21 @@ public class GDonateUI : GameUIBase
 			button.role.skeleton.AnimationState.SetAnimation(0, ROLE_ANIMATIONS[i - 1], true);
 		}
 
-		_model.role_1.textCenter.setString(TextConfig.getValue(1015));
-		_model.role_1.textLeft.setString(TextConfig.getValue(1016));
-		_model.role_1.textRight.setString(TextConfig.getValue(1017));
+		_model.role_1.textCenter.setString(TextConfig.getValue(GTextEnum.DesignerCenter));
+		_model.role_1.textLeft.setString(TextConfig.getValue(GTextEnum.DesignerLeft));
+		_model.role_1.textRight.setString(TextConfig.getValue(GTextEnum.DesignerRight));
 
-		_model.role_2.textCenter.setString(TextConfig.getValue(1018));
-		_model.role_2.textLeft.setString(TextConfig.getValue(1019));
-		_model.role_2.textRight.setString(TextConfig.getValue(1020));
+		_model.role_2.textCenter.setString(TextConfig.getValue(GTextEnum.ArtistCenter));
+		_model.role_2.textLeft.setString(TextConfig.getValue(GTextEnum.ArtistLeft));
+		_model.role_2.textRight.setString(TextConfig.getValue(GTextEnum.ArtistRight));
 
-		_model.role_3.textCenter.setString(TextConfig.getValue(1021));
-		_model.role_3.textLeft.setString(TextConfig.getValue(1022));
-		_model.role_3.textRight.setString(TextConfig.getValue(1023));
+		_model.role_3.textCenter.setString(TextConfig.getValue(GTextEnum.ProgrammerCenter));
+		_model.role_3.textLeft.setString(TextConfig.getValue(GTextEnum.ProgrammerLeft));
+		_model.role_3.textRight.setString(TextConfig.getValue(GTextEnum.ProgrammerRight));
 
-		_model.role_4.textCenter.setString(TextConfig.getValue(1024));
-		_model.role_4.textLeft.setString(TextConfig.getValue(1025));
-		_model.role_4.textRight.setString(TextConfig.getValue(1026));
+		_model.role_4.textCenter.setString(TextConfig.getValue(GTextEnum.ProducerCenter));
+		_model.role_4.textLeft.setString(TextConfig.getValue(GTextEnum.ProducerLeft));
+		_model.role_4.textRight.setString(TextConfig.getValue(GTextEnum.ProducerRight));
 	}
 
 	protected override void dispose()
@@ -77,7 +77,7 @@ public class GDonateUI : GameUIBase
 	{
 		base.onEnter();
 
-		GGameUI.topBar.showTopBar(TextConfig.getValue(1014), this, GGameUI.main, false, false, false, true);
+		GGameUI.topBar.showTopBar(TextConfig.getValue(GTextEnum.Donate), this, GGameUI.main, false, false, false, true);
 	}
 
 	protected override void onExit()

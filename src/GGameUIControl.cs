@@ -26,9 +26,9 @@ public class GGameUIControl:GameUIControl
 	{
 		base.init();
 
-		GGameC.player.addEventListener(8,this.onLeaveLastSceneOver,1);
-		// On event 1029 only the search flag is reset; no screen changes.
-		GGameC.player.addEventListener(1029,this.onMeleeResultCallback,1);
+		GGameC.player.addEventListener(GameEventType.LeaveSceneOver,this.onLeaveLastSceneOver,1);
+		// On MeleeResult only the search flag is reset; no screen changes.
+		GGameC.player.addEventListener(GGameEventType.MeleeResult,this.onMeleeResultCallback,1);
 	}
 
 	public override void showUIByEnterScene()
