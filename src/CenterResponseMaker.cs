@@ -12,16 +12,16 @@ public class CenterResponseMaker:DataMaker
 {
 	public CenterResponseMaker()
 	{
-		offSet=3200;
+		offSet=FuncMatchSuccessFromCenterResponse.dataID;
 		
 		// Length is 3205-3200=5, so ID 3203 lands at index 3 and builds a
 		// SendInfoCodeFromCenterResponse.
-		list=new Func<BaseData>[3205 - offSet];
-		list[3200 - offSet]=createFuncMatchSuccessFromCenterResponse;
-		list[3201 - offSet]=createFuncSendAcceptMatchFromCenterResponse;
-		list[3202 - offSet]=createFuncSendReAddMatchFromCenterResponse;
-		list[3203 - offSet]=createSendInfoCodeFromCenterResponse;
-		list[3204 - offSet]=createSendInfoStringFromCenterResponse;
+		list=new Func<BaseData>[SendInfoStringFromCenterResponse.dataID + 1 - offSet];
+		list[FuncMatchSuccessFromCenterResponse.dataID - offSet]=createFuncMatchSuccessFromCenterResponse;
+		list[FuncSendAcceptMatchFromCenterResponse.dataID - offSet]=createFuncSendAcceptMatchFromCenterResponse;
+		list[FuncSendReAddMatchFromCenterResponse.dataID - offSet]=createFuncSendReAddMatchFromCenterResponse;
+		list[SendInfoCodeFromCenterResponse.dataID - offSet]=createSendInfoCodeFromCenterResponse;
+		list[SendInfoStringFromCenterResponse.dataID - offSet]=createSendInfoStringFromCenterResponse;
 	}
 	
 	private BaseData createFuncMatchSuccessFromCenterResponse()

@@ -33,7 +33,7 @@ public class CharacterCacheData:BaseData
 	
 	public CharacterCacheData()
 	{
-		_dataID=702;
+		_dataID=dataID;
 	}
 	
 	public override string getDataClassName()

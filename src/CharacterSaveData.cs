@@ -22,7 +22,7 @@ public class CharacterSaveData:BaseData
 	
 	public CharacterSaveData()
 	{
-		_dataID=712;
+		_dataID=dataID;
 	}
 	
 	public override string getDataClassName()

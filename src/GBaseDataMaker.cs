@@ -9,18 +9,18 @@ public class GBaseDataMaker:DataMaker
 {
 	public GBaseDataMaker()
 	{
-		offSet=5705;
+		offSet=GBaseDataType.off;
 		// The table is indexed by ID minus offSet, so its length of 5714 - 5705 = 9 covers IDs
 		// 5705 to 5713, and ID 5708 lands at index 3. Indices 1 and 2, for IDs 5706 and 5707, get
 		// no creator and stay null.
-		list=new Func<BaseData>[5714 - offSet];
-		list[5705 - offSet]=createGRoleShowData;
-		list[5708 - offSet]=createMeleeResultOWData;
-		list[5709 - offSet]=createMeleeSeasonRewardOWData;
-		list[5710 - offSet]=createSoloResultOWData;
-		list[5711 - offSet]=createGCharacterIdentityData;
-		list[5712 - offSet]=createGCharacterPreIdentityData;
-		list[5713 - offSet]=createGGameLoginData;
+		list=new Func<BaseData>[GBaseDataType.count - offSet];
+		list[GBaseDataType.GRoleShow - offSet]=createGRoleShowData;
+		list[GBaseDataType.MeleeResultOW - offSet]=createMeleeResultOWData;
+		list[GBaseDataType.MeleeSeasonRewardOW - offSet]=createMeleeSeasonRewardOWData;
+		list[GBaseDataType.SoloResultOW - offSet]=createSoloResultOWData;
+		list[GBaseDataType.GCharacterIdentity - offSet]=createGCharacterIdentityData;
+		list[GBaseDataType.GCharacterPreIdentity - offSet]=createGCharacterPreIdentityData;
+		list[GBaseDataType.GGameLogin - offSet]=createGGameLoginData;
 	}
 
 	private BaseData createGRoleShowData()

@@ -10,25 +10,25 @@ public class GBaseFactoryControl:BaseFactoryControl
 		
 	}
 	
-	/// <sc>配置管理</sc>
+	/// <summary>配置管理</summary>
 	public override ConfigControl createConfigControl()
 	{
 		return new GConfigControl();
 	}
 	
-	/// <sc>配置读取数据</sc>
+	/// <summary>配置读取数据</summary>
 	public override ConfigReadData createConfigReadData()
 	{
 		return new GConfigReadData();
 	}
 	
-	/// <sc>全局配置数据</sc>
+	/// <summary>全局配置数据</summary>
 	public override GlobalReadData createGlobalReadData()
 	{
 		return new GGlobalReadData();
 	}
 	
-	/// <sc>角色显示数据</sc>
+	/// <summary>角色显示数据</summary>
 	public override RoleShowData createRoleShowData()
 	{
 		return new GRoleShowData();

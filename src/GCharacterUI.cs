@@ -37,11 +37,11 @@ public class GCharacterUI:GameUIBase
         _model.characterPage.setDataAction(onSetData);
         _model.characterPage.setGridTouchEndAction(onClickGrid);
 
-        _model.tabs.tabAll.click = () => onClickTab(1);
-        _model.tabs.tabWarrior.click = () => onClickTab(2);
-        _model.tabs.tabAssassin.click = () => onClickTab(3);
-        _model.tabs.tabArcher.click = () => onClickTab(4);
-        _model.tabs.tabTank.click = () => onClickTab(5);
+        _model.tabs.tabAll.click = () => onClickTab(GCharacterFightType.All);
+        _model.tabs.tabWarrior.click = () => onClickTab(GCharacterFightType.Warrior);
+        _model.tabs.tabAssassin.click = () => onClickTab(GCharacterFightType.Assassin);
+        _model.tabs.tabArcher.click = () => onClickTab(GCharacterFightType.Archer);
+        _model.tabs.tabTank.click = () => onClickTab(GCharacterFightType.Tank);
 
         _tabPositionXInPrefab = _model.tabs.tabAll.gameObject.transform.localPosition.x;
 
@@ -65,11 +65,11 @@ public class GCharacterUI:GameUIBase
         if (_currentSelectTabType == -1)
         {
             //刚打开的时候
-            changeToTab(-1,1);
+            changeToTab(-1,GCharacterFightType.All);
         }else
         {
             //已经打开过UI再打开
-            changeToTab(1 ,_currentSelectTabType);
+            changeToTab(GCharacterFightType.All ,_currentSelectTabType);
         }
     }
 
@@ -85,7 +85,7 @@ public class GCharacterUI:GameUIBase
 
     public void showAllTab()
     {
-        _currentSelectTabType = 1;
+        _currentSelectTabType = GCharacterFightType.All;
         show();
     }
     
@@ -176,7 +176,7 @@ public class GCharacterUI:GameUIBase
     {
         GCharacterBookConfig[] configs = GCharacterBookConfig.getGDic();
         SList<GCharacterBookConfig> selectConfigs=new SList<GCharacterBookConfig>();
-        if (toType == 1)
+        if (toType == GCharacterFightType.All)
         {
             foreach (GCharacterBookConfig config in configs)
             {
@@ -199,16 +199,16 @@ public class GCharacterUI:GameUIBase
         //刷新灰色的状态
         _model.characterPage.resetGridDatas();
 
-        SList<UIButton> fromUIButtonLists = getTabBuyType(fromType);
-        SList<UIButton> toUIButtonLists = getTabBuyType(toType);
-        foreach (UIButton fromGameObject in fromUIButtonLists)
+        SList<UIButton> fromUIButtonLists = getTabsByType(fromType);
+        SList<UIButton> toUIButtonLists = getTabsByType(toType);
+        foreach (UIButton fromTab in fromUIButtonLists)
         {
-            tabUnselect(fromGameObject);
+            tabUnselect(fromTab);
         }
 
-        foreach (UIButton toGameObject in toUIButtonLists)
+        foreach (UIButton toTab in toUIButtonLists)
         {
-            tabSelect(toGameObject);
+            tabSelect(toTab);
         }
         _currentSelectTabType = toType;
     }
@@ -237,28 +237,28 @@ public class GCharacterUI:GameUIBase
         uiButton.gameObject.transform.localPosition = vector3;
     }
 
-    private SList<UIButton> getTabBuyType(int type)
+    private SList<UIButton> getTabsByType(int type)
     {
         SList<UIButton> resultList=new SList<UIButton>();
         switch (type)
         {
-            case 1: 
+            case GCharacterFightType.All: 
                 resultList.Add(_model.tabs.tabAll);
                 resultList.Add(_model.tabs.tabWarrior);
                 resultList.Add(_model.tabs.tabAssassin);
                 resultList.Add(_model.tabs.tabArcher);
                 resultList.Add(_model.tabs.tabTank);
                 break;
-            case 2: 
+            case GCharacterFightType.Warrior: 
                 resultList.Add(_model.tabs.tabWarrior);
                 break;
-            case 3: 
+            case GCharacterFightType.Assassin: 
                 resultList.Add(_model.tabs.tabAssassin);
                 break;
-            case 4: 
+            case GCharacterFightType.Archer: 
                 resultList.Add(_model.tabs.tabArcher);
                 break;
-            case 5: 
+            case GCharacterFightType.Tank: 
                 resultList.Add(_model.tabs.tabTank);
                 break;
         }

@@ -16,33 +16,33 @@ public class GConfigControl:ConfigControl
 		return GCodeCheckRecord.configMD5.Equals(value);
 	}
 	
-	/// <sc>构造</sc>
+	/// <summary>构造</summary>
 	protected override void makeConst()
 	{
 		GConfig.makeConstSize();
 	}
 	
-	/// <sc>构造读取数据</sc>
+	/// <summary>构造读取数据</summary>
 	protected override void configReadData(ConfigReadData data)
 	{
 		base.configReadData(data);
 		GConfig.readFromData((GConfigReadData)data);
 	}
 	
-	/// <sc>构造全局数据</sc>
+	/// <summary>构造全局数据</summary>
 	protected override void globalReadData(GlobalReadData data)
 	{
 		base.globalReadData(data);
 		GGlobal.readFromData((GGlobalReadData)data);
 	}
 	
-	/// <sc>文件MD5</sc>
+	/// <summary>文件MD5</summary>
 	public override string getDataVersion()
 	{
 		return GCodeCheckRecord.dataMD5;
 	}
 	
-	/// <sc>读取配置后</sc>
+	/// <summary>读取配置后</summary>
 	protected override void afterReadConfig()
 	{
 		base.afterReadConfig();

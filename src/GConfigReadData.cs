@@ -347,31 +347,31 @@ public class GConfigReadData:ConfigReadData
 		/// 攻击1
 		/// </summary>
 		GAttackConfig gconfig;
-		int num=stream.readLen();
+		int len=stream.readLen();
 		
 		if(gattackDic!=null)
 		{
 			gattackDic.clear();
 			
-			gattackDic.ensureCapacity(num);
+			gattackDic.ensureCapacity(len);
 		}
 		else
 		{
-			gattackDic=new IntObjectMap<GAttackConfig>(num);
+			gattackDic=new IntObjectMap<GAttackConfig>(len);
 		}
 		
 		if(attackDic!=null)
 		{
 			attackDic.clear();
 			
-			attackDic.ensureCapacity(num);
+			attackDic.ensureCapacity(len);
 		}
 		else
 		{
-			attackDic=new IntObjectMap<AttackConfig>(num);
+			attackDic=new IntObjectMap<AttackConfig>(len);
 		}
 		
-		for(int i=0;i<num;++i)
+		for(int i=0;i<len;++i)
 		{
 			gconfig=new GAttackConfig();
 			gconfig.readBytesSimple(stream);
@@ -386,31 +386,31 @@ public class GConfigReadData:ConfigReadData
 		/// 攻击1等级
 		/// </summary>
 		GAttackLevelConfig gconfig;
-		int num=stream.readLen();
+		int len=stream.readLen();
 		
 		if(gattackLevelDic!=null)
 		{
 			gattackLevelDic.clear();
 			
-			gattackLevelDic.ensureCapacity(num);
+			gattackLevelDic.ensureCapacity(len);
 		}
 		else
 		{
-			gattackLevelDic=new LongObjectMap<GAttackLevelConfig>(num);
+			gattackLevelDic=new LongObjectMap<GAttackLevelConfig>(len);
 		}
 		
 		if(attackLevelDic!=null)
 		{
 			attackLevelDic.clear();
 			
-			attackLevelDic.ensureCapacity(num);
+			attackLevelDic.ensureCapacity(len);
 		}
 		else
 		{
-			attackLevelDic=new LongObjectMap<AttackLevelConfig>(num);
+			attackLevelDic=new LongObjectMap<AttackLevelConfig>(len);
 		}
 		
-		for(int i=0;i<num;++i)
+		for(int i=0;i<len;++i)
 		{
 			gconfig=new GAttackLevelConfig();
 			gconfig.readBytesSimple(stream);
@@ -425,13 +425,13 @@ public class GConfigReadData:ConfigReadData
 		/// 属性
 		/// </summary>
 		GAttributeConfig gconfig;
-		int num=stream.readLen();
+		int len=stream.readLen();
 		int maxID=stream.readLen();
 		
 		gattributeDic=new GAttributeConfig[maxID];
 		attributeDic=new AttributeConfig[maxID];
 		
-		for(int i=0;i<num;++i)
+		for(int i=0;i<len;++i)
 		{
 			gconfig=new GAttributeConfig();
 			gconfig.readBytesSimple(stream);
@@ -446,31 +446,31 @@ public class GConfigReadData:ConfigReadData
 		/// 属性影响
 		/// </summary>
 		GAttributeInfluenceConfig gconfig;
-		int num=stream.readLen();
+		int len=stream.readLen();
 		
 		if(gattributeInfluenceDic!=null)
 		{
 			gattributeInfluenceDic.clear();
 			
-			gattributeInfluenceDic.ensureCapacity(num);
+			gattributeInfluenceDic.ensureCapacity(len);
 		}
 		else
 		{
-			gattributeInfluenceDic=new IntObjectMap<GAttributeInfluenceConfig>(num);
+			gattributeInfluenceDic=new IntObjectMap<GAttributeInfluenceConfig>(len);
 		}
 		
 		if(attributeInfluenceDic!=null)
 		{
 			attributeInfluenceDic.clear();
 			
-			attributeInfluenceDic.ensureCapacity(num);
+			attributeInfluenceDic.ensureCapacity(len);
 		}
 		else
 		{
-			attributeInfluenceDic=new IntObjectMap<AttributeInfluenceConfig>(num);
+			attributeInfluenceDic=new IntObjectMap<AttributeInfluenceConfig>(len);
 		}
 		
-		for(int i=0;i<num;++i)
+		for(int i=0;i<len;++i)
 		{
 			gconfig=new GAttributeInfluenceConfig();
 			gconfig.readBytesSimple(stream);
@@ -485,31 +485,31 @@ public class GConfigReadData:ConfigReadData
 		/// buff
 		/// </summary>
 		GBuffConfig gconfig;
-		int num=stream.readLen();
+		int len=stream.readLen();
 		
 		if(gbuffDic!=null)
 		{
 			gbuffDic.clear();
 			
-			gbuffDic.ensureCapacity(num);
+			gbuffDic.ensureCapacity(len);
 		}
 		else
 		{
-			gbuffDic=new IntObjectMap<GBuffConfig>(num);
+			gbuffDic=new IntObjectMap<GBuffConfig>(len);
 		}
 		
 		if(buffDic!=null)
 		{
 			buffDic.clear();
 			
-			buffDic.ensureCapacity(num);
+			buffDic.ensureCapacity(len);
 		}
 		else
 		{
-			buffDic=new IntObjectMap<BuffConfig>(num);
+			buffDic=new IntObjectMap<BuffConfig>(len);
 		}
 		
-		for(int i=0;i<num;++i)
+		for(int i=0;i<len;++i)
 		{
 			gconfig=new GBuffConfig();
 			gconfig.readBytesSimple(stream);
@@ -524,31 +524,31 @@ public class GConfigReadData:ConfigReadData
 		/// buff等级
 		/// </summary>
 		GBuffLevelConfig gconfig;
-		int num=stream.readLen();
+		int len=stream.readLen();
 		
 		if(gbuffLevelDic!=null)
 		{
 			gbuffLevelDic.clear();
 			
-			gbuffLevelDic.ensureCapacity(num);
+			gbuffLevelDic.ensureCapacity(len);
 		}
 		else
 		{
-			gbuffLevelDic=new LongObjectMap<GBuffLevelConfig>(num);
+			gbuffLevelDic=new LongObjectMap<GBuffLevelConfig>(len);
 		}
 		
 		if(buffLevelDic!=null)
 		{
 			buffLevelDic.clear();
 			
-			buffLevelDic.ensureCapacity(num);
+			buffLevelDic.ensureCapacity(len);
 		}
 		else
 		{
-			buffLevelDic=new LongObjectMap<BuffLevelConfig>(num);
+			buffLevelDic=new LongObjectMap<BuffLevelConfig>(len);
 		}
 		
-		for(int i=0;i<num;++i)
+		for(int i=0;i<len;++i)
 		{
 			gconfig=new GBuffLevelConfig();
 			gconfig.readBytesSimple(stream);
@@ -563,31 +563,31 @@ public class GConfigReadData:ConfigReadData
 		/// 子弹
 		/// </summary>
 		GBulletConfig gconfig;
-		int num=stream.readLen();
+		int len=stream.readLen();
 		
 		if(gbulletDic!=null)
 		{
 			gbulletDic.clear();
 			
-			gbulletDic.ensureCapacity(num);
+			gbulletDic.ensureCapacity(len);
 		}
 		else
 		{
-			gbulletDic=new IntObjectMap<GBulletConfig>(num);
+			gbulletDic=new IntObjectMap<GBulletConfig>(len);
 		}
 		
 		if(bulletDic!=null)
 		{
 			bulletDic.clear();
 			
-			bulletDic.ensureCapacity(num);
+			bulletDic.ensureCapacity(len);
 		}
 		else
 		{
-			bulletDic=new IntObjectMap<BulletConfig>(num);
+			bulletDic=new IntObjectMap<BulletConfig>(len);
 		}
 		
-		for(int i=0;i<num;++i)
+		for(int i=0;i<len;++i)
 		{
 			gconfig=new GBulletConfig();
 			gconfig.readBytesSimple(stream);
@@ -602,31 +602,31 @@ public class GConfigReadData:ConfigReadData
 		/// 子弹等级
 		/// </summary>
 		GBulletLevelConfig gconfig;
-		int num=stream.readLen();
+		int len=stream.readLen();
 		
 		if(gbulletLevelDic!=null)
 		{
 			gbulletLevelDic.clear();
 			
-			gbulletLevelDic.ensureCapacity(num);
+			gbulletLevelDic.ensureCapacity(len);
 		}
 		else
 		{
-			gbulletLevelDic=new LongObjectMap<GBulletLevelConfig>(num);
+			gbulletLevelDic=new LongObjectMap<GBulletLevelConfig>(len);
 		}
 		
 		if(bulletLevelDic!=null)
 		{
 			bulletLevelDic.clear();
 			
-			bulletLevelDic.ensureCapacity(num);
+			bulletLevelDic.ensureCapacity(len);
 		}
 		else
 		{
-			bulletLevelDic=new LongObjectMap<BulletLevelConfig>(num);
+			bulletLevelDic=new LongObjectMap<BulletLevelConfig>(len);
 		}
 		
-		for(int i=0;i<num;++i)
+		for(int i=0;i<len;++i)
 		{
 			gconfig=new GBulletLevelConfig();
 			gconfig.readBytesSimple(stream);
@@ -641,13 +641,13 @@ public class GConfigReadData:ConfigReadData
 		/// 在线推送方式
 		/// </summary>
 		GCallWayConfig gconfig;
-		int num=stream.readLen();
+		int len=stream.readLen();
 		int maxID=stream.readLen();
 		
 		gcallWayDic=new GCallWayConfig[maxID];
 		callWayDic=new CallWayConfig[maxID];
 		
-		for(int i=0;i<num;++i)
+		for(int i=0;i<len;++i)
 		{
 			gconfig=new GCallWayConfig();
 			gconfig.readBytesSimple(stream);
@@ -662,31 +662,31 @@ public class GConfigReadData:ConfigReadData
 		/// 公共CD
 		/// </summary>
 		GCDConfig gconfig;
-		int num=stream.readLen();
+		int len=stream.readLen();
 		
 		if(gcDDic!=null)
 		{
 			gcDDic.clear();
 			
-			gcDDic.ensureCapacity(num);
+			gcDDic.ensureCapacity(len);
 		}
 		else
 		{
-			gcDDic=new IntObjectMap<GCDConfig>(num);
+			gcDDic=new IntObjectMap<GCDConfig>(len);
 		}
 		
 		if(cDDic!=null)
 		{
 			cDDic.clear();
 			
-			cDDic.ensureCapacity(num);
+			cDDic.ensureCapacity(len);
 		}
 		else
 		{
-			cDDic=new IntObjectMap<CDConfig>(num);
+			cDDic=new IntObjectMap<CDConfig>(len);
 		}
 		
-		for(int i=0;i<num;++i)
+		for(int i=0;i<len;++i)
 		{
 			gconfig=new GCDConfig();
 			gconfig.readBytesSimple(stream);
@@ -701,31 +701,31 @@ public class GConfigReadData:ConfigReadData
 		/// 角色
 		/// </summary>
 		GCharacterConfig gconfig;
-		int num=stream.readLen();
+		int len=stream.readLen();
 		
 		if(gcharacterDic!=null)
 		{
 			gcharacterDic.clear();
 			
-			gcharacterDic.ensureCapacity(num);
+			gcharacterDic.ensureCapacity(len);
 		}
 		else
 		{
-			gcharacterDic=new IntObjectMap<GCharacterConfig>(num);
+			gcharacterDic=new IntObjectMap<GCharacterConfig>(len);
 		}
 		
 		if(characterDic!=null)
 		{
 			characterDic.clear();
 			
-			characterDic.ensureCapacity(num);
+			characterDic.ensureCapacity(len);
 		}
 		else
 		{
-			characterDic=new IntObjectMap<CharacterConfig>(num);
+			characterDic=new IntObjectMap<CharacterConfig>(len);
 		}
 		
-		for(int i=0;i<num;++i)
+		for(int i=0;i<len;++i)
 		{
 			gconfig=new GCharacterConfig();
 			gconfig.readBytesSimple(stream);
@@ -740,13 +740,13 @@ public class GConfigReadData:ConfigReadData
 		/// 功能开放
 		/// </summary>
 		GFunctionConfig gconfig;
-		int num=stream.readLen();
+		int len=stream.readLen();
 		int maxID=stream.readLen();
 		
 		gfunctionDic=new GFunctionConfig[maxID];
 		functionDic=new FunctionConfig[maxID];
 		
-		for(int i=0;i<num;++i)
+		for(int i=0;i<len;++i)
 		{
 			gconfig=new GFunctionConfig();
 			gconfig.readBytesSimple(stream);
@@ -761,13 +761,13 @@ public class GConfigReadData:ConfigReadData
 		/// 提示代号
 		/// </summary>
 		GInfoCodeConfig gconfig;
-		int num=stream.readLen();
+		int len=stream.readLen();
 		int maxID=stream.readLen();
 		
 		ginfoCodeDic=new GInfoCodeConfig[maxID];
 		infoCodeDic=new InfoCodeConfig[maxID];
 		
-		for(int i=0;i<num;++i)
+		for(int i=0;i<len;++i)
 		{
 			gconfig=new GInfoCodeConfig();
 			gconfig.readBytesSimple(stream);
@@ -782,20 +782,20 @@ public class GConfigReadData:ConfigReadData
 		/// 段位分数
 		/// </summary>
 		GMeleeScoreConfig gconfig;
-		int num=stream.readLen();
+		int len=stream.readLen();
 		
 		if(gmeleeScoreDic!=null)
 		{
 			gmeleeScoreDic.clear();
 			
-			gmeleeScoreDic.ensureCapacity(num);
+			gmeleeScoreDic.ensureCapacity(len);
 		}
 		else
 		{
-			gmeleeScoreDic=new IntObjectMap<GMeleeScoreConfig>(num);
+			gmeleeScoreDic=new IntObjectMap<GMeleeScoreConfig>(len);
 		}
 		
-		for(int i=0;i<num;++i)
+		for(int i=0;i<len;++i)
 		{
 			gconfig=new GMeleeScoreConfig();
 			gconfig.readBytesSimple(stream);
@@ -809,20 +809,20 @@ public class GConfigReadData:ConfigReadData
 		/// 段位等级
 		/// </summary>
 		GMeleeScoreLevelConfig gconfig;
-		int num=stream.readLen();
+		int len=stream.readLen();
 		
 		if(gmeleeScoreLevelDic!=null)
 		{
 			gmeleeScoreLevelDic.clear();
 			
-			gmeleeScoreLevelDic.ensureCapacity(num);
+			gmeleeScoreLevelDic.ensureCapacity(len);
 		}
 		else
 		{
-			gmeleeScoreLevelDic=new IntObjectMap<GMeleeScoreLevelConfig>(num);
+			gmeleeScoreLevelDic=new IntObjectMap<GMeleeScoreLevelConfig>(len);
 		}
 		
-		for(int i=0;i<num;++i)
+		for(int i=0;i<len;++i)
 		{
 			gconfig=new GMeleeScoreLevelConfig();
 			gconfig.readBytesSimple(stream);
@@ -836,20 +836,20 @@ public class GConfigReadData:ConfigReadData
 		/// 段位称号
 		/// </summary>
 		GMeleeScoreTitleConfig gconfig;
-		int num=stream.readLen();
+		int len=stream.readLen();
 		
 		if(gmeleeScoreTitleDic!=null)
 		{
 			gmeleeScoreTitleDic.clear();
 			
-			gmeleeScoreTitleDic.ensureCapacity(num);
+			gmeleeScoreTitleDic.ensureCapacity(len);
 		}
 		else
 		{
-			gmeleeScoreTitleDic=new IntObjectMap<GMeleeScoreTitleConfig>(num);
+			gmeleeScoreTitleDic=new IntObjectMap<GMeleeScoreTitleConfig>(len);
 		}
 		
-		for(int i=0;i<num;++i)
+		for(int i=0;i<len;++i)
 		{
 			gconfig=new GMeleeScoreTitleConfig();
 			gconfig.readBytesSimple(stream);
@@ -863,31 +863,31 @@ public class GConfigReadData:ConfigReadData
 		/// 模型外观
 		/// </summary>
 		GModelConfig gconfig;
-		int num=stream.readLen();
+		int len=stream.readLen();
 		
 		if(gmodelDic!=null)
 		{
 			gmodelDic.clear();
 			
-			gmodelDic.ensureCapacity(num);
+			gmodelDic.ensureCapacity(len);
 		}
 		else
 		{
-			gmodelDic=new IntObjectMap<GModelConfig>(num);
+			gmodelDic=new IntObjectMap<GModelConfig>(len);
 		}
 		
 		if(modelDic!=null)
 		{
 			modelDic.clear();
 			
-			modelDic.ensureCapacity(num);
+			modelDic.ensureCapacity(len);
 		}
 		else
 		{
-			modelDic=new IntObjectMap<ModelConfig>(num);
+			modelDic=new IntObjectMap<ModelConfig>(len);
 		}
 		
-		for(int i=0;i<num;++i)
+		for(int i=0;i<len;++i)
 		{
 			gconfig=new GModelConfig();
 			gconfig.readBytesSimple(stream);
@@ -902,31 +902,31 @@ public class GConfigReadData:ConfigReadData
 		/// 模型动作
 		/// </summary>
 		GModelMotionConfig gconfig;
-		int num=stream.readLen();
+		int len=stream.readLen();
 		
 		if(gmodelActionDic!=null)
 		{
 			gmodelActionDic.clear();
 			
-			gmodelActionDic.ensureCapacity(num);
+			gmodelActionDic.ensureCapacity(len);
 		}
 		else
 		{
-			gmodelActionDic=new LongObjectMap<GModelMotionConfig>(num);
+			gmodelActionDic=new LongObjectMap<GModelMotionConfig>(len);
 		}
 		
 		if(modelActionDic!=null)
 		{
 			modelActionDic.clear();
 			
-			modelActionDic.ensureCapacity(num);
+			modelActionDic.ensureCapacity(len);
 		}
 		else
 		{
-			modelActionDic=new LongObjectMap<ModelMotionConfig>(num);
+			modelActionDic=new LongObjectMap<ModelMotionConfig>(len);
 		}
 		
-		for(int i=0;i<num;++i)
+		for(int i=0;i<len;++i)
 		{
 			gconfig=new GModelMotionConfig();
 			gconfig.readBytesSimple(stream);
@@ -941,31 +941,31 @@ public class GConfigReadData:ConfigReadData
 		/// 角色等级
 		/// </summary>
 		GRoleLevelConfig gconfig;
-		int num=stream.readLen();
+		int len=stream.readLen();
 		
 		if(groleLevelDic!=null)
 		{
 			groleLevelDic.clear();
 			
-			groleLevelDic.ensureCapacity(num);
+			groleLevelDic.ensureCapacity(len);
 		}
 		else
 		{
-			groleLevelDic=new IntObjectMap<GRoleLevelConfig>(num);
+			groleLevelDic=new IntObjectMap<GRoleLevelConfig>(len);
 		}
 		
 		if(roleLevelDic!=null)
 		{
 			roleLevelDic.clear();
 			
-			roleLevelDic.ensureCapacity(num);
+			roleLevelDic.ensureCapacity(len);
 		}
 		else
 		{
-			roleLevelDic=new IntObjectMap<RoleLevelConfig>(num);
+			roleLevelDic=new IntObjectMap<RoleLevelConfig>(len);
 		}
 		
-		for(int i=0;i<num;++i)
+		for(int i=0;i<len;++i)
 		{
 			gconfig=new GRoleLevelConfig();
 			gconfig.readBytesSimple(stream);
@@ -980,31 +980,31 @@ public class GConfigReadData:ConfigReadData
 		/// 场景
 		/// </summary>
 		GSceneConfig gconfig;
-		int num=stream.readLen();
+		int len=stream.readLen();
 		
 		if(gsceneDic!=null)
 		{
 			gsceneDic.clear();
 			
-			gsceneDic.ensureCapacity(num);
+			gsceneDic.ensureCapacity(len);
 		}
 		else
 		{
-			gsceneDic=new IntObjectMap<GSceneConfig>(num);
+			gsceneDic=new IntObjectMap<GSceneConfig>(len);
 		}
 		
 		if(sceneDic!=null)
 		{
 			sceneDic.clear();
 			
-			sceneDic.ensureCapacity(num);
+			sceneDic.ensureCapacity(len);
 		}
 		else
 		{
-			sceneDic=new IntObjectMap<SceneConfig>(num);
+			sceneDic=new IntObjectMap<SceneConfig>(len);
 		}
 		
-		for(int i=0;i<num;++i)
+		for(int i=0;i<len;++i)
 		{
 			gconfig=new GSceneConfig();
 			gconfig.readBytesSimple(stream);
@@ -1019,31 +1019,31 @@ public class GConfigReadData:ConfigReadData
 		/// 技能1
 		/// </summary>
 		GSkillConfig gconfig;
-		int num=stream.readLen();
+		int len=stream.readLen();
 		
 		if(gskillDic!=null)
 		{
 			gskillDic.clear();
 			
-			gskillDic.ensureCapacity(num);
+			gskillDic.ensureCapacity(len);
 		}
 		else
 		{
-			gskillDic=new IntObjectMap<GSkillConfig>(num);
+			gskillDic=new IntObjectMap<GSkillConfig>(len);
 		}
 		
 		if(skillDic!=null)
 		{
 			skillDic.clear();
 			
-			skillDic.ensureCapacity(num);
+			skillDic.ensureCapacity(len);
 		}
 		else
 		{
-			skillDic=new IntObjectMap<SkillConfig>(num);
+			skillDic=new IntObjectMap<SkillConfig>(len);
 		}
 		
-		for(int i=0;i<num;++i)
+		for(int i=0;i<len;++i)
 		{
 			gconfig=new GSkillConfig();
 			gconfig.readBytesSimple(stream);
@@ -1058,31 +1058,31 @@ public class GConfigReadData:ConfigReadData
 		/// 技能1等级
 		/// </summary>
 		GSkillLevelConfig gconfig;
-		int num=stream.readLen();
+		int len=stream.readLen();
 		
 		if(gskillLevelDic!=null)
 		{
 			gskillLevelDic.clear();
 			
-			gskillLevelDic.ensureCapacity(num);
+			gskillLevelDic.ensureCapacity(len);
 		}
 		else
 		{
-			gskillLevelDic=new LongObjectMap<GSkillLevelConfig>(num);
+			gskillLevelDic=new LongObjectMap<GSkillLevelConfig>(len);
 		}
 		
 		if(skillLevelDic!=null)
 		{
 			skillLevelDic.clear();
 			
-			skillLevelDic.ensureCapacity(num);
+			skillLevelDic.ensureCapacity(len);
 		}
 		else
 		{
-			skillLevelDic=new LongObjectMap<SkillLevelConfig>(num);
+			skillLevelDic=new LongObjectMap<SkillLevelConfig>(len);
 		}
 		
-		for(int i=0;i<num;++i)
+		for(int i=0;i<len;++i)
 		{
 			gconfig=new GSkillLevelConfig();
 			gconfig.readBytesSimple(stream);
@@ -1097,13 +1097,13 @@ public class GConfigReadData:ConfigReadData
 		/// 状态
 		/// </summary>
 		GStatusConfig gconfig;
-		int num=stream.readLen();
+		int len=stream.readLen();
 		int maxID=stream.readLen();
 		
 		gstatusDic=new GStatusConfig[maxID];
 		statusDic=new StatusConfig[maxID];
 		
-		for(int i=0;i<num;++i)
+		for(int i=0;i<len;++i)
 		{
 			gconfig=new GStatusConfig();
 			gconfig.readBytesSimple(stream);
@@ -1118,20 +1118,20 @@ public class GConfigReadData:ConfigReadData
 		/// 天赋
 		/// </summary>
 		GTalentConfig gconfig;
-		int num=stream.readLen();
+		int len=stream.readLen();
 		
 		if(gtalentDic!=null)
 		{
 			gtalentDic.clear();
 			
-			gtalentDic.ensureCapacity(num);
+			gtalentDic.ensureCapacity(len);
 		}
 		else
 		{
-			gtalentDic=new IntObjectMap<GTalentConfig>(num);
+			gtalentDic=new IntObjectMap<GTalentConfig>(len);
 		}
 		
-		for(int i=0;i<num;++i)
+		for(int i=0;i<len;++i)
 		{
 			gconfig=new GTalentConfig();
 			gconfig.readBytesSimple(stream);
@@ -1145,20 +1145,20 @@ public class GConfigReadData:ConfigReadData
 		/// 天赋等级
 		/// </summary>
 		GTalentLevelConfig gconfig;
-		int num=stream.readLen();
+		int len=stream.readLen();
 		
 		if(gtalentLevelDic!=null)
 		{
 			gtalentLevelDic.clear();
 			
-			gtalentLevelDic.ensureCapacity(num);
+			gtalentLevelDic.ensureCapacity(len);
 		}
 		else
 		{
-			gtalentLevelDic=new LongObjectMap<GTalentLevelConfig>(num);
+			gtalentLevelDic=new LongObjectMap<GTalentLevelConfig>(len);
 		}
 		
-		for(int i=0;i<num;++i)
+		for(int i=0;i<len;++i)
 		{
 			gconfig=new GTalentLevelConfig();
 			gconfig.readBytesSimple(stream);
@@ -1172,20 +1172,20 @@ public class GConfigReadData:ConfigReadData
 		/// 天赋段位
 		/// </summary>
 		GTalentRankConfig gconfig;
-		int num=stream.readLen();
+		int len=stream.readLen();
 		
 		if(gtalentRankDic!=null)
 		{
 			gtalentRankDic.clear();
 			
-			gtalentRankDic.ensureCapacity(num);
+			gtalentRankDic.ensureCapacity(len);
 		}
 		else
 		{
-			gtalentRankDic=new LongObjectMap<GTalentRankConfig>(num);
+			gtalentRankDic=new LongObjectMap<GTalentRankConfig>(len);
 		}
 		
-		for(int i=0;i<num;++i)
+		for(int i=0;i<len;++i)
 		{
 			gconfig=new GTalentRankConfig();
 			gconfig.readBytesSimple(stream);
@@ -1199,31 +1199,31 @@ public class GConfigReadData:ConfigReadData
 		/// 界面
 		/// </summary>
 		GUIConfig gconfig;
-		int num=stream.readLen();
+		int len=stream.readLen();
 		
 		if(guIDic!=null)
 		{
 			guIDic.clear();
 			
-			guIDic.ensureCapacity(num);
+			guIDic.ensureCapacity(len);
 		}
 		else
 		{
-			guIDic=new IntObjectMap<GUIConfig>(num);
+			guIDic=new IntObjectMap<GUIConfig>(len);
 		}
 		
 		if(uIDic!=null)
 		{
 			uIDic.clear();
 			
-			uIDic.ensureCapacity(num);
+			uIDic.ensureCapacity(len);
 		}
 		else
 		{
-			uIDic=new IntObjectMap<UIConfig>(num);
+			uIDic=new IntObjectMap<UIConfig>(len);
 		}
 		
-		for(int i=0;i<num;++i)
+		for(int i=0;i<len;++i)
 		{
 			gconfig=new GUIConfig();
 			gconfig.readBytesSimple(stream);
@@ -1238,20 +1238,20 @@ public class GConfigReadData:ConfigReadData
 		/// 段位赛赛季奖励
 		/// </summary>
 		GMeleeSeasonRewardConfig gconfig;
-		int num=stream.readLen();
+		int len=stream.readLen();
 		
 		if(gmeleeSeasonRewardDic!=null)
 		{
 			gmeleeSeasonRewardDic.clear();
 			
-			gmeleeSeasonRewardDic.ensureCapacity(num);
+			gmeleeSeasonRewardDic.ensureCapacity(len);
 		}
 		else
 		{
-			gmeleeSeasonRewardDic=new IntObjectMap<GMeleeSeasonRewardConfig>(num);
+			gmeleeSeasonRewardDic=new IntObjectMap<GMeleeSeasonRewardConfig>(len);
 		}
 		
-		for(int i=0;i<num;++i)
+		for(int i=0;i<len;++i)
 		{
 			gconfig=new GMeleeSeasonRewardConfig();
 			gconfig.readBytesSimple(stream);
@@ -1265,13 +1265,13 @@ public class GConfigReadData:ConfigReadData
 		/// 文本
 		/// </summary>
 		GTextConfig gconfig;
-		int num=stream.readLen();
+		int len=stream.readLen();
 		int maxID=stream.readLen();
 		
 		gtextDic=new GTextConfig[maxID];
 		textDic=new TextConfig[maxID];
 		
-		for(int i=0;i<num;++i)
+		for(int i=0;i<len;++i)
 		{
 			gconfig=new GTextConfig();
 			gconfig.readBytesSimple(stream);
@@ -1286,20 +1286,20 @@ public class GConfigReadData:ConfigReadData
 		/// 关公像
 		/// </summary>
 		GPortraitConfig gconfig;
-		int num=stream.readLen();
+		int len=stream.readLen();
 		
 		if(gportraitDic!=null)
 		{
 			gportraitDic.clear();
 			
-			gportraitDic.ensureCapacity(num);
+			gportraitDic.ensureCapacity(len);
 		}
 		else
 		{
-			gportraitDic=new IntObjectMap<GPortraitConfig>(num);
+			gportraitDic=new IntObjectMap<GPortraitConfig>(len);
 		}
 		
-		for(int i=0;i<num;++i)
+		for(int i=0;i<len;++i)
 		{
 			gconfig=new GPortraitConfig();
 			gconfig.readBytesSimple(stream);
@@ -1313,20 +1313,20 @@ public class GConfigReadData:ConfigReadData
 		/// 抽奖物品
 		/// </summary>
 		GLotteryStuffConfig gconfig;
-		int num=stream.readLen();
+		int len=stream.readLen();
 		
 		if(glotteryStuffDic!=null)
 		{
 			glotteryStuffDic.clear();
 			
-			glotteryStuffDic.ensureCapacity(num);
+			glotteryStuffDic.ensureCapacity(len);
 		}
 		else
 		{
-			glotteryStuffDic=new IntObjectMap<GLotteryStuffConfig>(num);
+			glotteryStuffDic=new IntObjectMap<GLotteryStuffConfig>(len);
 		}
 		
-		for(int i=0;i<num;++i)
+		for(int i=0;i<len;++i)
 		{
 			gconfig=new GLotteryStuffConfig();
 			gconfig.readBytesSimple(stream);
@@ -1340,31 +1340,31 @@ public class GConfigReadData:ConfigReadData
 		/// 外观层
 		/// </summary>
 		GFacadeConfig gconfig;
-		int num=stream.readLen();
+		int len=stream.readLen();
 		
 		if(gfacadeDic!=null)
 		{
 			gfacadeDic.clear();
 			
-			gfacadeDic.ensureCapacity(num);
+			gfacadeDic.ensureCapacity(len);
 		}
 		else
 		{
-			gfacadeDic=new IntObjectMap<GFacadeConfig>(num);
+			gfacadeDic=new IntObjectMap<GFacadeConfig>(len);
 		}
 		
 		if(facadeDic!=null)
 		{
 			facadeDic.clear();
 			
-			facadeDic.ensureCapacity(num);
+			facadeDic.ensureCapacity(len);
 		}
 		else
 		{
-			facadeDic=new IntObjectMap<FacadeConfig>(num);
+			facadeDic=new IntObjectMap<FacadeConfig>(len);
 		}
 		
-		for(int i=0;i<num;++i)
+		for(int i=0;i<len;++i)
 		{
 			gconfig=new GFacadeConfig();
 			gconfig.readBytesSimple(stream);
@@ -1379,31 +1379,31 @@ public class GConfigReadData:ConfigReadData
 		/// 标记资源
 		/// </summary>
 		GMarkResourceConfig gconfig;
-		int num=stream.readLen();
+		int len=stream.readLen();
 		
 		if(gmarkResourceDic!=null)
 		{
 			gmarkResourceDic.clear();
 			
-			gmarkResourceDic.ensureCapacity(num);
+			gmarkResourceDic.ensureCapacity(len);
 		}
 		else
 		{
-			gmarkResourceDic=new SMap<string,GMarkResourceConfig>(num);
+			gmarkResourceDic=new SMap<string,GMarkResourceConfig>(len);
 		}
 		
 		if(markResourceDic!=null)
 		{
 			markResourceDic.clear();
 			
-			markResourceDic.ensureCapacity(num);
+			markResourceDic.ensureCapacity(len);
 		}
 		else
 		{
-			markResourceDic=new SMap<string,MarkResourceConfig>(num);
+			markResourceDic=new SMap<string,MarkResourceConfig>(len);
 		}
 		
-		for(int i=0;i<num;++i)
+		for(int i=0;i<len;++i)
 		{
 			gconfig=new GMarkResourceConfig();
 			gconfig.readBytesSimple(stream);
@@ -1418,31 +1418,31 @@ public class GConfigReadData:ConfigReadData
 		/// 场景放置单位
 		/// </summary>
 		GScenePlaceElementConfig gconfig;
-		int num=stream.readLen();
+		int len=stream.readLen();
 		
 		if(gscenePlaceElementDic!=null)
 		{
 			gscenePlaceElementDic.clear();
 			
-			gscenePlaceElementDic.ensureCapacity(num);
+			gscenePlaceElementDic.ensureCapacity(len);
 		}
 		else
 		{
-			gscenePlaceElementDic=new LongObjectMap<GScenePlaceElementConfig>(num);
+			gscenePlaceElementDic=new LongObjectMap<GScenePlaceElementConfig>(len);
 		}
 		
 		if(scenePlaceElementDic!=null)
 		{
 			scenePlaceElementDic.clear();
 			
-			scenePlaceElementDic.ensureCapacity(num);
+			scenePlaceElementDic.ensureCapacity(len);
 		}
 		else
 		{
-			scenePlaceElementDic=new LongObjectMap<ScenePlaceElementConfig>(num);
+			scenePlaceElementDic=new LongObjectMap<ScenePlaceElementConfig>(len);
 		}
 		
-		for(int i=0;i<num;++i)
+		for(int i=0;i<len;++i)
 		{
 			gconfig=new GScenePlaceElementConfig();
 			gconfig.readBytesSimple(stream);
@@ -1457,31 +1457,31 @@ public class GConfigReadData:ConfigReadData
 		/// 特效展示
 		/// </summary>
 		GEffectConfig gconfig;
-		int num=stream.readLen();
+		int len=stream.readLen();
 		
 		if(geffectDic!=null)
 		{
 			geffectDic.clear();
 			
-			geffectDic.ensureCapacity(num);
+			geffectDic.ensureCapacity(len);
 		}
 		else
 		{
-			geffectDic=new IntObjectMap<GEffectConfig>(num);
+			geffectDic=new IntObjectMap<GEffectConfig>(len);
 		}
 		
 		if(effectDic!=null)
 		{
 			effectDic.clear();
 			
-			effectDic.ensureCapacity(num);
+			effectDic.ensureCapacity(len);
 		}
 		else
 		{
-			effectDic=new IntObjectMap<EffectConfig>(num);
+			effectDic=new IntObjectMap<EffectConfig>(len);
 		}
 		
-		for(int i=0;i<num;++i)
+		for(int i=0;i<len;++i)
 		{
 			gconfig=new GEffectConfig();
 			gconfig.readBytesSimple(stream);
@@ -1496,31 +1496,31 @@ public class GConfigReadData:ConfigReadData
 		/// NPC
 		/// </summary>
 		GNPCConfig gconfig;
-		int num=stream.readLen();
+		int len=stream.readLen();
 		
 		if(gnPCDic!=null)
 		{
 			gnPCDic.clear();
 			
-			gnPCDic.ensureCapacity(num);
+			gnPCDic.ensureCapacity(len);
 		}
 		else
 		{
-			gnPCDic=new IntObjectMap<GNPCConfig>(num);
+			gnPCDic=new IntObjectMap<GNPCConfig>(len);
 		}
 		
 		if(nPCDic!=null)
 		{
 			nPCDic.clear();
 			
-			nPCDic.ensureCapacity(num);
+			nPCDic.ensureCapacity(len);
 		}
 		else
 		{
-			nPCDic=new IntObjectMap<NPCConfig>(num);
+			nPCDic=new IntObjectMap<NPCConfig>(len);
 		}
 		
-		for(int i=0;i<num;++i)
+		for(int i=0;i<len;++i)
 		{
 			gconfig=new GNPCConfig();
 			gconfig.readBytesSimple(stream);
@@ -1535,31 +1535,31 @@ public class GConfigReadData:ConfigReadData
 		/// 部分外观件
 		/// </summary>
 		GAvatarPartConfig gconfig;
-		int num=stream.readLen();
+		int len=stream.readLen();
 		
 		if(gavatarPartDic!=null)
 		{
 			gavatarPartDic.clear();
 			
-			gavatarPartDic.ensureCapacity(num);
+			gavatarPartDic.ensureCapacity(len);
 		}
 		else
 		{
-			gavatarPartDic=new LongObjectMap<GAvatarPartConfig>(num);
+			gavatarPartDic=new LongObjectMap<GAvatarPartConfig>(len);
 		}
 		
 		if(avatarPartDic!=null)
 		{
 			avatarPartDic.clear();
 			
-			avatarPartDic.ensureCapacity(num);
+			avatarPartDic.ensureCapacity(len);
 		}
 		else
 		{
-			avatarPartDic=new LongObjectMap<AvatarPartConfig>(num);
+			avatarPartDic=new LongObjectMap<AvatarPartConfig>(len);
 		}
 		
-		for(int i=0;i<num;++i)
+		for(int i=0;i<len;++i)
 		{
 			gconfig=new GAvatarPartConfig();
 			gconfig.readBytesSimple(stream);
@@ -1574,13 +1574,13 @@ public class GConfigReadData:ConfigReadData
 		/// 功能开启
 		/// </summary>
 		GFunctionSwitchConfig gconfig;
-		int num=stream.readLen();
+		int len=stream.readLen();
 		int maxID=stream.readLen();
 		
 		gfunctionSwitchDic=new GFunctionSwitchConfig[maxID];
 		functionSwitchDic=new FunctionSwitchConfig[maxID];
 		
-		for(int i=0;i<num;++i)
+		for(int i=0;i<len;++i)
 		{
 			gconfig=new GFunctionSwitchConfig();
 			gconfig.readBytesSimple(stream);
@@ -1595,12 +1595,12 @@ public class GConfigReadData:ConfigReadData
 		/// 角色图鉴
 		/// </summary>
 		GCharacterBookConfig gconfig;
-		int num=stream.readLen();
+		int len=stream.readLen();
 		int maxID=stream.readLen();
 		
 		gcharacterBookDic=new GCharacterBookConfig[maxID];
 		
-		for(int i=0;i<num;++i)
+		for(int i=0;i<len;++i)
 		{
 			gconfig=new GCharacterBookConfig();
 			gconfig.readBytesSimple(stream);
@@ -1614,13 +1614,13 @@ public class GConfigReadData:ConfigReadData
 		/// 流程步骤
 		/// </summary>
 		GFlowStepConfig gconfig;
-		int num=stream.readLen();
+		int len=stream.readLen();
 		int maxID=stream.readLen();
 		
 		gflowStepDic=new GFlowStepConfig[maxID];
 		flowStepDic=new FlowStepConfig[maxID];
 		
-		for(int i=0;i<num;++i)
+		for(int i=0;i<len;++i)
 		{
 			gconfig=new GFlowStepConfig();
 			gconfig.readBytesSimple(stream);
@@ -1635,31 +1635,31 @@ public class GConfigReadData:ConfigReadData
 		/// 战役
 		/// </summary>
 		GBattleConfig gconfig;
-		int num=stream.readLen();
+		int len=stream.readLen();
 		
 		if(gbattleDic!=null)
 		{
 			gbattleDic.clear();
 			
-			gbattleDic.ensureCapacity(num);
+			gbattleDic.ensureCapacity(len);
 		}
 		else
 		{
-			gbattleDic=new IntObjectMap<GBattleConfig>(num);
+			gbattleDic=new IntObjectMap<GBattleConfig>(len);
 		}
 		
 		if(battleDic!=null)
 		{
 			battleDic.clear();
 			
-			battleDic.ensureCapacity(num);
+			battleDic.ensureCapacity(len);
 		}
 		else
 		{
-			battleDic=new IntObjectMap<BattleConfig>(num);
+			battleDic=new IntObjectMap<BattleConfig>(len);
 		}
 		
-		for(int i=0;i<num;++i)
+		for(int i=0;i<len;++i)
 		{
 			gconfig=new GBattleConfig();
 			gconfig.readBytesSimple(stream);
@@ -1674,31 +1674,31 @@ public class GConfigReadData:ConfigReadData
 		/// 场景特效
 		/// </summary>
 		GSceneEffectConfig gconfig;
-		int num=stream.readLen();
+		int len=stream.readLen();
 		
 		if(gsceneEffectDic!=null)
 		{
 			gsceneEffectDic.clear();
 			
-			gsceneEffectDic.ensureCapacity(num);
+			gsceneEffectDic.ensureCapacity(len);
 		}
 		else
 		{
-			gsceneEffectDic=new IntObjectMap<GSceneEffectConfig>(num);
+			gsceneEffectDic=new IntObjectMap<GSceneEffectConfig>(len);
 		}
 		
 		if(sceneEffectDic!=null)
 		{
 			sceneEffectDic.clear();
 			
-			sceneEffectDic.ensureCapacity(num);
+			sceneEffectDic.ensureCapacity(len);
 		}
 		else
 		{
-			sceneEffectDic=new IntObjectMap<SceneEffectConfig>(num);
+			sceneEffectDic=new IntObjectMap<SceneEffectConfig>(len);
 		}
 		
-		for(int i=0;i<num;++i)
+		for(int i=0;i<len;++i)
 		{
 			gconfig=new GSceneEffectConfig();
 			gconfig.readBytesSimple(stream);
@@ -1713,31 +1713,31 @@ public class GConfigReadData:ConfigReadData
 		/// 技能概率
 		/// </summary>
 		GSkillProbConfig gconfig;
-		int num=stream.readLen();
+		int len=stream.readLen();
 		
 		if(gskillProbDic!=null)
 		{
 			gskillProbDic.clear();
 			
-			gskillProbDic.ensureCapacity(num);
+			gskillProbDic.ensureCapacity(len);
 		}
 		else
 		{
-			gskillProbDic=new IntObjectMap<GSkillProbConfig>(num);
+			gskillProbDic=new IntObjectMap<GSkillProbConfig>(len);
 		}
 		
 		if(skillProbDic!=null)
 		{
 			skillProbDic.clear();
 			
-			skillProbDic.ensureCapacity(num);
+			skillProbDic.ensureCapacity(len);
 		}
 		else
 		{
-			skillProbDic=new IntObjectMap<SkillProbConfig>(num);
+			skillProbDic=new IntObjectMap<SkillProbConfig>(len);
 		}
 		
-		for(int i=0;i<num;++i)
+		for(int i=0;i<len;++i)
 		{
 			gconfig=new GSkillProbConfig();
 			gconfig.readBytesSimple(stream);
@@ -1752,31 +1752,31 @@ public class GConfigReadData:ConfigReadData
 		/// 技能变量
 		/// </summary>
 		GSkillVarConfig gconfig;
-		int num=stream.readLen();
+		int len=stream.readLen();
 		
 		if(gskillVarDic!=null)
 		{
 			gskillVarDic.clear();
 			
-			gskillVarDic.ensureCapacity(num);
+			gskillVarDic.ensureCapacity(len);
 		}
 		else
 		{
-			gskillVarDic=new IntObjectMap<GSkillVarConfig>(num);
+			gskillVarDic=new IntObjectMap<GSkillVarConfig>(len);
 		}
 		
 		if(skillVarDic!=null)
 		{
 			skillVarDic.clear();
 			
-			skillVarDic.ensureCapacity(num);
+			skillVarDic.ensureCapacity(len);
 		}
 		else
 		{
-			skillVarDic=new IntObjectMap<SkillVarConfig>(num);
+			skillVarDic=new IntObjectMap<SkillVarConfig>(len);
 		}
 		
-		for(int i=0;i<num;++i)
+		for(int i=0;i<len;++i)
 		{
 			gconfig=new GSkillVarConfig();
 			gconfig.readBytesSimple(stream);
@@ -1791,31 +1791,31 @@ public class GConfigReadData:ConfigReadData
 		/// 傀儡等级
 		/// </summary>
 		GPuppetLevelConfig gconfig;
-		int num=stream.readLen();
+		int len=stream.readLen();
 		
 		if(gpuppetLevelDic!=null)
 		{
 			gpuppetLevelDic.clear();
 			
-			gpuppetLevelDic.ensureCapacity(num);
+			gpuppetLevelDic.ensureCapacity(len);
 		}
 		else
 		{
-			gpuppetLevelDic=new LongObjectMap<GPuppetLevelConfig>(num);
+			gpuppetLevelDic=new LongObjectMap<GPuppetLevelConfig>(len);
 		}
 		
 		if(puppetLevelDic!=null)
 		{
 			puppetLevelDic.clear();
 			
-			puppetLevelDic.ensureCapacity(num);
+			puppetLevelDic.ensureCapacity(len);
 		}
 		else
 		{
-			puppetLevelDic=new LongObjectMap<PuppetLevelConfig>(num);
+			puppetLevelDic=new LongObjectMap<PuppetLevelConfig>(len);
 		}
 		
-		for(int i=0;i<num;++i)
+		for(int i=0;i<len;++i)
 		{
 			gconfig=new GPuppetLevelConfig();
 			gconfig.readBytesSimple(stream);
@@ -1830,31 +1830,31 @@ public class GConfigReadData:ConfigReadData
 		/// 傀儡
 		/// </summary>
 		GPuppetConfig gconfig;
-		int num=stream.readLen();
+		int len=stream.readLen();
 		
 		if(gpuppetDic!=null)
 		{
 			gpuppetDic.clear();
 			
-			gpuppetDic.ensureCapacity(num);
+			gpuppetDic.ensureCapacity(len);
 		}
 		else
 		{
-			gpuppetDic=new IntObjectMap<GPuppetConfig>(num);
+			gpuppetDic=new IntObjectMap<GPuppetConfig>(len);
 		}
 		
 		if(puppetDic!=null)
 		{
 			puppetDic.clear();
 			
-			puppetDic.ensureCapacity(num);
+			puppetDic.ensureCapacity(len);
 		}
 		else
 		{
-			puppetDic=new IntObjectMap<PuppetConfig>(num);
+			puppetDic=new IntObjectMap<PuppetConfig>(len);
 		}
 		
-		for(int i=0;i<num;++i)
+		for(int i=0;i<len;++i)
 		{
 			gconfig=new GPuppetConfig();
 			gconfig.readBytesSimple(stream);
@@ -1869,31 +1869,31 @@ public class GConfigReadData:ConfigReadData
 		/// 特殊移动
 		/// </summary>
 		GSpecialMoveConfig gconfig;
-		int num=stream.readLen();
+		int len=stream.readLen();
 		
 		if(gspecialMoveDic!=null)
 		{
 			gspecialMoveDic.clear();
 			
-			gspecialMoveDic.ensureCapacity(num);
+			gspecialMoveDic.ensureCapacity(len);
 		}
 		else
 		{
-			gspecialMoveDic=new IntObjectMap<GSpecialMoveConfig>(num);
+			gspecialMoveDic=new IntObjectMap<GSpecialMoveConfig>(len);
 		}
 		
 		if(specialMoveDic!=null)
 		{
 			specialMoveDic.clear();
 			
-			specialMoveDic.ensureCapacity(num);
+			specialMoveDic.ensureCapacity(len);
 		}
 		else
 		{
-			specialMoveDic=new IntObjectMap<SpecialMoveConfig>(num);
+			specialMoveDic=new IntObjectMap<SpecialMoveConfig>(len);
 		}
 		
-		for(int i=0;i<num;++i)
+		for(int i=0;i<len;++i)
 		{
 			gconfig=new GSpecialMoveConfig();
 			gconfig.readBytesSimple(stream);
@@ -1908,31 +1908,31 @@ public class GConfigReadData:ConfigReadData
 		/// 战斗组合属性等级
 		/// </summary>
 		GFightUnitLevelConfig gconfig;
-		int num=stream.readLen();
+		int len=stream.readLen();
 		
 		if(gfightUnitLevelDic!=null)
 		{
 			gfightUnitLevelDic.clear();
 			
-			gfightUnitLevelDic.ensureCapacity(num);
+			gfightUnitLevelDic.ensureCapacity(len);
 		}
 		else
 		{
-			gfightUnitLevelDic=new LongObjectMap<GFightUnitLevelConfig>(num);
+			gfightUnitLevelDic=new LongObjectMap<GFightUnitLevelConfig>(len);
 		}
 		
 		if(fightUnitLevelDic!=null)
 		{
 			fightUnitLevelDic.clear();
 			
-			fightUnitLevelDic.ensureCapacity(num);
+			fightUnitLevelDic.ensureCapacity(len);
 		}
 		else
 		{
-			fightUnitLevelDic=new LongObjectMap<FightUnitLevelConfig>(num);
+			fightUnitLevelDic=new LongObjectMap<FightUnitLevelConfig>(len);
 		}
 		
-		for(int i=0;i<num;++i)
+		for(int i=0;i<len;++i)
 		{
 			gconfig=new GFightUnitLevelConfig();
 			gconfig.readBytesSimple(stream);
@@ -1947,31 +1947,31 @@ public class GConfigReadData:ConfigReadData
 		/// 战斗组合属性
 		/// </summary>
 		GFightUnitConfig gconfig;
-		int num=stream.readLen();
+		int len=stream.readLen();
 		
 		if(gfightUnitDic!=null)
 		{
 			gfightUnitDic.clear();
 			
-			gfightUnitDic.ensureCapacity(num);
+			gfightUnitDic.ensureCapacity(len);
 		}
 		else
 		{
-			gfightUnitDic=new IntObjectMap<GFightUnitConfig>(num);
+			gfightUnitDic=new IntObjectMap<GFightUnitConfig>(len);
 		}
 		
 		if(fightUnitDic!=null)
 		{
 			fightUnitDic.clear();
 			
-			fightUnitDic.ensureCapacity(num);
+			fightUnitDic.ensureCapacity(len);
 		}
 		else
 		{
-			fightUnitDic=new IntObjectMap<FightUnitConfig>(num);
+			fightUnitDic=new IntObjectMap<FightUnitConfig>(len);
 		}
 		
-		for(int i=0;i<num;++i)
+		for(int i=0;i<len;++i)
 		{
 			gconfig=new GFightUnitConfig();
 			gconfig.readBytesSimple(stream);
@@ -1986,31 +1986,31 @@ public class GConfigReadData:ConfigReadData
 		/// 模型动作
 		/// </summary>
 		GModelMotionConfig gconfig;
-		int num=stream.readLen();
+		int len=stream.readLen();
 		
 		if(gmodelMotionDic!=null)
 		{
 			gmodelMotionDic.clear();
 			
-			gmodelMotionDic.ensureCapacity(num);
+			gmodelMotionDic.ensureCapacity(len);
 		}
 		else
 		{
-			gmodelMotionDic=new LongObjectMap<GModelMotionConfig>(num);
+			gmodelMotionDic=new LongObjectMap<GModelMotionConfig>(len);
 		}
 		
 		if(modelMotionDic!=null)
 		{
 			modelMotionDic.clear();
 			
-			modelMotionDic.ensureCapacity(num);
+			modelMotionDic.ensureCapacity(len);
 		}
 		else
 		{
-			modelMotionDic=new LongObjectMap<ModelMotionConfig>(num);
+			modelMotionDic=new LongObjectMap<ModelMotionConfig>(len);
 		}
 		
-		for(int i=0;i<num;++i)
+		for(int i=0;i<len;++i)
 		{
 			gconfig=new GModelMotionConfig();
 			gconfig.readBytesSimple(stream);
@@ -2025,13 +2025,13 @@ public class GConfigReadData:ConfigReadData
 		/// 动作
 		/// </summary>
 		GMotionConfig gconfig;
-		int num=stream.readLen();
+		int len=stream.readLen();
 		int maxID=stream.readLen();
 		
 		gmotionDic=new GMotionConfig[maxID];
 		motionDic=new MotionConfig[maxID];
 		
-		for(int i=0;i<num;++i)
+		for(int i=0;i<len;++i)
 		{
 			gconfig=new GMotionConfig();
 			gconfig.readBytesSimple(stream);
@@ -2046,13 +2046,13 @@ public class GConfigReadData:ConfigReadData
 		/// 提示字符串
 		/// </summary>
 		GInfoStringConfig gconfig;
-		int num=stream.readLen();
+		int len=stream.readLen();
 		int maxID=stream.readLen();
 		
 		ginfoStringDic=new GInfoStringConfig[maxID];
 		infoStringDic=new InfoStringConfig[maxID];
 		
-		for(int i=0;i<num;++i)
+		for(int i=0;i<len;++i)
 		{
 			gconfig=new GInfoStringConfig();
 			gconfig.readBytesSimple(stream);
@@ -2067,13 +2067,13 @@ public class GConfigReadData:ConfigReadData
 		/// 角色战斗特殊形态
 		/// </summary>
 		GUnitSpecialMoveTypeConfig gconfig;
-		int num=stream.readLen();
+		int len=stream.readLen();
 		int maxID=stream.readLen();
 		
 		gunitSpecialMoveTypeDic=new GUnitSpecialMoveTypeConfig[maxID];
 		unitSpecialMoveTypeDic=new UnitSpecialMoveTypeConfig[maxID];
 		
-		for(int i=0;i<num;++i)
+		for(int i=0;i<len;++i)
 		{
 			gconfig=new GUnitSpecialMoveTypeConfig();
 			gconfig.readBytesSimple(stream);
@@ -2088,12 +2088,12 @@ public class GConfigReadData:ConfigReadData
 		/// 角色战斗状态形态
 		/// </summary>
 		GCharacterFightTypeConfig gconfig;
-		int num=stream.readLen();
+		int len=stream.readLen();
 		int maxID=stream.readLen();
 		
 		gcharacterFightTypeDic=new GCharacterFightTypeConfig[maxID];
 		
-		for(int i=0;i<num;++i)
+		for(int i=0;i<len;++i)
 		{
 			gconfig=new GCharacterFightTypeConfig();
 			gconfig.readBytesSimple(stream);
@@ -2107,20 +2107,20 @@ public class GConfigReadData:ConfigReadData
 		/// 宝箱
 		/// </summary>
 		GBoxConfig gconfig;
-		int num=stream.readLen();
+		int len=stream.readLen();
 		
 		if(gboxDic!=null)
 		{
 			gboxDic.clear();
 			
-			gboxDic.ensureCapacity(num);
+			gboxDic.ensureCapacity(len);
 		}
 		else
 		{
-			gboxDic=new IntObjectMap<GBoxConfig>(num);
+			gboxDic=new IntObjectMap<GBoxConfig>(len);
 		}
 		
-		for(int i=0;i<num;++i)
+		for(int i=0;i<len;++i)
 		{
 			gconfig=new GBoxConfig();
 			gconfig.readBytesSimple(stream);
@@ -2134,20 +2134,20 @@ public class GConfigReadData:ConfigReadData
 		/// 充值
 		/// </summary>
 		GChargeConfig gconfig;
-		int num=stream.readLen();
+		int len=stream.readLen();
 		
 		if(gchargeDic!=null)
 		{
 			gchargeDic.clear();
 			
-			gchargeDic.ensureCapacity(num);
+			gchargeDic.ensureCapacity(len);
 		}
 		else
 		{
-			gchargeDic=new IntObjectMap<GChargeConfig>(num);
+			gchargeDic=new IntObjectMap<GChargeConfig>(len);
 		}
 		
-		for(int i=0;i<num;++i)
+		for(int i=0;i<len;++i)
 		{
 			gconfig=new GChargeConfig();
 			gconfig.readBytesSimple(stream);
@@ -2161,31 +2161,31 @@ public class GConfigReadData:ConfigReadData
 		/// 怪物
 		/// </summary>
 		GMonsterConfig gconfig;
-		int num=stream.readLen();
+		int len=stream.readLen();
 		
 		if(gmonsterDic!=null)
 		{
 			gmonsterDic.clear();
 			
-			gmonsterDic.ensureCapacity(num);
+			gmonsterDic.ensureCapacity(len);
 		}
 		else
 		{
-			gmonsterDic=new IntObjectMap<GMonsterConfig>(num);
+			gmonsterDic=new IntObjectMap<GMonsterConfig>(len);
 		}
 		
 		if(monsterDic!=null)
 		{
 			monsterDic.clear();
 			
-			monsterDic.ensureCapacity(num);
+			monsterDic.ensureCapacity(len);
 		}
 		else
 		{
-			monsterDic=new IntObjectMap<MonsterConfig>(num);
+			monsterDic=new IntObjectMap<MonsterConfig>(len);
 		}
 		
-		for(int i=0;i<num;++i)
+		for(int i=0;i<len;++i)
 		{
 			gconfig=new GMonsterConfig();
 			gconfig.readBytesSimple(stream);
@@ -2200,31 +2200,31 @@ public class GConfigReadData:ConfigReadData
 		/// buff组
 		/// </summary>
 		GBuffGroupConfig gconfig;
-		int num=stream.readLen();
+		int len=stream.readLen();
 		
 		if(gbuffGroupDic!=null)
 		{
 			gbuffGroupDic.clear();
 			
-			gbuffGroupDic.ensureCapacity(num);
+			gbuffGroupDic.ensureCapacity(len);
 		}
 		else
 		{
-			gbuffGroupDic=new IntObjectMap<GBuffGroupConfig>(num);
+			gbuffGroupDic=new IntObjectMap<GBuffGroupConfig>(len);
 		}
 		
 		if(buffGroupDic!=null)
 		{
 			buffGroupDic.clear();
 			
-			buffGroupDic.ensureCapacity(num);
+			buffGroupDic.ensureCapacity(len);
 		}
 		else
 		{
-			buffGroupDic=new IntObjectMap<BuffGroupConfig>(num);
+			buffGroupDic=new IntObjectMap<BuffGroupConfig>(len);
 		}
 		
-		for(int i=0;i<num;++i)
+		for(int i=0;i<len;++i)
 		{
 			gconfig=new GBuffGroupConfig();
 			gconfig.readBytesSimple(stream);
@@ -2239,31 +2239,31 @@ public class GConfigReadData:ConfigReadData
 		/// 公共CD组
 		/// </summary>
 		GCDGroupConfig gconfig;
-		int num=stream.readLen();
+		int len=stream.readLen();
 		
 		if(gcDGroupDic!=null)
 		{
 			gcDGroupDic.clear();
 			
-			gcDGroupDic.ensureCapacity(num);
+			gcDGroupDic.ensureCapacity(len);
 		}
 		else
 		{
-			gcDGroupDic=new IntObjectMap<GCDGroupConfig>(num);
+			gcDGroupDic=new IntObjectMap<GCDGroupConfig>(len);
 		}
 		
 		if(cDGroupDic!=null)
 		{
 			cDGroupDic.clear();
 			
-			cDGroupDic.ensureCapacity(num);
+			cDGroupDic.ensureCapacity(len);
 		}
 		else
 		{
-			cDGroupDic=new IntObjectMap<CDGroupConfig>(num);
+			cDGroupDic=new IntObjectMap<CDGroupConfig>(len);
 		}
 		
-		for(int i=0;i<num;++i)
+		for(int i=0;i<len;++i)
 		{
 			gconfig=new GCDGroupConfig();
 			gconfig.readBytesSimple(stream);
@@ -2278,31 +2278,31 @@ public class GConfigReadData:ConfigReadData
 		/// 攻击2组
 		/// </summary>
 		GAttackGroupConfig gconfig;
-		int num=stream.readLen();
+		int len=stream.readLen();
 		
 		if(gattackGroupDic!=null)
 		{
 			gattackGroupDic.clear();
 			
-			gattackGroupDic.ensureCapacity(num);
+			gattackGroupDic.ensureCapacity(len);
 		}
 		else
 		{
-			gattackGroupDic=new IntObjectMap<GAttackGroupConfig>(num);
+			gattackGroupDic=new IntObjectMap<GAttackGroupConfig>(len);
 		}
 		
 		if(attackGroupDic!=null)
 		{
 			attackGroupDic.clear();
 			
-			attackGroupDic.ensureCapacity(num);
+			attackGroupDic.ensureCapacity(len);
 		}
 		else
 		{
-			attackGroupDic=new IntObjectMap<AttackGroupConfig>(num);
+			attackGroupDic=new IntObjectMap<AttackGroupConfig>(len);
 		}
 		
-		for(int i=0;i<num;++i)
+		for(int i=0;i<len;++i)
 		{
 			gconfig=new GAttackGroupConfig();
 			gconfig.readBytesSimple(stream);
@@ -2317,31 +2317,31 @@ public class GConfigReadData:ConfigReadData
 		/// 技能2组
 		/// </summary>
 		GSkillGroupConfig gconfig;
-		int num=stream.readLen();
+		int len=stream.readLen();
 		
 		if(gskillGroupDic!=null)
 		{
 			gskillGroupDic.clear();
 			
-			gskillGroupDic.ensureCapacity(num);
+			gskillGroupDic.ensureCapacity(len);
 		}
 		else
 		{
-			gskillGroupDic=new IntObjectMap<GSkillGroupConfig>(num);
+			gskillGroupDic=new IntObjectMap<GSkillGroupConfig>(len);
 		}
 		
 		if(skillGroupDic!=null)
 		{
 			skillGroupDic.clear();
 			
-			skillGroupDic.ensureCapacity(num);
+			skillGroupDic.ensureCapacity(len);
 		}
 		else
 		{
-			skillGroupDic=new IntObjectMap<SkillGroupConfig>(num);
+			skillGroupDic=new IntObjectMap<SkillGroupConfig>(len);
 		}
 		
-		for(int i=0;i<num;++i)
+		for(int i=0;i<len;++i)
 		{
 			gconfig=new GSkillGroupConfig();
 			gconfig.readBytesSimple(stream);
@@ -2356,12 +2356,12 @@ public class GConfigReadData:ConfigReadData
 		/// 战斗单位AI状态类型
 		/// </summary>
 		GUnitSimpleAIStatusTypeConfig gconfig;
-		int num=stream.readLen();
+		int len=stream.readLen();
 		int maxID=stream.readLen();
 		
 		gunitSimpleAIStatusTypeDic=new GUnitSimpleAIStatusTypeConfig[maxID];
 		
-		for(int i=0;i<num;++i)
+		for(int i=0;i<len;++i)
 		{
 			gconfig=new GUnitSimpleAIStatusTypeConfig();
 			gconfig.readBytesSimple(stream);
@@ -2375,13 +2375,13 @@ public class GConfigReadData:ConfigReadData
 		/// 场景类型
 		/// </summary>
 		GSceneTypeConfig gconfig;
-		int num=stream.readLen();
+		int len=stream.readLen();
 		int maxID=stream.readLen();
 		
 		gsceneTypeDic=new GSceneTypeConfig[maxID];
 		sceneTypeDic=new SceneTypeConfig[maxID];
 		
-		for(int i=0;i<num;++i)
+		for(int i=0;i<len;++i)
 		{
 			gconfig=new GSceneTypeConfig();
 			gconfig.readBytesSimple(stream);
@@ -2396,31 +2396,31 @@ public class GConfigReadData:ConfigReadData
 		/// 随机名称
 		/// </summary>
 		GRandomNameConfig gconfig;
-		int num=stream.readLen();
+		int len=stream.readLen();
 		
 		if(grandomNameDic!=null)
 		{
 			grandomNameDic.clear();
 			
-			grandomNameDic.ensureCapacity(num);
+			grandomNameDic.ensureCapacity(len);
 		}
 		else
 		{
-			grandomNameDic=new IntObjectMap<GRandomNameConfig>(num);
+			grandomNameDic=new IntObjectMap<GRandomNameConfig>(len);
 		}
 		
 		if(randomNameDic!=null)
 		{
 			randomNameDic.clear();
 			
-			randomNameDic.ensureCapacity(num);
+			randomNameDic.ensureCapacity(len);
 		}
 		else
 		{
-			randomNameDic=new IntObjectMap<RandomNameConfig>(num);
+			randomNameDic=new IntObjectMap<RandomNameConfig>(len);
 		}
 		
-		for(int i=0;i<num;++i)
+		for(int i=0;i<len;++i)
 		{
 			gconfig=new GRandomNameConfig();
 			gconfig.readBytesSimple(stream);
@@ -2435,31 +2435,31 @@ public class GConfigReadData:ConfigReadData
 		/// 技能阶段等级
 		/// </summary>
 		GSkillStepLevelConfig gconfig;
-		int num=stream.readLen();
+		int len=stream.readLen();
 		
 		if(gskillStepLevelDic!=null)
 		{
 			gskillStepLevelDic.clear();
 			
-			gskillStepLevelDic.ensureCapacity(num);
+			gskillStepLevelDic.ensureCapacity(len);
 		}
 		else
 		{
-			gskillStepLevelDic=new LongObjectMap<GSkillStepLevelConfig>(num);
+			gskillStepLevelDic=new LongObjectMap<GSkillStepLevelConfig>(len);
 		}
 		
 		if(skillStepLevelDic!=null)
 		{
 			skillStepLevelDic.clear();
 			
-			skillStepLevelDic.ensureCapacity(num);
+			skillStepLevelDic.ensureCapacity(len);
 		}
 		else
 		{
-			skillStepLevelDic=new LongObjectMap<SkillStepLevelConfig>(num);
+			skillStepLevelDic=new LongObjectMap<SkillStepLevelConfig>(len);
 		}
 		
-		for(int i=0;i<num;++i)
+		for(int i=0;i<len;++i)
 		{
 			gconfig=new GSkillStepLevelConfig();
 			gconfig.readBytesSimple(stream);
@@ -2474,31 +2474,31 @@ public class GConfigReadData:ConfigReadData
 		/// 技能阶段
 		/// </summary>
 		GSkillStepConfig gconfig;
-		int num=stream.readLen();
+		int len=stream.readLen();
 		
 		if(gskillStepDic!=null)
 		{
 			gskillStepDic.clear();
 			
-			gskillStepDic.ensureCapacity(num);
+			gskillStepDic.ensureCapacity(len);
 		}
 		else
 		{
-			gskillStepDic=new LongObjectMap<GSkillStepConfig>(num);
+			gskillStepDic=new LongObjectMap<GSkillStepConfig>(len);
 		}
 		
 		if(skillStepDic!=null)
 		{
 			skillStepDic.clear();
 			
-			skillStepDic.ensureCapacity(num);
+			skillStepDic.ensureCapacity(len);
 		}
 		else
 		{
-			skillStepDic=new LongObjectMap<SkillStepConfig>(num);
+			skillStepDic=new LongObjectMap<SkillStepConfig>(len);
 		}
 		
-		for(int i=0;i<num;++i)
+		for(int i=0;i<len;++i)
 		{
 			gconfig=new GSkillStepConfig();
 			gconfig.readBytesSimple(stream);

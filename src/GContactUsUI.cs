@@ -65,10 +65,10 @@ public class GContactUsUI:GameUIBase
 
 		//玩家点击提交后最好将输入框清空。
 
-		string m=_model.iptMessage.getString();
+		string message=_model.iptMessage.getString();
 		_model.iptMessage.setString(string.Empty);
 
-		new SendSuggestRequest(type,m).send();
+		new SendSuggestRequest(type,message).send();
 	}
 
 	

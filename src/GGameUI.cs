@@ -123,7 +123,7 @@ public class GGameUI
 		GameC.ui.registUI(donateDetail);
 
 		// Id 16 is tied to a GTipUI factory; getTip depends on this exact pairing.
-		GameC.ui.registMultiUI(16,()=>
+		GameC.ui.registMultiUI(GUIInstanceType.Tip,()=>
 		{
 			return new GTipUI();
 		});
@@ -148,12 +148,12 @@ public class GGameUI
 
 		// Ids 23 and 24 give unit heads and damage numbers, created through the lambdas and not
 		// made here.
-		GameC.ui.registMultiUI(23,()=>
+		GameC.ui.registMultiUI(GUIInstanceType.UnitHead,()=>
 		{
 			return new GUnitHeadUI();
 		});
 
-		GameC.ui.registMultiUI(24,()=>
+		GameC.ui.registMultiUI(GUIInstanceType.DamageNum,()=>
 		{
 			return new GDamageNumUI();
 		});
@@ -164,12 +164,12 @@ public class GGameUI
 		oneVsOne=new GOneVsOneUI();
 		GameC.ui.registUI(oneVsOne);
 
-		GameC.ui.registMultiUI(27,()=>
+		GameC.ui.registMultiUI(GUIInstanceType.FightChatText,()=>
 		{
 			return new GFightChatTextUI();
 		});
 
-		GameC.ui.registMultiUI(28,()=>
+		GameC.ui.registMultiUI(GUIInstanceType.Alert,()=>
 		{
 			return new GAlertUI();
 		});
@@ -180,12 +180,12 @@ public class GGameUI
 		killTitleTip=new GKillTitleTipUI();
 		GameC.ui.registUI(killTitleTip);
 
-		GameC.ui.registMultiUI(31,()=>
+		GameC.ui.registMultiUI(GUIInstanceType.KillMessageTip,()=>
 		{
 			return new GKillMessageTipUI();
 		});
 
-		GameC.ui.registMultiUI(32,()=>
+		GameC.ui.registMultiUI(GUIInstanceType.KillCombosTip,()=>
 		{
 			return new GKillCombosTipUI();
 		});
@@ -198,36 +198,36 @@ public class GGameUI
 		// The cast holds only while id 16 is registered with a GTipUI factory. Any other type
 		// under that id raises InvalidCastException here, and the same applies to every getter
 		// below.
-		return (GTipUI)GameC.ui.getMultiUI(16);
+		return (GTipUI)GameC.ui.getMultiUI(GUIInstanceType.Tip);
 	}
 
 	public static GUnitHeadUI getUnitHead()
 	{
-		return (GUnitHeadUI)GameC.ui.getMultiUI(23);
+		return (GUnitHeadUI)GameC.ui.getMultiUI(GUIInstanceType.UnitHead);
 	}
 
 	public static GDamageNumUI getDamageNum()
 	{
-		return (GDamageNumUI)GameC.ui.getMultiUI(24);
+		return (GDamageNumUI)GameC.ui.getMultiUI(GUIInstanceType.DamageNum);
 	}
 
 	public static GFightChatTextUI getFightChatText()
 	{
-		return (GFightChatTextUI)GameC.ui.getMultiUI(27);
+		return (GFightChatTextUI)GameC.ui.getMultiUI(GUIInstanceType.FightChatText);
 	}
 
 	public static GAlertUI getAlert()
 	{
-		return (GAlertUI)GameC.ui.getMultiUI(28);
+		return (GAlertUI)GameC.ui.getMultiUI(GUIInstanceType.Alert);
 	}
 
 	public static GKillMessageTipUI getKillMessageTip()
 	{
-		return (GKillMessageTipUI)GameC.ui.getMultiUI(31);
+		return (GKillMessageTipUI)GameC.ui.getMultiUI(GUIInstanceType.KillMessageTip);
 	}
 
 	public static GKillCombosTipUI getKillCombosTip()
 	{
-		return (GKillCombosTipUI)GameC.ui.getMultiUI(32);
+		return (GKillCombosTipUI)GameC.ui.getMultiUI(GUIInstanceType.KillCombosTip);
 	}
 }

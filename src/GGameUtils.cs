@@ -13,7 +13,7 @@ public class GGameUtils
 	/// </summary>
 	public static bool isLeft(DirData dir)
 	{
-		return !(dir.direction < 1.5707964f && dir.direction > -1.5707964f);
+		return !(dir.direction < Mathf.PI/2f && dir.direction > -Mathf.PI/2f);
 	}
 
 	
@@ -24,7 +24,7 @@ public class GGameUtils
 	{
 		if(intent==-1)
 		{
-			re.direction=3.1415927f;
+			re.direction=Mathf.PI;
 		}
 		else
 		{

@@ -184,8 +184,8 @@ public class GShopUI:GameUIBase
 		_model.elements.setDataList(dataSourceList.ToArray());
         _model.elements.resetGridDatas();
 
-        var fromTypeBuyBtn = getTabBuyType(fromType);
-        var toTypeBuyBtn = getTabBuyType(toType);
+        var fromTypeBuyBtn = getTabsByType(fromType);
+        var toTypeBuyBtn = getTabsByType(toType);
 
         foreach(var btn in fromTypeBuyBtn)
         {
@@ -228,7 +228,7 @@ public class GShopUI:GameUIBase
         button.gameObject.transform.localPosition = position;
     }
 
-    private SList<UIButton> getTabBuyType(int type)
+    private SList<UIButton> getTabsByType(int type)
     {
         var list = new SList<UIButton>();
 
