@@ -2,7 +2,7 @@
  * Binds the options screen's named children to typed fields. init first runs the base setup on the
  * screen's root object. For each element it then builds the wrapper, gives it its child object's
  * name, initializes it from that child under the root and registers it with the screen. Every
- * lookup is a direct child name, so each of the twenty objects must exist under the root.
+ * lookup is a direct child name, so each of the twenty-one objects must exist under the root.
  * Transform.Find returns null for a missing one, and the following .gameObject access then throws,
  * stopping init partway.
  */
