@@ -128,17 +128,17 @@ public class GUnitPosLogic:UnitPosLogic
 
 		PosData oPos = _unit.pos.getPos();
 
-		Vector3 vv;
-		vv.x = oPos.x;
-		vv.y = oPos.y;
-		vv.z = oPos.z;
+		Vector3 fromVec;
+		fromVec.x = oPos.x;
+		fromVec.y = oPos.y;
+		fromVec.z = oPos.z;
 
-		Vector3 tv;
-		tv.x = pos.x;
-		tv.y = pos.y;
-		tv.z = pos.z;
+		Vector3 toVec;
+		toVec.x = pos.x;
+		toVec.y = pos.y;
+		toVec.z = pos.z;
 
-		_moveTweenIndex=Tween.vector3.create(vv,tv,delay,onMoveTween,()=>
+		_moveTweenIndex=Tween.vector3.create(fromVec,toVec,delay,onMoveTween,()=>
 		{
 			clearMoveTween();
 			specialMoveOver();

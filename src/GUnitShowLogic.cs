@@ -127,15 +127,15 @@ public class GUnitShowLogic:UnitShowLogic2DBase
 	{
 		base.onDamage(from, config,data);
 
-		IntIntMap temp = new IntIntMap(SkillDamageType.size-2);
-		foreach( DIntData i in data.damages)
+		IntIntMap damageByType = new IntIntMap(SkillDamageType.size-2);
+		foreach( DIntData damage in data.damages)
 		{
-			temp[i.key] += i.value;
+			damageByType[damage.key] += damage.value;
 		}
 
 		Vector2 damagePos = transform.position;
 		damagePos.y+= GModelConfig.getG((_unit.avatar.getModelID())).modelHeight* 3f /4f;
-		temp.forEach((key,value)=>
+		damageByType.forEach((key,value)=>
 		{
             if (value == 0)
                 return;

@@ -73,7 +73,7 @@ namespace src.game.view.ui.fight
 		}
 
 		//小地图帧回调
-		private void onFrameCallback(int param)
+		private void onFrameCallback(int delay)
 		{
 			LongObjectMap<Unit> playerDic = _scene.getCharacterDic();
 			int index = 0;
